@@ -1,0 +1,12 @@
+namespace DallaNix
+{
+    /// <summary>
+    /// Profile presenter.
+    /// </summary>
+    public interface IProfilePresenter : IPresenter
+    {
+        string GetLoggedInUserName();
+
+        void ReportSelfHelpInitiated();
+    }
+}

@@ -1,0 +1,9 @@
+namespace DallaNix.Messages
+{
+    /// <summary>
+    /// Carries no data.
+    /// </summary>
+    internal class SingleItemValidatedMessage : BSMessage<SingleItemValidatedMessage>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DallaNix.Model.Json
+{
+    public class LocateGraphQLResponse
+    {
+        public string identifier { get; set; }
+        public string description { get; set; }
+    }
+}
