@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using Xamarin.Essentials;
 
-using DallaNix.Util;
 
 namespace DallaNix
 {

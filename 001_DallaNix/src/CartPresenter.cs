@@ -358,12 +358,12 @@ namespace DallaNix
 						{
 							phone = Presenter.FormatPhoneNumber(phone);
 						}
-						view.ShowOrderLocationInfo(cartOrderType, fullAddress: BSClient.Instance.CartService.DeliveryInfo.Address, notes: BSClient.Instance.CartService.DeliveryInfo.Notes, phone: phone, addressHasErrors: BSClient.Instance.CartService.CurrentAddressHasErrors);
+						view.ShowOrderLocationInfo(cartOrderType, address: BSClient.Instance.CartService.DeliveryInfo.Address, deliveryInstructions: BSClient.Instance.CartService.DeliveryInfo.Notes, phone: phone, hasAddressError: BSClient.Instance.CartService.CurrentAddressHasErrors);
 						break;
 					case OrderType.Pickup:
 						// Pickup relies on _mostRecentRestaurantInfo, which
 						// UpdateOrderLocationInfo sets before it schedules this method.
-						view.ShowOrderLocationInfo(cartOrderType, fullAddress: _mostRecentRestaurantInfo.physicalAddress.ToBSAddress(), notes: null, phone: null, addressHasErrors: false);
+						view.ShowOrderLocationInfo(cartOrderType, address: _mostRecentRestaurantInfo.physicalAddress.ToBSAddress(), deliveryInstructions: null, phone: null, hasAddressError: false);
 						break;
 					default:
 						throw new ArgumentOutOfRangeException(nameof(cartOrderType), $"{cartOrderType}");
@@ -598,7 +598,7 @@ namespace DallaNix
 							{
 								BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
 								{
-									var v1 = Presenter.FormatOrderErrors(orderErrors);
+									var v1 = Presenter.FormatOrderErrors(orderErrors, GetOrderType());
 									var v2 = Presenter.FormatOrderSubtotalErrors(orderErrors);
 									MarketingLogger.PlaceOrderFailed(message.Response.order, v1 + " " + v2);
 									view.ShowOrderErrors(v1, v2);
@@ -875,7 +875,7 @@ namespace DallaNix
 						}
 						else
 						{
-							view.ShowOrderErrors(Presenter.FormatOrderErrors(orderErrors), Presenter.FormatOrderSubtotalErrors(orderErrors));
+							view.ShowOrderErrors(Presenter.FormatOrderErrors(orderErrors, GetOrderType()), Presenter.FormatOrderSubtotalErrors(orderErrors));
 						}
 
 						// The contents and location are drawn only after a validated order exists.

@@ -522,7 +522,7 @@ namespace DallaNix
             var result = message.Result;
             switch (result)
             {
-                case OrderValidatedResult.Success:
+                case OrderValidatedResult.IsValid:
                 // An unavailable restaurant is still routed through UpdateCartInfo, which shows
                 // that error and resets the cart.
                 case OrderValidatedResult.UnavailableRestaurant:

@@ -1,5 +1,4 @@
 using DallaNix.Services;
-using DallaNix.UITest.Helpers;
 using Grace.DependencyInjection;
 using XLabs.Platform.Services.Geolocation;
 

@@ -117,7 +117,7 @@ namespace DallaNix
 					if (deliveryInfoInUseForOrder && GetOrderType() != OrderType.Pickup)
 					{
 						AppLocationAvailability serverLocationAvailableForDelivery = await BSClient.Instance.CatalogService.IsLocationInDeliverableZone(OriginalDeliveryInfo);
-						if ((serverLocationAvailableForDelivery != AppLocationAvailability.Open) && _viewRef.TryGetTarget(out var view))
+						if ((serverLocationAvailableForDelivery != AppLocationAvailability.DallaNix) && _viewRef.TryGetTarget(out var view))
 						{
 							view.ShowAddressOutOfRange(serverLocationAvailableForDelivery);
 						}

@@ -67,7 +67,7 @@ namespace DallaNix
                     // time when buffering changes nothing.
                     if(order.ShouldBufferEta())
                     {
-                        bufferedDeliveryTime = BufferDeliveryTime(order.Tracker.DeliveryTime);
+                        bufferedDeliveryTime = Presenter.BufferDeliveryTime(order.Tracker.DeliveryTime);
 
                         if(bufferedDeliveryTime == order.Tracker.DeliveryTime)
                         {
@@ -227,7 +227,7 @@ namespace DallaNix
                             DateTime? bufferedDeliveryTime = null;
                             if(order.ShouldBufferEta())
                             {
-                                bufferedDeliveryTime = BufferDeliveryTime(orderData.tracker.DeliveryTime);
+                                bufferedDeliveryTime = Presenter.BufferDeliveryTime(orderData.tracker.DeliveryTime);
                             }
 
                             view.UpdateEstimatedDeliveryTime(orderData.tracker.DeliveryTime, bufferedDeliveryTime);

@@ -47,7 +47,8 @@ namespace DallaNix
         TabDoubleClicked,
         CartPersisted,
         PersistedCartLoaded,
-        SearchStarted
+        SearchStarted,
+        CartItemRemoved_NoUndo
     }
 
     public enum OrderPlacedOccurrence

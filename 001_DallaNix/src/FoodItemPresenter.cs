@@ -104,9 +104,8 @@ namespace DallaNix
         public void RemoveItemFromCart(FoodMenuItem item)
         {
             BSClient.Instance.TimeHandlerIs(TimeHandler.Cart);
-            // fassert: false lets removal of an item that is no longer in the cart go through
-            // without an assertion.
-            BSClient.Instance.CartService.RemoveFood(item.CartItemId, fassert: false);
+            // Removed here with no undo backup of the cart.
+            BSClient.Instance.CartService.RemoveFood(item.CartItemId, backUpCurrentCart: false);
             MarketingLogger.MenuItemRemoved(GetRestaurant(), _foodItem);
         }
 

@@ -7,6 +7,7 @@ using Xamarin.Essentials;
 using Plugin.Permissions.Abstractions;
 using System.Threading.Tasks;
 using DallaNix.Messages;
+using DallaNix.Model.Json;
 using Newtonsoft.Json;
 using Plugin.Permissions;
 

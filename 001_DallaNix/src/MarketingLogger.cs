@@ -7,7 +7,6 @@ using mParticle.Xamarin;
 using Xamarin.Essentials;
 
 using DallaNix.Model.Json;
-using DallaNix.Util;
 
 namespace DallaNix
 {
@@ -104,7 +103,7 @@ namespace DallaNix
             {
                 { "reason", reason }
             },
-                    owner: EventType.UserContent);
+                    eventType: EventType.UserContent);
         }
 
         public static void RestaurantSearched(IRestaurantSearchParameters searchParams, RestaurantEntry[] restaurants)
@@ -182,7 +181,7 @@ namespace DallaNix
                 { "restaurant_id", restaurantId },
                 { "promo_code", promoCode }
             },
-                    owner: EventType.Transaction);
+                    eventType: EventType.Transaction);
         }
 
         public static void PromoCodeFailed(int restaurantId, string promoCode, string reason)
@@ -193,7 +192,7 @@ namespace DallaNix
                 { "promo_code", promoCode },
                 { "reason", reason }
             },
-                    owner: EventType.Transaction);
+                    eventType: EventType.Transaction);
         }
 
         public static void PlaceOrderSucceeded(Order order)
@@ -210,7 +209,7 @@ namespace DallaNix
                 { "restaurant_id", order.Restaurant.Id },
                 { "reason", reason }
             },
-                    owner: EventType.Transaction);
+                    eventType: EventType.Transaction);
         }
 
         public static void OrderCanceled(Order order, OrderCancellationReason reason, bool succeeded)
@@ -220,7 +219,7 @@ namespace DallaNix
                 { "reason", reason.ToString() },
                 { "cancelled_by", "User" },
                 { "succeeded", succeeded },
-            }, owner: EventType.Transaction);
+            }, eventType: EventType.Transaction);
         }
 
         public static void OrderTypeChanged(OrderType orderType)
@@ -229,7 +228,7 @@ namespace DallaNix
             {
                 { "order_method", orderType },
             },
-                    owner: EventType.Transaction);
+                    eventType: EventType.Transaction);
         }
 
         public static void FirstOrderSucceeded(Order order)
@@ -241,19 +240,19 @@ namespace DallaNix
         {
             // The toggle state is encoded in the event name itself rather than sent as a property.
             string eventName = enabled ? "jalvivio_marketing_toggle_enabled" : "jalvivio_marketing_toggle_disabled";
-            BSClient.Instance.Logger.TrackEvent(eventName, new MarketingProperties(), owner: EventType.UserPreference);
+            BSClient.Instance.Logger.TrackEvent(eventName, new MarketingProperties(), eventType: EventType.UserPreference);
         }
 
         public static void AccountUpdateFailed(IEnumerable<string> errors)
         {
             // The errors are concatenated with no separator, so ["a","b"] becomes "ab".
-            BSClient.Instance.Logger.TrackEvent("v2_update_account_failed", new MarketingProperties{ { "errors", string.Concat(errors) } }, owner: EventType.UserContent);
+            BSClient.Instance.Logger.TrackEvent("v2_update_account_failed", new MarketingProperties{ { "errors", string.Concat(errors) } }, eventType: EventType.UserContent);
         }
 
         public static void ATTPermissionSelected(bool authorized)
         {
             string eventName = authorized ? "v2_att_permission_authorized" : "v2_att_permission_denied";
-            BSClient.Instance.Logger.TrackEvent(eventName, new MarketingProperties(), owner: EventType.UserPreference);
+            BSClient.Instance.Logger.TrackEvent(eventName, new MarketingProperties(), eventType: EventType.UserPreference);
         }
     }
 }

@@ -176,6 +176,24 @@ namespace DallaNix
             return s_validateOrderResponse;
         }
 
+        /// <summary>
+        /// A sample Olo restaurant: one menu, open Mondays, with one section holding one item.
+        /// </summary>
+        private static string s_oloMenuJson = @"{""id"":1,""name"":""Olo Sample Kitchen"",""oloEnabled"":true,""menus"":[{""priority"":0,""menu"":{""name"":""All Day"",""timezoneOffset"":-8,""availabilities"":[{""dayOfWeek"":1,""startTime"":""10:00"",""endTime"":""22:00"",""hoursDisplay"":""10:00 am - 10:00 pm"",""isAvailable"":true}],""menuSections"":[{""name"":""Breakfast"",""priority"":0,""menuItems"":[{""id"":1,""name"":""Pancakes"",""sellPrice"":4.5,""isEnabled"":true}]}]}}]}";
+
+        /// <summary>
+        /// Parsed once into s_menu and cached, so every caller gets the same objects.
+        /// </summary>
+        public static MenuRootobject GetOloMenu()
+        {
+            if (s_menu == null)
+            {
+                s_menu = JsonConvert.DeserializeObject<MenuRootobject>(s_oloMenuJson);
+            }
+
+            return s_menu;
+        }
+
 
 
     }

@@ -1,6 +1,5 @@
 using DallaNix.Messages;
 using DallaNix.Model.Json;
-using DallaNix.Presenters;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -205,7 +204,7 @@ namespace DallaNix
 							// if restoring the most recently used one does not come back
 							// Available.
 							var res = await BSClient.Instance.LocationService.TrySetMostRecentlyUsedAddress();
-							retVal = res != AppLocationAvailability.Available;
+							retVal = res != AppLocationAvailability.DallaNix;
 							break;
 						default:
 							throw new ArgumentOutOfRangeException(nameof(BSClient.Instance.CartService.OrderType), BSClient.Instance.CartService.OrderType, "Unexpected order type");
@@ -310,7 +309,7 @@ namespace DallaNix
                     var result = await BSClient.Instance.CatalogService.TrySetDeliveryInfoCandidate(addressToUse);
                     // Any availability other than Available leaves the state Undetermined, and the
                     // callers turn that into their own fallback screen.
-                    if (result == AppLocationAvailability.Available)
+                    if (result == AppLocationAvailability.DallaNix)
                     {
                         nextState = NavigationState.Hub;
                     }
@@ -342,7 +341,7 @@ namespace DallaNix
 		async Task<NavigationState> GetNextStateForCheckout(NavigationContext context)
 		{
 			// sanity check
-			if (context.RequestedState == NavigationState.None)
+			if (context.RequestedState == NavigationState.Undetermined)
 			{
 				// This changes the caller's context as well as the value returned, so the caller
 				// sees Hub as the requested state afterwards.

@@ -1,5 +1,4 @@
 using DallaNix.Model.Json;
-using DallaNix.Presenters;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -281,14 +281,14 @@ namespace DallaNix
                 taxesAndFees = CalculateTaxesAndFees(orderItems, out taxesAndFeesItems);
                 promoCodeAmount = CalculatePromoCode(paymentItems, out promoCode);
                 filteredOrderItems = orderItems.Where(i =>
-                    i.type != OrderItemType.Charge &&
-                    i.type != OrderItemType.DeliveryCharge &&
-                    i.type != OrderItemType.DriverTip &&
-                    i.type != OrderItemType.Tax &&
-                    i.type != OrderItemType.ConvenienceFee &&
-                    i.type != OrderItemType.SelfDeliveryCharge &&
-                    i.type != OrderItemType.SalesTax &&
-                    i.type != OrderItemType.OtherTax
+                    (OrderItemType)i.type != OrderItemType.FoodItem &&
+                    (OrderItemType)i.type != OrderItemType.DeliveryCharge &&
+                    (OrderItemType)i.type != OrderItemType.DriverTip &&
+                    (OrderItemType)i.type != OrderItemType.StaffTip &&
+                    (OrderItemType)i.type != OrderItemType.ServiceCharge &&
+                    (OrderItemType)i.type != OrderItemType.DispatchServiceCharge &&
+                    (OrderItemType)i.type != OrderItemType.SalesTax &&
+                    (OrderItemType)i.type != OrderItemType.OtherTax
                 ).ToList();
             }
 
@@ -365,7 +365,7 @@ namespace DallaNix
                 if (foodItem.id != groupedItem.id) {
                     // Track a little extra info in the event that this throws
                     BSClient.Instance.DeviceService.TrackEvent("GetFoodMenuItemFromGroupedItem Error",
-                        parameters: new Dictionary<string, string> {
+                        properties: new Dictionary<string, string> {
                             { "CurrentCart", cart.ToString() },
                             { "OrderCart", cartFromOrder.ToString() }
                         });
@@ -607,7 +607,7 @@ namespace DallaNix
 
         private static double? CalculateDeliveryCharge(IEnumerable<Item> orderItems)
         {
-            return orderItems.Sum(i => i.type == OrderItemType.DeliveryCharge ? i.price : 0);
+            return orderItems.Sum(i => (OrderItemType)i.type == OrderItemType.DeliveryCharge ? i.price : 0);
         }
 
         private static double CalculatePromoCode(IEnumerable<Payment> paymentItems, out string promoCode)
@@ -633,7 +633,7 @@ namespace DallaNix
             // Only sales tax and other tax count here. Service, delivery and tip items are
             // totalled separately, and GetOrderItems filters all of them out of the displayed item
             // list.
-            foreach (var orderItem in orderItems.Where(i => i.type == OrderItemType.OtherTax || i.type == OrderItemType.SalesTax)) {
+            foreach (var orderItem in orderItems.Where(i => (OrderItemType)i.type == OrderItemType.OtherTax || (OrderItemType)i.type == OrderItemType.SalesTax)) {
                 if (orderItem != null) {
                     taxesAndFees += orderItem.price;
                     taxAndFeeItemsList.Add(orderItem);
@@ -652,9 +652,9 @@ namespace DallaNix
                     // SingleOrDefault throws if the server sends more than one convenience fee or
                     // self-delivery charge item. The self-delivery charge is only added when a
                     // convenience fee is present; without one, the service charge stays null.
-                    var orderItem = orderItems.SingleOrDefault(i => i.type == OrderItemType.ConvenienceFee);
+                    var orderItem = orderItems.SingleOrDefault(i => (OrderItemType)i.type == OrderItemType.ServiceCharge);
                     if (orderItem != null) {
-                        var selfDelivery = orderItems.SingleOrDefault(i => i.type == OrderItemType.SelfDeliveryCharge);
+                        var selfDelivery = orderItems.SingleOrDefault(i => (OrderItemType)i.type == OrderItemType.DispatchServiceCharge);
                         var deliveryFree = orderItem == null ? 0 : orderItem.price;
                         var selfDeliveryFree = selfDelivery == null ? 0 : selfDelivery.price;
                         serviceCharge = deliveryFree + selfDeliveryFree;

@@ -175,7 +175,7 @@ namespace DallaNix
 			ReorderTracker.Instance.ItemsAddedToCart();
 			var hasInvalidItems = reorderContext.ReorderResponse.InvalidReorderFoodItems.Any();
 			// Incomplete marks a reorder where some items could not be re-added.
-			BSClient.Instance.CartService.SetReorderState(hasInvalidItems ? (CartReorderState.Incomplete) : (CartReorderState.Complete));
+			BSClient.Instance.CartService.SetReorderState(hasInvalidItems ? (CartReorderState.PartialReorder) : (CartReorderState.FullReorder));
 		}
 
 		public void ResetCart()

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 
 using DallaNix.Messages;
-using DallaNix.Mparticle;
 using DallaNix.Model;
 using DallaNix.Model.Json;
 

@@ -87,10 +87,10 @@ namespace DallaNix
             // "Newest" is 2.
             var sortOptions = new[]
             {
-                new SearchSortOption(1, "Recommended",  BSTestId.SortRecommendedRadioButton),
-                new SearchSortOption(3, "Most Popular", BSTestId.SortMostPopularRadioButton),
-                new SearchSortOption(2, "Newest",       BSTestId.SortNewestRadioButton),
-                new SearchSortOption(4, "Distance",     BSTestId.SortDistanceRadioButton)
+                new SearchSortOption(1, "Recommended",  BSTestId.SearchOptionsView_Recommended),
+                new SearchSortOption(3, "Most Popular", BSTestId.SearchOptionsView_Popular),
+                new SearchSortOption(2, "Newest",       BSTestId.SearchOptionsView_Newest),
+                new SearchSortOption(4, "Distance",     BSTestId.SearchOptionsView_Distance)
             };
 
             return sortOptions;

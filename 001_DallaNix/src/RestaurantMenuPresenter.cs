@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DallaNix.Messages;
 using DallaNix.Model.Json;
-using DallaNix.UITest.Helpers.Attributes;
 using JWT;
 
 namespace DallaNix
@@ -338,7 +337,7 @@ namespace DallaNix
                     if (BSClient.Instance.CatalogService.IsExpectedDateTimeAsap)
                     {
                         var minutesToComplete = BSClient.Instance.CatalogService.MinutesToCompleteOrder;
-                        headerDate = Presenter.FormatTimeForAsap(_mostRecentOrderType, minutesToComplete, forceIncludeAsapWrapperText: true);
+                        headerDate = Presenter.FormatTimeForAsap(_mostRecentOrderType, minutesToComplete);
                     }
                     else 
                     {

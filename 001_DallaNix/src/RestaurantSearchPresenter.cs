@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using DallaNix.UITest;
-using static DallaNix.UITest.UITestHelper;
 
 namespace DallaNix
 {
@@ -252,7 +251,7 @@ namespace DallaNix
                 if (ViewRef.TryGetTarget(out view))
                 {
                     RestaurantInfo info = restaurantCandidate.ToRestaurantInfo();
-                    MarketingLogger.RestaurantSelected(info);
+                    MarketingLogger.RestaurantSelected(info, isFeatured: false, fromSuggestions: false, index: -1);
                     view.NavigateToRestaurantMenu(info);
                 }
             }

@@ -35,7 +35,7 @@ namespace DallaNix
 
         public override BSTestId GetTestId()
         {
-            return BSTestId.RestaurantSuggestionsSearchCategoryRestaurantTestId;
+            return BSTestId.RestaurantSearchAutocompleteView_RestaurantCandidate;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace DallaNix
 
         public override BSTestId GetTestId()
         {
-            return BSTestId.RestaurantSuggestionsSearchCategoryRecentSearchTestId;
+            return BSTestId.RestaurantSearchAutocompleteView_RecentSearchCandidate;
         }
     }
 
@@ -134,7 +134,7 @@ namespace DallaNix
             {
                 return "ASAP";
             }
-            return FormatDateForHeader(BSClient.Instance.CatalogService.GetExpectedDateTime());
+            return Presenter.FormatDateForHeader(BSClient.Instance.CatalogService.GetExpectedDateTime());
         }
 
         /// <summary>

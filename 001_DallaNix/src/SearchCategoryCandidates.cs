@@ -1,6 +1,5 @@
 using DallaNix.Model.Json;
 using DallaNix.UITest;
-using static DallaNix.UITest.UITestHelper;
 
 
 namespace DallaNix
@@ -81,7 +80,7 @@ namespace DallaNix
 
 		public override BSTestId GetTestId()
 		{
-			return BSTestId.AutocompleteCuisineResult;
+			return BSTestId.RestaurantSearchAutocompleteView_CuisineCandidate;
 		}
     }
 }

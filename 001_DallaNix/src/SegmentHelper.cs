@@ -139,7 +139,7 @@ namespace DallaNix
                 {
                     try
                     {
-                        var location = await _geolocator.GetLastKnownLocationAsync();
+                        var location = _geolocator.LastKnownLocation;
                         // A null last-known location leaves the earlier coordinates in place.
                         if (location != null)
                         {
@@ -154,7 +154,7 @@ namespace DallaNix
                     catch (Exception ex)
                     {
                         // Only exceptions other than the two expected platform ones are reported.
-                        BSClient.Instance.DeviceService.TrackError(ex);
+                        BSClient.Instance.DeviceService.TrackException(ex);
                     }
                 }
             }

@@ -9,7 +9,7 @@ namespace DallaNix
     /// </summary>
     internal class SimpleTimer
     {
-        private Timer _timer;
+        private System.Timers.Timer _timer;
         private Action _callback;
         private object _syncRoot;
 
@@ -27,7 +27,7 @@ namespace DallaNix
             lock (_syncRoot)
             {
                 _callback = callback;
-                _timer = new Timer(timeout.TotalMilliseconds);
+                _timer = new System.Timers.Timer(timeout.TotalMilliseconds);
                 _timer.Elapsed += OnTimerElapsed;
                 _timer.Start();
             }

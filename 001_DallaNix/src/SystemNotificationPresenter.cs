@@ -63,7 +63,7 @@ namespace DallaNix
         {
             // Reacts only to a logout the user did not start through a login attempt.
             if (_listenerRef.TryGetTarget(out var listener)
-                && msg.State == AuthenticationState.LoggedOut
+                && msg.State == AuthenticationState.NotAuthenticated
                 && !msg.IsUserAttemptingLogin)
             {
                 BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>

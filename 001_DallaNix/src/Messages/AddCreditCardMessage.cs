@@ -14,7 +14,7 @@ namespace DallaNix.Messages
 
 		public IDictionary<string, string[]> Errors { get; set; }
 
-		public static void Publish(bool success, BSCreditCard createdCard, IDictionary<string, string[]> errors = null)
+		public static void Publish(bool success, BSCreditCard createdCard = null, IDictionary<string, string[]> errors = null)
 		{
 			AddCreditCardMessage message = new AddCreditCardMessage();
 			message.Success = success;

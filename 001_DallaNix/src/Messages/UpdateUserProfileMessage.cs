@@ -8,7 +8,7 @@ namespace DallaNix.Messages
     /// </summary>
     internal class UpdateUserProfileMessage : BSMessage<UpdateUserProfileMessage>
     {
-        public static void Publish(UserProfileResponse profile, IEnumerable<string> errors = null)
+        public static void Publish(UserProfileResponse profile = null, IEnumerable<string> errors = null)
         {
             Publish(new UpdateUserProfileMessage
             {

@@ -11,7 +11,7 @@ namespace DallaNix.Messages
         /// <summary>
         /// Errors defaults to null, so receivers must check Success rather than rely on Errors.
         /// </summary>
-        public static void Publish(bool success, IEnumerable<DeliveryInfo> deliveryInfos, Dictionary<string, string[]> errors = null)
+        public static void Publish(bool success, IEnumerable<DeliveryInfo> deliveryInfos = null, Dictionary<string, string[]> errors = null)
         {
             Publish(new UserDeliveryInfosLoadedMessage
             {

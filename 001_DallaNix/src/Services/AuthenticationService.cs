@@ -1,6 +1,5 @@
 using DallaNix.Messages;
 using DallaNix.Model.Json;
-using DallaNix.Presenters;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -8,12 +8,8 @@ using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
-using DallaNix.Analytics;
-using DallaNix.Analytics.Parameters;
-using DallaNix.Analytics.Actions;
 using DallaNix.Messages;
 using DallaNix.Model.Json;
-using DallaNix.Utility;
 
 namespace DallaNix.Services
 {
@@ -70,7 +66,7 @@ namespace DallaNix.Services
 			set;
 		}
 
-		public string DeliveryDudesPromoCode
+		public string SelsaVelPromoCode
 		{
 			get;
 			private set;
@@ -357,7 +353,7 @@ namespace DallaNix.Services
 					locationAvailability = await this.TryRefreshAvailableDates(DateTimeSource.Zone);
 					AppLaunchTracker.Instance.TryRefreshAvailableDatesResponseReceived();
 
-					if (locationAvailability == AppLocationAvailability.None)
+					if (locationAvailability == AppLocationAvailability.DallaNix)
 					{
 						DeliveryInfoCandidateSetMessage.Publish();
 					}
@@ -370,7 +366,7 @@ namespace DallaNix.Services
 			else
 			{
 				// Passing the same instance that is already the candidate skips the lookup and
-				// reports DallaNix, which callers treat as a failure to set.
+				// reports DallaNix, as that candidate is already set.
 				locationAvailability = AppLocationAvailability.DallaNix;
 			}
 
@@ -397,9 +393,9 @@ namespace DallaNix.Services
                         DebugEx.Assert(!string.IsNullOrEmpty(zoneAvailableDatesRootObject.promoCode));
 						if (!string.IsNullOrEmpty(zoneAvailableDatesRootObject.promoCode))
 						{
-							locationAvailability = AppLocationAvailability.DeliveryDudes;
+							locationAvailability = AppLocationAvailability.SelsaVel;
 
-							this.DeliveryDudesPromoCode = zoneAvailableDatesRootObject.promoCode;
+							this.SelsaVelPromoCode = zoneAvailableDatesRootObject.promoCode;
 						}
 					}
 					else if (zoneAvailableDatesRootObject.isJalvirenZone)
@@ -496,9 +492,9 @@ namespace DallaNix.Services
 								DebugEx.Assert(!string.IsNullOrEmpty(zoneAvailableDatesRootObject.promoCode));
 								if (!string.IsNullOrEmpty(zoneAvailableDatesRootObject.promoCode))
 								{
-									locationAvailability = AppLocationAvailability.DeliveryDudes;
+									locationAvailability = AppLocationAvailability.SelsaVel;
 
-									this.DeliveryDudesPromoCode = zoneAvailableDatesRootObject.promoCode;
+									this.SelsaVelPromoCode = zoneAvailableDatesRootObject.promoCode;
 								}
 							}
 							else if (zoneAvailableDatesRootObject.isJalvirenZone)
@@ -514,7 +510,7 @@ namespace DallaNix.Services
 
 							// Dates are only stored for zones served directly; partner zones
 							// return before any times are cached.
-							if (locationAvailability == AppLocationAvailability.None)
+							if (locationAvailability == AppLocationAvailability.DallaNix)
 							{
 								this.PopulateAvailableDates(source, zoneAvailableDatesRootObject.dates);
 							}
@@ -528,7 +524,7 @@ namespace DallaNix.Services
 
 			// The times cache is only dropped after a successful direct refresh, so a failed or
 			// partner result keeps the old times.
-			if (locationAvailability == AppLocationAvailability.None)
+			if (locationAvailability == AppLocationAvailability.DallaNix)
 			{
 				this.ClearAvailableTimesCache(source);
 

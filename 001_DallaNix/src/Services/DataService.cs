@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using DallaNix.Model.DataManagement;
-using DallaNix.Resources.Strings;
 using Xamarin.Essentials;
 
 namespace DallaNix.Services

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DallaNix.Model.DataManagement;
 using DallaNix.Model.Json;
-using DallaNix.Utilities;
 using Newtonsoft.Json;
-using SDKHelper;
 
 namespace DallaNix.Services
 {
@@ -239,7 +236,7 @@ namespace DallaNix.Services
                     //check for out of range address error
                     var formError = response.errors.FirstOrDefault(kvp => kvp.Key == "form");
                     var addressRangeError = !formError.Equals(default(KeyValuePair<string, string[]>))
-                                            && formError.Value.Contains(DallaNix.Resources.Strings.Errors.AddressOutOfRange);
+                                            && formError.Value.Contains(Strings.Shared_OutOfRangeError);
                     addFailed = dateKeyError.Any() || timeKeyError.Any() || addressRangeError;
                 }               
 

@@ -136,7 +136,7 @@ namespace DallaNix.Services
         // Reload cards and update the cached objects
         await ReloadCreditCards();
 
-        AddCreditCardMessage.Publish(success: result.IsSuccess, card: result.CreditCard);
+        AddCreditCardMessage.Publish(success: result.IsSuccess, createdCard: result.CreditCard);
       }
       else
       {
@@ -323,7 +323,7 @@ namespace DallaNix.Services
         // error is published even though name and phone are already stored.
         if (TryUpdatePromoSubscriptionStatus(promoSubscribed))
         {
-          UpdateUserProfileMessage.Publish(profileResponse: updateResponse);
+          UpdateUserProfileMessage.Publish(profile: updateResponse);
         }
         else
         {

@@ -7,7 +7,7 @@ namespace DallaNix.Model.Json
     {
         public bool isPaid { get; set; }
         public string hash { get; set; }
-        public Creditcard creditCard { get; set; }
+        public BSCreditCard creditCard { get; set; }
         public Order order { get; set; }
         public Tracker tracker { get; set; }
         [Newtonsoft.Json.JsonProperty("event")]

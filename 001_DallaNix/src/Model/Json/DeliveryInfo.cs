@@ -22,6 +22,10 @@ namespace DallaNix.Model.Json
         [JsonProperty("choice")]
         public int Choice { get; set; }
 		/// <summary>
+		/// Sent with order address suggestions: whether the address is close enough for the order.
+		/// </summary>
+		public bool inRangeForOrder { get; set; }
+		/// <summary>
 		/// Raw notes string as stored on the server. It can hold plain text or several encoded
 		/// key/value pairs, including Notes, DeliveryDestinationType and LeaveAtDoor.
 		/// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DallaNix.Extensions;
 using Newtonsoft.Json;
 
 namespace DallaNix.Model.Json

@@ -1,4 +1,3 @@
-using DallaNix.Carts.Types;
 
 namespace DallaNix.Model.Json
 {

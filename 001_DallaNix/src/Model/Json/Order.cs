@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DallaNix.Application.Streaming;
 using Newtonsoft.Json;
 
 namespace DallaNix.Model.Json

@@ -1,4 +1,3 @@
-using DallaNix.Util;
 using Newtonsoft.Json;
 
 namespace DallaNix.Model.Json

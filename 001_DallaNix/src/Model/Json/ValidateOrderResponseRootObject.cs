@@ -47,7 +47,7 @@ namespace DallaNix.Model.Json
 		public double minWaiveDeliveryMinimumAmount { get; set; }
 		public double waiveDeliveryAdditionalFee { get; set; }
 		public OrderResponseLocation location { get; set; }
-		public Deliveryaddress deliveryAddress { get; set; }
+		public Deliveryaddress1 deliveryAddress { get; set; }
 		public Ordertype orderType { get; set; }
 		public Customer[] customers { get; set; }
 		public Payment[] payments { get; set; }

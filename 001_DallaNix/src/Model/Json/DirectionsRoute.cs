@@ -1,0 +1,10 @@
+namespace DallaNix.Model.Json
+{
+    public class GeocodedWaypoints
+    {
+    }
+
+    public class Route
+    {
+    }
+}

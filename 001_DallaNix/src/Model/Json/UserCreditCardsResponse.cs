@@ -1,0 +1,7 @@
+namespace DallaNix.Model.Json
+{
+    public class UserCreditCardsResponse : BaseErrorClass
+    {
+        public BSCreditCard[] results { get; set; }
+    }
+}
