@@ -91,6 +91,11 @@ namespace DallaNix
         Task<RestaurantListRootobject> SearchRestaurants(string address, Location pos, string query, SelectedFilters filters, int firstResult, int maxResults, DateTime? expectedDateTime = null, string promoCode = null, CancellationToken cancellationToken = default);
 
         /// <summary>
+        /// Gets the cuisines of the restaurants that deliver to a location, with their counts.
+        /// </summary>
+        Task<CuisinesResponse> GetCuisinesByCoordinateAsync(Location location);
+
+        /// <summary>
         /// Returns whether the specified Restaurant is valid.
         /// </summary>
         /// <returns></returns>
@@ -124,7 +129,7 @@ namespace DallaNix
         /// <param name="localId">Indicates the restaurant to validate.</param>
         /// <param name="cart">The contents of the cart to validate.</param>
         /// <returns></returns>
-        Task<AddToCartResponseRootobject> ValidateOrder(int localId, AddToCartRootObject cart, bool isSingleItem);
+        Task<AddToCartResponseRootobject> ValidateOrder(int localId, AddToCartRootObject cart, bool isSingleItem = false);
 
         /// <summary>
         /// Validates the order against the server and tags the result with the sequence number

@@ -16,7 +16,7 @@ namespace DallaNix
         /// <summary>
         /// The bounding box limits which matches are returned for the address text.
         /// </summary>
-        Task<AddressesRootObject> GetLatLongFromAddress(string address, BoundingBox boundingBox);
+        Task<AddressesRootObject> GetLatLongFromAddress(string address, BoundingBox boundingBox = null);
 
         Task<AddressesRootObject> GetAddressFromLatLong(double latitude, double longitude);
 

@@ -281,10 +281,15 @@ namespace DallaNix
                 throw new InvalidOperationException("There is no previous search to restart.");
             }
 
-            // Only the sort order and the price filter are copied into the saved parameters before
-            // the search restarts.
+            // The sort order and the filters are copied into the saved parameters before the search
+            // restarts; a cuisine given with the parameters stays unless a cuisine filter is set.
             _mostRecentSearchParameters.SelectedFilters.SortOrder = GetSortOrder();
             _mostRecentSearchParameters.SelectedFilters.Prices = GetPriceFilters();
+            _mostRecentSearchParameters.SelectedFilters.DeliveryFee = GetDeliveryFeeFilter();
+            _mostRecentSearchParameters.SelectedFilters.Rating = GetRatingsFilter();
+            _mostRecentSearchParameters.SelectedFilters.DietaryOptions = GetDietaryFilters();
+            _mostRecentSearchParameters.SelectedFilters.DeliveryTime = GetDeliveryTimeFilter();
+            _mostRecentSearchParameters.SelectedFilters.CuisineCategoryIds = _selectedFilters.CuisineCategoryIds ?? _mostRecentSearchParameters.SelectedFilters.CuisineCategoryIds;
             // The previous search is stopped before it is replaced, so it does not keep fetching
             // alongside the new one.
             _searchProgress?.Stop();

@@ -960,10 +960,10 @@ namespace DallaNix
                 }
                 else
                 {
-                    // The distance is measured from _searchBarInputText against the formatted
+                    // The distance is measured from the formatted search text against the formatted
                     // name, and only names within c_maxCandidateRank edits are kept. For example,
                     // "piza" against "pizza" gives 1 and is kept.
-                    int rank = ComputeTextSimilarityRank(_searchBarInputText, candidateName);
+                    int rank = ComputeTextSimilarityRank(searchText, candidateName);
                     if (rank <= c_maxCandidateRank)
                     {
                         candidate.Rank = rank;

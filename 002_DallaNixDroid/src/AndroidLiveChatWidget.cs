@@ -46,7 +46,7 @@ namespace DallaNix.Droid
                 // is current when the view is requested.
                 _contextWrapper = new MutableContextWrapper(CrossCurrentActivity.Current.Activity);
                 _webView = new WebView(_contextWrapper);
-                _webView.SetLayerType(LayerType.Software, null);
+                _webView.SetLayerType(Android.Views.LayerType.Software, null);
                 _webView.Settings.JavaScriptEnabled = true;
                 _webView.Settings.AllowFileAccess = true;
                 _webView.Settings.MixedContentMode = MixedContentHandling.CompatibilityMode;
@@ -95,7 +95,7 @@ namespace DallaNix.Droid
 
         public void EndChat()
         {
-            var message = new LiveChatMessage(LiveChatMessageType.EndChat);
+            var message = new LiveChatMessage(LiveChatMessageType.Close);
             SendWebViewCommand(JsonConvert.SerializeObject(message));
             _service.OnChatStateChanged(false);
         }

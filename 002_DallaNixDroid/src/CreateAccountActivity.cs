@@ -92,7 +92,7 @@ namespace DallaNix.Droid {
         public async void ShowCreateAccountSuccess() {
             // The assert limits the follow-on state to None or CartScreen; the navigation
             // presenter decides the next screen from it once the waiting indicator is gone.
-            DebugEx.Assert(_nextState == NavigationState.None || _nextState == NavigationState.CartScreen);
+            DebugEx.Assert(_nextState == NavigationState.Undetermined || _nextState == NavigationState.Cart);
 
             await HideWaitingIndicator();
             await _navPresenter.DetermineNavigationState(new NavigationContext { CurrentState = _nextState });
@@ -116,18 +116,18 @@ namespace DallaNix.Droid {
 
         public async void OnNavigationStateDetermined(NavigationState state) {
             switch (state) {
-                case NavigationState.DeliveryBlockedScreen:
+                case NavigationState.DeliveryLocation:
                     await NavigateBackAndTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
 
-                case NavigationState.LocationPreDialog:
+                case NavigationState.LocationPrePermission:
                     // The location pre-screen is reached only when no follow-on state was
                     // requested, so None is passed on as its destination.
-                    DebugEx.Assert(_nextState == NavigationState.None);
+                    DebugEx.Assert(_nextState == NavigationState.Undetermined);
                     await NavigateBackAndTo(LocationServiceActivity.CreateIntent(this, _nextState));
                     break;
 
-                case NavigationState.CheckoutScreen:
+                case NavigationState.Checkout:
                     // Return to the checkout screen that opened this one if there was one;
                     // otherwise the root is taken as the checkout path.
                     if (_fromActivityType == typeof(CheckoutActivity)) {

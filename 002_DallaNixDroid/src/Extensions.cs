@@ -14,7 +14,6 @@ using Xamarin.Essentials;
 using Android.OS;
 using Android.Gms.Maps.Model;
 using DallaNix.UITest;
-using DallaNix.UITest.Helpers;
 using System;
 using Android.Widget;
 
@@ -165,7 +164,8 @@ namespace DallaNix.Droid
         {
             // Returns null when the stored name cannot be resolved; pairs with PutExtra(Type),
             // which stores FullName.
-            return Type.GetType(intent.GetStringExtra(key));
+            var typeName = intent.GetStringExtra(key);
+            return typeName == null ? null : Type.GetType(typeName);
         }
 
         public static NavigationState GetNavigationStateExtra(this Intent intent, string key)
@@ -208,7 +208,7 @@ namespace DallaNix.Droid
             // none.
             if (!System.Enum.TryParse<BSTestId>(view.ContentDescription, out BSTestId testId))
             {
-                return BSTestId.none;
+                return BSTestId.None;
             }
             return testId;
         }
@@ -216,7 +216,7 @@ namespace DallaNix.Droid
         public static void SetTestId(this View view, BSTestId testId)
         {
             // none clears the description rather than storing "none".
-            view.ContentDescription = (testId == BSTestId.none ? null : testId.ToString());
+            view.ContentDescription = (testId == BSTestId.None ? null : testId.ToString());
         }
 
         public static bool IsHidden(this View view)

@@ -55,15 +55,15 @@ namespace DallaNix.Droid {
             // unexpected and throws.
             AppLaunchTracker.Instance.LocationServicesScreenDismissed();
             switch (state) {
-                case NavigationState.WelcomeScreen:
+                case NavigationState.Welcome:
                     AppLaunchTracker.Instance.SetNavigationTarget(state);
                     NavigateBackAndTo(CreateIntent<WelcomeActivity>(this));
                     break;
-                case NavigationState.DeliveryBlockedScreen:
+                case NavigationState.DeliveryLocation:
                     AppLaunchTracker.Instance.SetNavigationTarget(state);
                     NavigateBackAndTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
-                case NavigationState.CheckoutScreen:
+                case NavigationState.Checkout:
                     AppLaunchTracker.Instance.SetNavigationTarget(state);
                     NavigateBackToRoot();
                     break;

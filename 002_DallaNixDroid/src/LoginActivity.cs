@@ -96,18 +96,18 @@ namespace DallaNix.Droid {
             _view.LoginButton.SetEnabled(true);
 
             switch (state) {
-                case NavigationState.DeliveryBlockedScreen:
+                case NavigationState.DeliveryLocation:
                     // Unlike the sign-up screen, this pushes on top instead of replacing the login
                     // screen.
                     NavigateTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
 
-                case NavigationState.CheckoutScreen:
+                case NavigationState.Checkout:
                     NavigateBackToRoot();
                     break;
 
-                case NavigationState.LocationPreDialog:
-                    DebugEx.Assert(_nextState == NavigationState.None);
+                case NavigationState.LocationPrePermission:
+                    DebugEx.Assert(_nextState == NavigationState.Undetermined);
                     await NavigateBackAndTo(LocationServiceActivity.CreateIntent(this, _nextState));
                     break;
 
@@ -135,7 +135,7 @@ namespace DallaNix.Droid {
             DebugEx.AssertIsMainThread();
 
             // Logs a performance interaction for the login button click.
-            BSClient.Instance.DeviceService.PerfUserIx(BSTestId.ClickButtonLogin.ToString(), "");
+            BSClient.Instance.DeviceService.PerfUserIx(BSTestId.LoginView_LoginButton.ToString(), "");
 
             // Field text is read on the main thread before work moves to the background.
             var emailText = _view.EmailTextEntryLine.EditText.Text;
@@ -180,11 +180,11 @@ namespace DallaNix.Droid {
         }
 
         private void OnLoginFailedPopupDismissed(IPopup popup) {
-            if (popup.Result == PopupResult.Cancelled) {
+            if (popup.Result == PopupResult.Canceled) {
                 // nothing to do
                 return;
             }
-            else if (popup.Result == PopupResult.Canceled2) {
+            else if (popup.Result == PopupResult.Button2Tapped) {
                 // reset password
                 OnForgotPasswordClicked();
             }

@@ -45,6 +45,18 @@ namespace DallaNix.Droid {
 			private Font() {
 			}
 		}
+
+		public partial class Color {
+
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+
+			private Color() {
+			}
+
+			public const int CoalBlack = 2131952899;
+		}
 	}
 }
 #pragma warning restore 1591

@@ -10,6 +10,60 @@ namespace DallaNix.Droid {
 
 			private Id() {
 			}
+
+			public const int hosted_view_container = 2131952876;
+
+			public const int popup_container = 2131952877;
+
+			public const int waiting_indicator = 2131952878;
+
+			public const int action_bar = 2131952879;
+
+			public const int action_bar_dismiss_button = 2131952880;
+
+			public const int action_bar_title = 2131952881;
+
+			public const int action_bar_divider = 2131952882;
+
+			public const int text_entry_line_label = 2131952883;
+
+			public const int text_entry_line_edit_text = 2131952884;
+
+			public const int text_entry_line_error = 2131952885;
+
+			public const int email_text_entry_line = 2131952886;
+
+			public const int password_text_entry_line = 2131952887;
+
+			public const int login_button = 2131952888;
+
+			public const int forgot_password_button = 2131952889;
+
+			public const int create_account_button = 2131952890;
+
+			public const int full_name_text_entry_line = 2131952891;
+
+			public const int phone_number_text_entry_line = 2131952892;
+
+			public const int terms_and_privacy_text_view = 2131952893;
+
+			public const int popup_title = 2131952894;
+
+			public const int popup_message = 2131952895;
+
+			public const int popup_affirm_button = 2131952896;
+
+			public const int popup_dismiss_button = 2131952897;
+
+			public const int launch_delivery_info_candidate = 2131952898;
+
+			public const int location_services_message = 2131952900;
+
+			public const int location_services_confirm_button = 2131952901;
+
+			public const int location_services_cancel_button = 2131952902;
+
+			public const int location_services_rocket_background = 2131952903;
 		}
 
 		public class Integer {

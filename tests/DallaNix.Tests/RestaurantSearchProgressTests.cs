@@ -127,6 +127,7 @@ namespace DallaNix.Tests
                     return null;
                 });
                 IocContainer.Initialize(new CommonConfigurationModule(), new Module(backend, device));
+                ServerFixture.ResetClient();
 
                 // The user has picked where to deliver to, as the app requires before a search.
                 var address = new BSAddress { AddressLine1 = "670 Auahi St", City = "Honolulu", State = "HI", ZipCode = "96813", Latitude = 21.2990715, Longitude = -157.8603197 };

@@ -661,9 +661,9 @@ namespace DallaNix.Services
 
             await CreateOrderInternal(validationOnly: false);
 
-            if (_serverOrder.order is null)
+            if (_serverOrder?.order is null)
             {
-                // Failed order processing completely (S&C condition).
+                // Failed order processing completely (S&C condition), or the order was placed and the cart reset.
                 return;
             }
 

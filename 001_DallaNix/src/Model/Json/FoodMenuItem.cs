@@ -101,8 +101,8 @@ namespace DallaNix.Model.Json
         public int CartQuantity { get; set; }
 
         /// <summary>
-        /// Base price plus the selected values of every top-level option; sub-options are not added
-        /// because false is passed.
+        /// Base price plus the selected values of every option; when nested, the top-level options
+        /// add the selected values of their child options.
         /// </summary>
         public double GetPerUnitPrice()
         {
@@ -114,7 +114,7 @@ namespace DallaNix.Model.Json
                     valuesPrice = this.options.Sum(o => o?.GetSelectedValuesPrice(false) ?? 0);
                     break;
                 case Structure.Nested:
-                    valuesPrice = this.RootOptions.Sum(o => o?.GetSelectedValuesPrice(false) ?? 0);
+                    valuesPrice = this.RootOptions.Sum(o => o?.GetSelectedValuesPrice(true) ?? 0);
                     break;
                 default:
                     throw new InvalidOperationException($"Unexpected Mode: {this.CurrentStructure}");

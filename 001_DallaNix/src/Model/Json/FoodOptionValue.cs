@@ -25,7 +25,6 @@ namespace DallaNix.Model.Json
 		public EventHandler IsSelectedChanged;
 
 		private bool _isSelected;
-		[JsonIgnore]
 		public bool IsSelected
 		{
 			get
@@ -134,8 +133,8 @@ namespace DallaNix.Model.Json
 
 		public FoodOptionValue Clone()
 		{
-			// Deep copy through JSON round-trip. JsonIgnore members such as IsSelected,
-			// ParentOption and the event handlers are not carried over.
+			// Deep copy through JSON round-trip. JsonIgnore members such as ParentOption and the
+			// event handlers are not carried over.
 			var jsonString = JsonConvert.SerializeObject(this);
 			var copy = JsonConvert.DeserializeObject<FoodOptionValue>(jsonString);
 			// Parent links are not serialized, so they must be restored on the copy.

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using DallaNix.Model.Json;
+using Xunit;
+
+namespace DallaNix.Tests
+{
+    /// <summary>
+    /// Jobs of the cart and the order review (prices from the server, promo code, delivery time,
+    /// order type, instructions, utensils, placing the order), run through their presenters against
+    /// the server stand-in.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class CartJobsTests
+    {
+        private readonly ServerFixture _server;
+
+        public CartJobsTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        /// <summary>Empties the cart, then adds menu items of Harbor Diner as its menu and item pages do.</summary>
+        internal static async Task FillCart(params (string Name, int Quantity)[] items)
+        {
+            BSClient.Instance.CartService.Reset();
+            var menuView = ViewRecorder.For<IRestaurantMenuView>();
+            var menu = new RestaurantMenuPresenter(AccountAndCatalogTests.HarborDiner, RestaurantMenuPresenter.NavigationSource.Other);
+            menu.RegisterOwner(menuView);
+            menu.GetCurrentRestaurantMenuIfNecessary();
+            await ViewRecorder.Of(menuView).WaitFor("SetMenuNames");
+            menu.UnsubscribeFromServiceMessages();
+            foreach (var (name, quantity) in items)
+            {
+                var presenter = new FoodItemPresenter(ViewRecorder.For<IFoodItemView>(), menu.GetMenuSectionsAndItems(0).OfType<FoodMenuItem>().Single(i => i.name == name));
+                var item = presenter.GetClonedFoodItem();
+                item.Quantity = quantity;
+                await presenter.AddItemToCart(item);
+            }
+        }
+
+        /// <summary>Logs a new user in with a card on file, delivering to Harbor Street.</summary>
+        internal static void NewCustomerWithACard(ServerFixture server)
+        {
+            server.LogInNewUser();
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
+        }
+
+        /// <summary>Places the cart's order from the cart screen and returns the order it shows.</summary>
+        internal static async Task<Order> PlaceOrderFromTheCart()
+        {
+            var view = ViewRecorder.For<ICartView>();
+            var cart = new CartPresenter();
+            cart.RegisterOwner(view);
+            cart.SubscribeToServiceMessages();
+            cart.PlaceOrder();
+            var created = await Task.WhenAny(ViewRecorder.Of(view).WaitFor("ShowOrderCreated"), ViewRecorder.Of(view).WaitFor("ShowOrderErrors"));
+            cart.UnsubscribeFromServiceMessages();
+            Assert.Empty(ViewRecorder.Of(view).CallsOf("ShowOrderErrors"));
+            return (Order)(await created)[0];
+        }
+
+        [Fact]
+        public async Task CartShowsTheServersPricesAndTakesAPromoCode()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            if (BSClient.Instance.AuthService.IsAuthenticated)
+            {
+                BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
+            }
+            await FillCart(("Fries", 2), ("Milkshake", 1));
+            var view = ViewRecorder.For<ICartView>();
+            var shown = ViewRecorder.Of(view);
+            var cart = new CartPresenter();
+            cart.RegisterOwner(view);
+            cart.SubscribeToServiceMessages();
+
+            cart.ReloadCartInfo();
+            var charges = await shown.WaitFor("ShowOrderCharges");
+            var expired = await cart.ValidatePromoCode("OLDDEAL");
+            var accepted = await cart.ValidatePromoCode("welcome5");
+            var withPromo = await shown.WaitFor("ShowOrderCharges", 2);
+            cart.UnsubscribeFromServiceMessages();
+
+            var lines = (IEnumerable<Groupeditem>)shown.CallsOf("ShowCartItems").First()[0];
+            Assert.Equal(new[] { ("Fries", 2), ("Milkshake", 1) }, lines.Select(l => (l.name, l.qty)));
+            // The subtotal the server prices is what the client computes for the cart: 2 × 3.50 + 5.00.
+            Assert.Equal(BSClient.Instance.CartService.CurrentCart.Sum(i => i.GetTotalPrice()), (double)charges[2], 2);
+            Assert.Equal(12.00, (double)charges[2], 2);
+            Assert.Equal(2.99, (double?)charges[6]);
+            // Under the 15.00 minimum: a small order fee, and how much more food avoids it.
+            Assert.Equal(2.00, cart.GetSmallOrderFee(), 2);
+            Assert.Contains("$3.00", cart.GetSmallOrderFeeMessage());
+            Assert.NotNull(expired);
+            Assert.Null(accepted);
+            Assert.Equal("welcome5", cart.GetCurrentPromoCode());
+            Assert.Equal((double)charges[3] - 5.00, (double)withPromo[3], 2);
+            Assert.Equal("welcome5", withPromo[13]);
+        }
+
+        [Fact]
+        public async Task ReviewedChoicesReachThePlacedOrder()
+        {
+            NewCustomerWithACard(_server);
+            await FillCart(("Fries", 2), ("Milkshake", 2));
+            var view = ViewRecorder.For<IOrderReviewView>();
+            var shown = ViewRecorder.Of(view);
+            var review = new OrderReviewPresenter();
+            review.RegisterOwner(view);
+            review.SubscribeToServiceMessages();
+
+            // A later time today or tomorrow, pickup, instructions and utensils.
+            var catalog = BSClient.Instance.CatalogService;
+            await catalog.TryRefreshAvailableDates(DateTimeSource.Restaurant);
+            var date = catalog.GetAvailableDates().Values.OrderBy(d => d).First();
+            var slot = (await catalog.GetAvailableTimesForDate(date)).Values.OrderBy(t => t).Skip(2).First();
+            await catalog.SetExpectedDateTime(date, slot);
+            review.SetCartRestaurantInstructions("  Ring the bell  ");
+            review.SetCartSendUtensils(true);
+            Assert.Equal(SetOrderTypeResult.Success, review.TrySetOrderType(OrderType.Pickup));
+            await shown.WaitFor("UpdateCartCompleted");
+            review.UnsubscribeFromServiceMessages();
+
+            Assert.Equal(OrderType.Pickup, shown.CallsOf("UpdateOrderType").Last()[0]);
+            Assert.Equal(true, shown.CallsOf("UpdateSendUtensils").Last()[0]);
+            var charges = (OrderChargeItems)shown.CallsOf("ShowOrderCharges").Last()[0];
+            Assert.Null(charges.ServiceCharge);
+            Assert.Equal(17.00, charges.Subtotal, 2);
+            Assert.Equal(BSClient.Instance.CartService.Total, charges.Total, 2);
+            Assert.Equal("Ring the bell", review.GetCartRestaurantInstructions());
+
+            Assert.Equal(date.Date + slot.TimeOfDay, BSClient.Instance.CartService.GetExpectedDateTime());
+
+            var order = await PlaceOrderFromTheCart();
+
+            Assert.Equal(OrderType.Pickup, order.OrderType);
+            Assert.Equal(slot.TimeOfDay, order.TimeExpectedOffset.TimeOfDay);
+            Assert.Equal(("Ring the bell", true), (order.RestaurantInstructions, order.SendUtensils));
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using System.Reflection;
+using Android.App;
+using Android.OS;
+using DallaNix.Droid;
+using DallaNix.Server;
+using Microsoft.AspNetCore.Builder;
+using Xunit;
+
+namespace DallaNix.Tests
+{
+    [CollectionDefinition(Name, DisableParallelization = true)]
+    public class DeviceCollection : ICollectionFixture<DeviceFixture>
+    {
+        public const string Name = "The app on the device";
+    }
+
+    /// <summary>
+    /// Starts the server stand-in on a free port and installs the app on the device, which starts it as a
+    /// phone does (MainApplication, then the launcher activity).
+    /// </summary>
+    public class DeviceFixture : IDisposable
+    {
+        public WebApplication Server { get; }
+        public ServerState State { get; }
+        public Device.DeviceHost Device { get; } = global::Device.DeviceHost.Current;
+
+        public DeviceFixture()
+        {
+            Server = StandInServer.Start("http://127.0.0.1:0");
+            State = Server.State();
+            global::Device.DeviceSettings.ServerUrl = Server.Urls.First();
+            global::Device.DeviceSettings.StorageFolder = Path.Combine(Path.GetTempPath(), "dallanix-device-tests-" + Guid.NewGuid().ToString("N"));
+            ResetClient();
+            Device.Boot(typeof(MainApplication).Assembly);
+        }
+
+        /// <summary>Logs out whoever is in and relaunches the app.</summary>
+        public void Relaunch()
+        {
+            Looper.MainLooper.Send(() =>
+            {
+                if (BSClient.Instance.AuthService.HasToken())
+                {
+                    BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
+                }
+            });
+            Device.Boot(typeof(MainApplication).Assembly);
+        }
+
+        public Account Account(string email)
+        {
+            lock (State)
+            {
+                return State.FindAccount(email);
+            }
+        }
+
+        static void ResetClient() => typeof(BSClient).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
+        public void Dispose()
+        {
+            Device.Quit();
+            Device.WaitIdle();
+            ResetClient();
+            Server.StopAsync().GetAwaiter().GetResult();
+        }
+    }
+
+    /// <summary>Issue 5: the start, and creating an account and logging in by taps and typing on the device.</summary>
+    [Collection(DeviceCollection.Name)]
+    public class DeviceStartTests
+    {
+        static int s_users;
+        readonly DeviceFixture _phone;
+
+        public DeviceStartTests(DeviceFixture phone)
+        {
+            _phone = phone;
+            _phone.Relaunch();
+        }
+
+        Device.DeviceHost Device => _phone.Device;
+
+        static string NewEmail() => $"device{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
+
+        void OpenLogin() => Device.Start(nameof(LoginActivity), new Dictionary<string, object> { { "NextState", (int)NavigationState.LoginAfterWelcome } });
+
+        [Fact]
+        public void TheStartReachesTheLaunchScreen()
+        {
+            Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+            Assert.Single(ActivityStack.Activities);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void ANewUserCreatesAnAccount()
+        {
+            var email = NewEmail();
+            OpenLogin();
+            Device.Tap("create_account_button");
+            Assert.IsType<CreateAccountActivity>(Device.CurrentActivity);
+
+            Device.Type("full_name_text_entry_line", "Ana Lopez");
+            Device.Type("email_text_entry_line", email);
+            Device.Type("phone_number_text_entry_line", "4155550123");
+            Device.Type("password_text_entry_line", "secret123");
+            Device.Tap("create_account_button");
+
+            var account = _phone.Account(email);
+            Assert.NotNull(account);
+            Assert.Equal("Ana Lopez", account.Name);
+            Assert.True(BSClient.Instance.AuthService.IsAuthenticated);
+            Assert.Equal(email, BSClient.Instance.DataService.Email);
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is CreateAccountActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AUserLogsIn()
+        {
+            var email = NewEmail();
+            lock (_phone.State)
+            {
+                _phone.State.CreateAccount(email, "Bo Diaz", "4155550124", "secret123");
+            }
+
+            OpenLogin();
+            Device.Type("email_text_entry_line", email);
+            Device.Type("password_text_entry_line", "secret123");
+            Device.Tap("login_button");
+
+            Assert.True(BSClient.Instance.AuthService.IsAuthenticated);
+            Assert.Equal(_phone.Account(email).Id, BSClient.Instance.DataService.Id);
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is LoginActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AWrongPasswordShowsTheServersMessage()
+        {
+            var email = NewEmail();
+            lock (_phone.State)
+            {
+                _phone.State.CreateAccount(email, "Cy Park", "4155550125", "secret123");
+            }
+
+            OpenLogin();
+            Device.Type("email_text_entry_line", email);
+            Device.Type("password_text_entry_line", "wrong-password");
+            Device.Tap("login_button");
+
+            Assert.IsType<LoginActivity>(Device.CurrentActivity);
+            Assert.Equal("Invalid username and password combination.", ((Android.Widget.TextView)Device.Find("popup_message")).Text);
+            Assert.True(Device.Find("login_button").Enabled);
+            Assert.False(BSClient.Instance.AuthService.IsAuthenticated);
+
+            // "Reset password" on the popup goes on to the reset screen with the email.
+            Device.Tap("popup_dismiss_button");
+            Assert.IsType<ForgotPasswordActivity>(Device.CurrentActivity);
+            Assert.Equal(email, Device.CurrentActivity.Intent.GetStringExtra("Email"));
+        }
+
+        [Fact]
+        public void TheSignUpFormShowsTheFirstFailingRuleAndSendsNothing()
+        {
+            var email = NewEmail();
+            OpenLogin();
+            Device.Tap("create_account_button");
+            Device.Type("full_name_text_entry_line", "Dee Ray");
+            Device.Type("email_text_entry_line", email);
+            Device.Type("phone_number_text_entry_line", "4155550126");
+            Device.Type("password_text_entry_line", "abc");
+            Device.Tap("create_account_button");
+
+            Assert.IsType<CreateAccountActivity>(Device.CurrentActivity);
+            var passwordLine = (TextEntryLine)Device.Find("password_text_entry_line");
+            Assert.Equal("password must be at least 6 characters", passwordLine.FindViewById<Android.Widget.TextView>(DallaNix.Droid.Resource.Id.text_entry_line_error).Text);
+            Assert.True(passwordLine.EditText.IsFocused);
+            Assert.Null(_phone.Account(email));
+        }
+    }
+}
