@@ -87,7 +87,7 @@ namespace DallaNix.Server
 
 	public static class Orders
 	{
-		public const string AddressOutOfRange = "This address is outside of the restaurant's delivery range.";
+		public const string AddressOutOfRange = "The delivery address is out of range. Please enter a new address.";
 		static readonly string[] ReasonNames = { "", "Wrong address", "Accidentally ordered", "Changed my mind", "Took too long", "Forgot an item", "Other" };
 
 		public static double R2(double v) => Math.Round(v, 2, MidpointRounding.AwayFromZero);

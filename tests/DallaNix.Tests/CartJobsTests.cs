@@ -22,7 +22,10 @@ namespace DallaNix.Tests
             _server = server;
         }
 
-        /// <summary>Empties the cart, then adds menu items of Harbor Diner as its menu and item pages do.</summary>
+        /// <summary>
+        /// Empties the cart, then adds menu items of Harbor Diner as its menu and item pages do
+        /// ("Pancakes: Full stack, Blueberries" names the values chosen).
+        /// </summary>
         internal static async Task FillCart(params (string Name, int Quantity)[] items)
         {
             BSClient.Instance.CartService.Reset();
@@ -34,8 +37,13 @@ namespace DallaNix.Tests
             menu.UnsubscribeFromServiceMessages();
             foreach (var (name, quantity) in items)
             {
-                var presenter = new FoodItemPresenter(ViewRecorder.For<IFoodItemView>(), menu.GetMenuSectionsAndItems(0).OfType<FoodMenuItem>().Single(i => i.name == name));
+                var names = name.Split(':');
+                var presenter = new FoodItemPresenter(ViewRecorder.For<IFoodItemView>(), menu.GetMenuSectionsAndItems(0).OfType<FoodMenuItem>().Single(i => i.name == names[0]));
                 var item = presenter.GetClonedFoodItem();
+                foreach (var choice in names.Skip(1).SelectMany(c => c.Split(',')))
+                {
+                    presenter.UserTappedValue(item.RootOptions.SelectMany(o => o.values).First(v => v.name == choice.Trim()), FoodOptionTapSection.Left);
+                }
                 item.Quantity = quantity;
                 await presenter.AddItemToCart(item);
             }
@@ -59,7 +67,7 @@ namespace DallaNix.Tests
             cart.PlaceOrder();
             var created = await Task.WhenAny(ViewRecorder.Of(view).WaitFor("ShowOrderCreated"), ViewRecorder.Of(view).WaitFor("ShowOrderErrors"));
             cart.UnsubscribeFromServiceMessages();
-            Assert.Empty(ViewRecorder.Of(view).CallsOf("ShowOrderErrors"));
+            Assert.Equal(new object[0][], ViewRecorder.Of(view).CallsOf("ShowOrderErrors"));
             return (Order)(await created)[0];
         }
 

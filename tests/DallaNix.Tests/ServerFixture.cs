@@ -94,7 +94,7 @@ namespace DallaNix.Tests
     /// <summary>
     /// Test helper: the device the core runs on in these tests (the app's DroidDeviceService needs the
     /// Android host). Requests go through the device's network stand-in to the server; main-thread work
-    /// runs at once; a card token is derived from the card as the device's tokenising stand-in does.
+    /// runs at once; a card is tokenised by the device's tokenising stand-in.
     /// </summary>
     public class TestDeviceService : DeviceService
     {
@@ -110,7 +110,7 @@ namespace DallaNix.Tests
         public override HttpClient CreateHttpClient() => new HttpClient(new Device.ServerRedirectHandler());
         public override void BeginInvokeOnMainThread(Action action) => action();
         public override Task<string> TokenizeCreditCard(string cardNumber, string cvc, string month, string year, string zipCode) =>
-            Task.FromResult("tokencc_" + Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Join("|", cardNumber, cvc, month, year, zipCode))).TrimEnd('=').Replace('+', '-').Replace('/', '_'));
+            Task.FromResult(Device.OutsideServices.TokenizeCard(cardNumber, cvc, month, year, zipCode));
         public override void OnEnterScreen(ScreenName screenName) { }
         public override void OnLeaveScreen(ScreenName screenName) { }
         public override void Identify(string userIdentifier) { }
