@@ -249,7 +249,7 @@ namespace Android.Content.PM
 
 namespace Android.Content.Res
 {
-    public class Resources : Java.Lang.Object
+    public partial class Resources : Java.Lang.Object
     {
         public static Resources System { get; } = new Resources();
 

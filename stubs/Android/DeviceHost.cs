@@ -141,8 +141,9 @@ namespace Device
             WaitIdle();
         }
 
-        /// <summary>Taps the topmost visible view with this id name (Resource.Id constant name).</summary>
-        public void Tap(string idName)
+        /// <summary>Taps the topmost visible view with this id name (Resource.Id constant name); with words, taps
+        /// the link of the view's text that shows them.</summary>
+        public void Tap(string idName, string words = null)
         {
             OnMain(() =>
             {
@@ -151,10 +152,27 @@ namespace Device
                 {
                     throw new InvalidOperationException(idName + " is disabled");
                 }
-                if (!view.PerformClick())
+                if (words != null)
+                {
+                    TapLink((TextView)view, words);
+                }
+                else if (!view.PerformClick())
                 {
                     throw new InvalidOperationException(idName + " does not take taps");
                 }
+            });
+            WaitIdle();
+        }
+
+        /// <summary>Presses the keyboard's action key (next, done, ...) in the text field with this id name.</summary>
+        public void Enter(string idName)
+        {
+            OnMain(() =>
+            {
+                var view = Find(idName);
+                var field = view as EditText ?? Descendants(view).OfType<EditText>().FirstOrDefault(v => v.IsShown)
+                    ?? throw new InvalidOperationException(idName + " is no text field");
+                field.OnEditorAction(field.ImeOptions);
             });
             WaitIdle();
         }
@@ -206,9 +224,10 @@ namespace Device
                         Describe(builder, activity.ContentView, activity, 1);
                     }
                 }
-                foreach (var intent in ActivityStack.ExternalIntents)
+                var sent = ActivityStack.ExternalIntents.LastOrDefault();
+                if (sent != null)
                 {
-                    builder.AppendLine("(sent to another app: " + intent + ")");
+                    builder.AppendLine("(last sent to another app: " + sent + ")");
                 }
                 text = builder.ToString();
             });
@@ -267,6 +286,20 @@ namespace Device
                 ActivityStack.Clear();
                 _application?.OnTerminate();
             });
+        }
+
+        /// <summary>A tap on a text's words reaches a link there only when the text lets links take taps.</summary>
+        private static void TapLink(TextView view, string words)
+        {
+            var text = view.Text;
+            var link = (view.TextFormatted as Android.Text.ISpanned)?.Spans
+                .Where(span => span.What is Android.Text.Style.ClickableSpan)
+                .FirstOrDefault(span => text.Substring(span.Start, span.End - span.Start).Contains(words, StringComparison.OrdinalIgnoreCase));
+            if (link?.What == null || !(view.MovementMethod is Android.Text.Method.LinkMovementMethod))
+            {
+                throw new InvalidOperationException("No link \"" + words + "\" takes taps in " + AppResources.GetName("Id", view.Id));
+            }
+            ((Android.Text.Style.ClickableSpan)link.Value.What).OnClick(view);
         }
 
         private Type ActivityType(string name) =>

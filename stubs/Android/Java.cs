@@ -5,7 +5,7 @@ using System;
 namespace Java.Lang
 {
     /// <summary>The root of every Java-side object; holds a .NET value when an array or int[] is wrapped.</summary>
-    public class Object : IDisposable
+    public partial class Object : IDisposable
     {
         private object _value;
 
@@ -16,8 +16,6 @@ namespace Java.Lang
         public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
         {
         }
-
-        public IntPtr Handle => IntPtr.Zero;
 
         public virtual void Dispose()
         {
@@ -62,7 +60,7 @@ namespace Java.Lang
         string ToString();
     }
 
-    public class Exception : System.Exception
+    public class Exception : Throwable
     {
         public Exception()
         {

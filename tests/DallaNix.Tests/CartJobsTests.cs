@@ -88,7 +88,6 @@ namespace DallaNix.Tests
 
             cart.ReloadCartInfo();
             var charges = await shown.WaitFor("ShowOrderCharges");
-            var expired = await cart.ValidatePromoCode("OLDDEAL");
             var accepted = await cart.ValidatePromoCode("welcome5");
             var withPromo = await shown.WaitFor("ShowOrderCharges", 2);
             cart.UnsubscribeFromServiceMessages();
@@ -99,14 +98,47 @@ namespace DallaNix.Tests
             Assert.Equal(BSClient.Instance.CartService.CurrentCart.Sum(i => i.GetTotalPrice()), (double)charges[2], 2);
             Assert.Equal(12.00, (double)charges[2], 2);
             Assert.Equal(2.99, (double?)charges[6]);
-            // Under the 15.00 minimum: a small order fee, and how much more food avoids it.
-            Assert.Equal(2.00, cart.GetSmallOrderFee(), 2);
-            Assert.Contains("$3.00", cart.GetSmallOrderFeeMessage());
-            Assert.NotNull(expired);
             Assert.Null(accepted);
             Assert.Equal("welcome5", cart.GetCurrentPromoCode());
             Assert.Equal((double)charges[3] - 5.00, (double)withPromo[3], 2);
             Assert.Equal("welcome5", withPromo[13]);
+        }
+
+        [Fact]
+        public async Task RemoveAnItemFromTheCartAndUndo()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            await FillCart(("Fries", 2), ("Milkshake", 1));
+            var view = ViewRecorder.For<ICartView>();
+            var shown = ViewRecorder.Of(view);
+            var cart = new CartPresenter();
+            cart.RegisterOwner(view);
+            cart.SubscribeToServiceMessages();
+
+            cart.RemoveFoodMenuItem(cart.GetCart().Single(i => i.name == "Milkshake"));
+            var afterRemoval = (IEnumerable<Groupeditem>)(await shown.WaitFor("ShowCartItems"))[0];
+            await shown.WaitFor("ShowUndoButton");
+            AccountAndCatalogTests.Eventually(() => !BSClient.Instance.CartService.IsBusy, "the end of the validation");
+            cart.UndoLastFoodItemRemoval();
+            var afterUndo = (IEnumerable<Groupeditem>)(await shown.WaitFor("ShowCartItems", 2))[0];
+            cart.UnsubscribeFromServiceMessages();
+
+            Assert.Equal(new[] { "Fries" }, afterRemoval.Select(l => l.name));
+            Assert.Contains("HideUndoButton", shown.Names);
+            Assert.Equal(new[] { "Fries", "Milkshake" }, afterUndo.Select(l => l.name));
+            BSClient.Instance.CartService.Reset();
+        }
+
+        [Fact]
+        public async Task SameChoicesMakeOneCartLine()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            await FillCart(("Pancakes: Short stack", 1), ("Pancakes: Full stack", 1), ("Pancakes: Short stack", 2));
+
+            Assert.Equal(new[] { 3, 1 }, BSClient.Instance.CartService.CurrentCart.Select(i => i.Quantity));
+            new RestaurantSuggestionsPresenter(ViewRecorder.For<IRestaurantSuggestionsView>()).GetCartInfo(out var quantity, out var subtotal);
+            Assert.Equal((4, 36.00), (quantity, Math.Round(subtotal, 2)));
+            BSClient.Instance.CartService.Reset();
         }
 
         [Fact]

@@ -145,10 +145,13 @@ namespace DallaNix.Tests
                 _phone.State.CreateAccount(email, "Cy Park", "4155550125", "secret123");
             }
 
+            // The keyboard's action key moves from the email to the password, and there it logs in.
             OpenLogin();
             Device.Type("email_text_entry_line", email);
+            Device.Enter("email_text_entry_line");
+            Assert.True(((TextEntryLine)Device.Find("password_text_entry_line")).EditText.IsFocused);
             Device.Type("password_text_entry_line", "wrong-password");
-            Device.Tap("login_button");
+            Device.Enter("password_text_entry_line");
 
             Assert.IsType<LoginActivity>(Device.CurrentActivity);
             Assert.Equal("Invalid username and password combination.", ((Android.Widget.TextView)Device.Find("popup_message")).Text);

@@ -116,6 +116,23 @@ namespace DallaNix.Tests
             Assert.Equal(8.50, copy.GetTotalPrice(), 2);
         }
 
+        [Fact]
+        public void SpecialInstructionsAreTypedOnTheItemPage()
+        {
+            var item = Sandwich();
+            item.options = item.options.Append(new FoodOption { id = -68, name = "Add Special Instructions", type = new FoodOptionType { name = "text" }, values = new[] { new FoodOptionValue { id = -1 } } }).ToArray();
+            var presenter = new FoodItemPresenter(ViewRecorder.For<IFoodItemView>((m, a) => m.Name == "get_FoodMenuItem" ? item : null), item);
+            var instructions = item.RootOptions.Single(o => o.id == -68);
+
+            presenter.UpdateSpecialInstructions("No onions", "Add Special Instructions");
+            Assert.Equal(("No onions", "No onions"), (instructions.EntryText, instructions.values[0].name));
+            Assert.True(item.HasSpecialInstructions());
+
+            presenter.UpdateSpecialInstructions("   ", "Add Special Instructions");
+            Assert.Equal((null, "Add Special Instructions"), (instructions.EntryText, instructions.values[0].name));
+            Assert.False(item.HasSpecialInstructions());
+        }
+
         [Theory]
         [InlineData("checkbox", 0, 0, "Choose as many as you want")]
         [InlineData("checkbox", 0, 3, "Choose as many as you want")]

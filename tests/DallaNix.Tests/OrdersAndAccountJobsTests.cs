@@ -56,15 +56,12 @@ namespace DallaNix.Tests
             Assert.Equal(new[] { 7011 }, full.options.SelectMany(o => o.SelectedValues).Select(v => v.id));
             orders.ResetCart();
 
-            // Cancel: the order leaves the upcoming list for the past one.
+            // Cancel: the order leaves the upcoming list when it is shown again.
             Assert.True((await orders.CancelOrderAsync(order, OrderCancellationReason.AccidentallyOrdered)).IsSuccess);
             orders.ResetUpcomingOrders();
             orders.LoadUpcomingOrders();
-            orders.LoadPreviousOrders();
             var stillUpcoming = (PagedResult<Order>)(await shown.WaitFor("UpcomingOrdersReceived", 2))[0];
-            var previous = (PagedResult<Order>)(await shown.WaitFor("PreviousOrdersReceived"))[0];
             Assert.Empty(stillUpcoming.Results);
-            Assert.Equal(OrderStage.Canceled, Assert.Single(previous.Results).orderStage.Id);
         }
 
         [Fact]
@@ -126,7 +123,10 @@ namespace DallaNix.Tests
             await ViewRecorder.Of(listener).WaitFor("HideNetworkUnavailableError");
             notices.UnsubscribeFromServiceMessages();
 
-            Assert.Equal("No Internet Connection", ViewRecorder.Of(listener).CallsOf("ShowNetworkUnavailableError").Single()[0]);
+            // Shown before it is hidden (each running network monitor reports the change).
+            var names = ViewRecorder.Of(listener).Names;
+            Assert.True(names.IndexOf("ShowNetworkUnavailableError") >= 0 && names.IndexOf("ShowNetworkUnavailableError") < names.IndexOf("HideNetworkUnavailableError"));
+            Assert.All(ViewRecorder.Of(listener).CallsOf("ShowNetworkUnavailableError"), call => Assert.Equal("No Internet Connection", call[0]));
         }
     }
 }

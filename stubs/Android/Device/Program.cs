@@ -1,7 +1,8 @@
 // The device program (stand-in for a phone with the app installed): `Device <app assembly>` starts the app and
 // reads commands from stdin, one a line:
 //   show                      the current screen: the activity's views with id names, texts, enabled/visible
-//   tap <id>                  tap the view with that id name
+//   tap <id> [words]          tap the view with that id name (with words: the link in its text showing them)
+//   enter <id>                press the keyboard's action key (next, done) in that text field
 //   type <id> <text>          type text into the field (or the first field inside the view) with that id name
 //   back                      press the back button
 //   start <Activity> [k=v..]  start an activity of the app by class name, with extras (int, true/false, or text)
@@ -60,7 +61,10 @@ namespace Device
                             Console.Write(device.Show());
                             return;
                         case "tap":
-                            device.Tap(Arg(parts, 1));
+                            device.Tap(Arg(parts, 1), parts.Length > 2 ? parts[2] : null);
+                            break;
+                        case "enter":
+                            device.Enter(Arg(parts, 1));
                             break;
                         case "type":
                             device.Type(Arg(parts, 1), parts.Length > 2 ? parts[2] : "");
@@ -73,7 +77,7 @@ namespace Device
                             device.Start(Arg(words, 1), Extras(words));
                             break;
                         default:
-                            Console.WriteLine("error: unknown command " + command + " (show, tap, type, back, start, quit)");
+                            Console.WriteLine("error: unknown command " + command + " (show, tap, type, enter, back, start, quit)");
                             return;
                     }
                     Console.WriteLine("ok: " + (device.CurrentActivity?.GetType().Name ?? "(app closed)"));

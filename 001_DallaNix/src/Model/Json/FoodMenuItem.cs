@@ -350,7 +350,7 @@ namespace DallaNix.Model.Json
                 foreach (var option in options)
                     if (option?.id == -68)
                         // Take into account if the special instructions have been populated with any text
-                        return string.IsNullOrEmpty(option.EntryText);
+                        return !string.IsNullOrEmpty(option.EntryText);
 
             return false;
         }
