@@ -147,7 +147,9 @@ namespace DallaNix
     public enum DeliveryLocationResultType
     {
         Search,
-        CurrentLocation
+        CurrentLocation,
+        Cancelled,
+        UserSubmit
     }
 
     public enum HubTabName

@@ -415,7 +415,7 @@ namespace Com.Obviren.Library {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// Callers in this class only pass non-null throwables, since the conversion result is
 			// checked first.
-			__args [0] = new JniArgumentValue ((ex == null) ? IntPtr.Zero : ((global::Java.Lang.Object) ex).Handle);
+			__args [0] = new JniArgumentValue ((ex == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) ex).Handle);
 			_members.StaticMethods.InvokeVoidMethod ("logException.(Ljava/lang/Throwable;)V", __args);
 		}
 
@@ -426,7 +426,7 @@ namespace Com.Obviren.Library {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			// Both arguments are borrowed handles; no local references are created or freed here.
 			__args [0] = new JniArgumentValue ((thread == null) ? IntPtr.Zero : ((global::Java.Lang.Object) thread).Handle);
-			__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+			__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 			_members.StaticMethods.InvokeVoidMethod ("onUncaughtException.(Ljava/lang/Thread;Ljava/lang/Throwable;)V", __args);
 		}
 

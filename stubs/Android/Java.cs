@@ -15,6 +15,7 @@ namespace Java.Lang
 
         public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
         {
+            SetHandle(handle, transfer);
         }
 
         public virtual void Dispose()

@@ -12,6 +12,9 @@ namespace DallaNix.Tests
     [Collection(ServerCollection.Name)]
     public class BrowseAndSearchJobsTests
     {
+        // The search screen's taps arrive on the device's main looper; its presenter yields back to it.
+        private static void OnMainThread(System.Action tap) => Android.OS.Looper.PrepareMainLooper().Send(tap);
+
         [Fact]
         public async Task BrowseRestaurantsNearTheAddressWithFeaturedCuisinesAndAlerts()
         {
@@ -69,27 +72,27 @@ namespace DallaNix.Tests
             presenter.SubscribeToServiceMessages();
 
             // Opening the tab loads the area's cuisines.
-            presenter.ReloadDataIfNecessary();
+            OnMainThread(presenter.ReloadDataIfNecessary);
             var landing = (System.Collections.Generic.IList<SearchCategoryCuisineCandidate>)(await shown.WaitFor("ShowLandingCandidates"))[0];
             Assert.Contains("Sushi", landing.Select(c => c.GetSearchQueryString()));
 
             // Typing suggests the matching cuisine and offers the text search.
-            presenter.SearchBarTapped(SearchBarElement.TextField);
-            presenter.SearchBarValueChanged("sush");
+            OnMainThread(() => presenter.SearchBarTapped(SearchBarElement.TextField));
+            OnMainThread(() => presenter.SearchBarValueChanged("sush"));
             var suggested = (SearchCategoryCandidates)(await shown.WaitFor("SetAutocompleteCandidates", 2))[0];
             Assert.Equal(new[] { "Sushi" }, suggested.Cuisines.Select(c => c.GetSearchQueryString()));
             Assert.Equal("Search for ”sush”", shown.CallsOf("ShowAutocompleteDoSearchButton").Last()[0]);
 
-            Assert.True(presenter.KeyboardSearchTapped("sush"));
+            OnMainThread(() => Assert.True(presenter.KeyboardSearchTapped("sush")));
             await shown.WaitFor("ShowIncrementalResults");
             Assert.Equal(new[] { "Sakura Sushi" }, presenter.GetDataSet().Results.Select(r => r.location.name));
 
             // Back on the search bar, the text search is offered as a recent search, and picking it
             // searches again.
-            presenter.SearchBarTapped(SearchBarElement.ClearButton);
+            OnMainThread(() => presenter.SearchBarTapped(SearchBarElement.ClearButton));
             var recent = (SearchCategoryCandidates)(await shown.WaitFor("SetAutocompleteCandidates", 3))[0];
             Assert.Equal(new[] { "sush" }, recent.RecentSearches.Select(c => c.GetSearchQueryString()));
-            presenter.CandidateSelected(recent.RecentSearches[0]);
+            OnMainThread(() => presenter.CandidateSelected(recent.RecentSearches[0]));
             await shown.WaitFor("ShowIncrementalResults", 2);
             presenter.UnsubscribeFromServiceMessages();
 

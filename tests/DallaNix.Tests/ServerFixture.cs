@@ -6,6 +6,9 @@ using Grace.DependencyInjection;
 using Microsoft.AspNetCore.Builder;
 using Xunit;
 
+// The app keeps one container and one BSClient per process, so no two tests may run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DallaNix.Tests
 {
     [CollectionDefinition(Name, DisableParallelization = true)]

@@ -2,6 +2,7 @@
 // JniPeerMembers, GetObject), and for the Java and Android types the binding libraries name only as parameter,
 // return or base types. A peer's handle names it in the handle table (JniEnvironment.cs).
 using System;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
 
@@ -42,10 +43,23 @@ namespace Java.Lang
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
             GetObject<T>(handle, transfer);
 
-        /// <summary>The peer a handle names; a Java string comes back as Java.Lang.String.</summary>
+        /// <summary>The peer a handle names; a Java object with no peer yet gets one of type T (or T's invoker, for an
+        /// interface or abstract class), and a Java string comes back as Java.Lang.String.</summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
             var value = JniHandles.Get(handle);
+            if (value is JavaInstance && handle != IntPtr.Zero)
+            {
+                var type = typeof(T);
+                if (type.IsInterface || type.IsAbstract)
+                {
+                    type = type.Assembly.GetType(type.FullName + "Invoker");
+                }
+                var peer = type == null ? null : (Object)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                    null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+                peer?.SetHandle(handle, transfer);
+                value = peer;
+            }
             JniHandles.Release(handle, transfer);
             return value as T ?? (value is string text ? new String(text) as T : null);
         }
@@ -61,7 +75,11 @@ namespace Java.Lang
 
         public Throwable(string message, System.Exception innerException) : base(message, innerException) => Handle = JniHandles.New(this);
 
-        protected Throwable(IntPtr javaReference, JniHandleOwnership transfer) => Handle = javaReference;
+        protected Throwable(IntPtr javaReference, JniHandleOwnership transfer)
+        {
+            Handle = javaReference;
+            JniHandles.Set(javaReference, this);
+        }
 
         public IntPtr Handle { get; }
 
