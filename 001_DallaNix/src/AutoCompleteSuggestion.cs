@@ -24,6 +24,11 @@ namespace DallaNix
         }
 
         /// <summary>
+        /// The line the search list shows.
+        /// </summary>
+        public string Text => _deliveryInfo?.FormattedAddressLines1and2 ?? _addressSuggestion?.description;
+
+        /// <summary>
         /// Null when the map service cannot give the suggestion's details.
         /// </summary>
         public async Task<DeliveryInfo> GetDeliveryInfo(Guid sessionToken)

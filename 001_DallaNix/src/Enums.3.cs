@@ -28,6 +28,8 @@ namespace DallaNix
         PaymentMethods,
         LocationPrePermission,
         AppTrackingPrePermission,
+        BundleEditDelivery,
+        OrderCreateBundle,
     }
 
     public enum MenuIssueReason

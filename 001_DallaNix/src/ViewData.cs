@@ -27,6 +27,15 @@ namespace DallaNix
 
     public class NavigationContext
     {
+        public NavigationContext()
+        {
+        }
+
+        public NavigationContext(NavigationState currentState)
+        {
+            CurrentState = currentState;
+        }
+
         public NavigationState CurrentState { get; set; }
         public NavigationState RequestedState { get; set; }
     }
@@ -177,6 +186,12 @@ namespace DallaNix
 
     public class AddressSearchEventArgs : EventArgs
     {
+        public AddressSearchEventArgs(string searchText)
+        {
+            SearchText = searchText;
+        }
+
+        public string SearchText { get; }
     }
 
     public interface IAuthPresenter

@@ -54,44 +54,44 @@ namespace DallaNix.Droid
         {
             switch((DebugPopup)choiceId)
             {
-                case DebugPopup.Alert:
+                case DebugPopup.PopupAlertAffirmativeAndNegative:
                     _presenter.GetPopupAlertAffirmativeAndNegativeData(out var alertHeader, out var alertDetails, out var alertAfirmativeText, out var alertNegativeText);
                     var alert = new PopupAlert(this, alertHeader, alertDetails, alertAfirmativeText, alertNegativeText);
                     ShowPopup(alert);
                     break;
-                case DebugPopup.AlertNoDetails:
+                case DebugPopup.PopupAlertNoDetails:
                     _presenter.GetPopupAlertNoDetailsData(out var noDetailsHeader, out var noDetailsAffirmativeText, out var noDetailsNegativeText);
                     // A null details argument yields the header-only alert variant.
                     var alertNoDetails = new PopupAlert(this, noDetailsHeader, null, noDetailsAffirmativeText, noDetailsNegativeText);
                     ShowPopup(alertNoDetails);
                     break;
-                case DebugPopup.AlertOneButton:
+                case DebugPopup.PopupAlertOneButton:
                     _presenter.GetPopupAlertOneButtonData(out var i1Header, out var i1Details, out var i1AfirmativeText);
                     // A null negative text yields the single-button alert variant.
                     var alertOneButton = new PopupAlert(this, i1Header, i1Details, i1AfirmativeText, null);
                     ShowPopup(alertOneButton);
                     break;
-                case DebugPopup.ContactDriver:
+                case DebugPopup.PopupContactDriver:
                     _presenter.GetPopupContactDriverData(out var c1ContactMethod, out var c1OrderNumber, out var c1Phone);
                     var contactDriver = new PopupContactDriver(this, c1ContactMethod, c1OrderNumber, c1Phone);
                     ShowPopup(contactDriver);
                     break;
-                case DebugPopup.CreditCardInfo:
+                case DebugPopup.PopupCreditCardInfo:
                     _presenter.GetPopupCreditCardInfoData(out var ccardTR);
                     var creditCardInfo = new PopupCreditCardInfo(this, ccardTR);
                     ShowPopup(creditCardInfo);
                     break;
-                case DebugPopup.CreditCardInfoServerDetails:
+                case DebugPopup.PopupCreditCardInfoWithServerDetails:
                     _presenter.GetPopupCreditCardInfoServerDetailsData(out var ccardSD, out var ccardT);
                     var creditCardInfoServer = new PopupCreditCardInfo(this, ccardSD, ccardT);
                     ShowPopup(creditCardInfoServer);
                     break;
-                case DebugPopup.CustomAmount:
+                case DebugPopup.PopupCustomAmount:
                     _presenter.GetPopupCustomAmountData(out var cTip, out var cBest);
                     var CustomAmount = new PopupCustomAmount(this, cTip, cBest);
                     ShowPopup(CustomAmount);
                     break;
-                case DebugPopup.EditPhoneNumber:
+                case DebugPopup.PopupEditPhoneNumber:
                     _presenter.GetPopupEditPhoneNumberData(out var pnContactMethod, out var pnNumber);
                     // Shown with the fixed arguments null and false alongside the sample contact
                     // method and number.
@@ -99,26 +99,26 @@ namespace DallaNix.Droid
                     ShowPopup(editPhoneNumber);
                     break;
                 // The only case that takes no sample data from the presenter.
-                case DebugPopup.IssueSelector:
+                case DebugPopup.PopupMenuIssueSelector:
                     var issueSelector = new PopupMenuIssueSelector(this);
                     ShowPopup(issueSelector);
                     break;
-                case DebugPopup.MenuPicker:
+                case DebugPopup.PopupMenuPicker:
                     _presenter.GetPopupMenuPickerData(out var mpOptions, out var mpSelectedIndex);
                     var menuPicker = new PopupRestaurantMenuPicker(this, mpOptions, mpSelectedIndex);
                     ShowPopup(menuPicker);
                     break;
-                case DebugPopup.OrderCancellationEpic:
+                case DebugPopup.PopupOrderCancellationReason:
                     _presenter.GetPopupOrderCancellationReasonData(out var RestaurantOrder);
                     var orderCancellationReason = new PopupOrderCancellationReason(this, this, RestaurantOrder );
                     ShowPopup(orderCancellationReason);
                     break;
-                case DebugPopup.PromoCodeEpic:
+                case DebugPopup.PopupPromoCode:
                     _presenter.GetPopupPromoCodeData(out var codeText);
                     var promoCode = new PopupPromoCode(this, codeText);
                     ShowPopup(promoCode);
                     break;
-                case DebugPopup.ScheduleDeliveryTimeEpic:
+                case DebugPopup.PopupScheduleDeliveryTime:
                     // The popup is shown empty first, and its pickers are filled afterwards.
                     _presenter.GetPopupScheduleDeliveryTime(out var type, out var dates, out var times);
                     var popup = new PopupOrderDateTime(this, type);
@@ -132,27 +132,27 @@ namespace DallaNix.Droid
                     var timesPickerSource = new TimePickerSource(times);
                     popup.TimePicker.SetSource(timesPickerSource);
                     break;
-                case DebugPopup.TaxesAndFees:
+                case DebugPopup.PopupTaxesAndFees:
                     _presenter.GetPopupTaxesAndFeesData(out var rate, out var subTotal, out var total, out var items);
                     var taxesAndFees = new PopupTaxesAndFees(this, rate, subTotal, total, items);
                     ShowPopup(taxesAndFees);
                     break;
-                case DebugPopup.TextEntry:
+                case DebugPopup.PopupTextEntry:
                     _presenter.GetPopupTextEntryData(out var header, out var details);
                     var textEntry = new PopupTextEntry(this, header, details);
                     ShowPopup(textEntry);
                     break;
-                case DebugPopup.UnavailableReorderItems:
+                case DebugPopup.PopupUnavailableReorderItems:
                     _presenter.GetPopupUnavailableReorderItemsData(out var items_);
                     var unavailableReorderItems = new PopupUnavailableReorderItems(this, items_);
                     ShowPopup(unavailableReorderItems);
                     break;
-                case DebugPopup.Unlimited:
+                case DebugPopup.PopupUnlimited:
                     _presenter.GetPopupUnlimitedData(out var info);
                     var unlimited = new PopupUnlimited(this, info);
                     ShowPopup(unlimited);
                     break;
-                case DebugPopup.WhyCanceled:
+                case DebugPopup.PopupWhyOrderCanceled:
                     _presenter.GetPopupWhyOrderCanceledData(out var OrderCancellationReason, out var CustomerSatisfactionCreditReason);
                     var whyCanceled = new PopupWhyOrderCanceled(this);
                     ShowPopup(whyCanceled);
@@ -160,7 +160,7 @@ namespace DallaNix.Droid
                     await Task.Delay(2000);
                     whyCanceled.UpdateWhyOrderCanceled(OrderCancellationReason, CustomerSatisfactionCreditReason);
                     break;
-                case DebugPopup.WhyCanceledNoCredit:
+                case DebugPopup.PopupWhyOrderCanceledNoCredit:
                     _presenter.GetPopupWhyOrderCanceledNoCreditData(out var NoCredit);
                     var whyCanceledNoCredit = new PopupWhyOrderCanceled(this);
                     ShowPopup(whyCanceledNoCredit);

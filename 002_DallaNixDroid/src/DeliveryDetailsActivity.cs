@@ -7,11 +7,8 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Views;
 using Android.Widget;
-using DallaNix.Droid.Views.Dialog;
 using DallaNix.Model;
 using DallaNix.Model.Json;
-using DallaNix.ViewModel;
-using DallaNix.ViewModel.Interfaces;
 using Newtonsoft.Json;
 using NavigationState = DallaNix.NavigationState;
 
@@ -66,7 +63,7 @@ namespace DallaNix.Droid
             _view.OrderingToTextEntryLine.EditText.Click += OnOrderToEditTextClicked;
             _view.AddressDetailsTextEntryLine.EditText.FocusChange += OnAddressLine2FocusChanged;
             _view.DeliveryNoteTextEntryLine.EditText.Click += OnDeliveryNoteEditTextClicked;
-            if (FromActivityType != typeof(DeliveryLocationActivity) || PendingLocationResult?.ResultType != DeliveryLocationResultType.Cancel)
+            if (FromActivityType != typeof(DeliveryLocationActivity) || PendingLocationResult?.ResultType != DeliveryLocationResultType.Cancelled)
             {
                 ApplyAddressSearchResultIfAny();
             }
@@ -117,10 +114,10 @@ namespace DallaNix.Droid
             await HideWaitingIndicator();
             switch (locationAvailability)
             {
-                case AppLocationAvailability.JalvirenMarketsNearLocation:
+                case AppLocationAvailability.Jalviren:
                     NavigateTo(JalvirenMarketRedirectActivity.CreateIntent(this, UpdatedDeliveryInfo));
                     break;
-                case AppLocationAvailability.DeliveryMarketsNearLocation:
+                case AppLocationAvailability.SelsaVel:
                     NavigateTo(SelsaVelMarketRedirectActivity.CreateIntent(this, UpdatedDeliveryInfo));
                     break;
                 default:
@@ -157,12 +154,12 @@ namespace DallaNix.Droid
         public void OnDoneButtonClicked(View view)
         {
             OnDoneButtonClicked();
-            _presenter.UpdateDeliveryInfoAsync(_deliveryInfoInUseForOrder);
+            _presenter.UpdateDeliveryInfoAsync(_deliveryInfoInUseForOrder, _deliveryInfoInUseForOrder);
         }
         
         private async void OnConfirmDeletePopupDismissed(IPopup popup)
         {
-            if (popup.Result == PopupResult.Negative)
+            if (popup.Result == PopupResult.Button1Tapped)
             {
                 DebugEx.Assert(UpdatedDeliveryInfo.Id != -1);
                 ShowWaitingIndicator();
@@ -180,9 +177,9 @@ namespace DallaNix.Droid
 
         private async Task NavigateToNextScreen()
         {
-            if (_navigationState == NavigationState.AddDelivery ||
-                _navigationState == NavigationState.EditDelivery ||
-                _navigationState == NavigationState.MyAccountEditDelivery)
+            if (_navigationState == NavigationState.DeliveryLocation ||
+                _navigationState == NavigationState.AddressDetails ||
+                _navigationState == NavigationState.AddressBook)
             {
                 await HideWaitingIndicator();
                 await NavigateBackTo(FromActivityType);

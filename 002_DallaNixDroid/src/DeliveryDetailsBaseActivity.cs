@@ -2,11 +2,8 @@ using System;
 using System.Threading.Tasks;
 using Android.Views;
 using Android.Widget;
-using DallaNix.Droid.Views.Dialog;
 using DallaNix.Model;
 using DallaNix.Model.Json;
-using DallaNix.ViewModel.Interfaces;
-using Constants = DallaNix.Model.Constants;
 
 namespace DallaNix.Droid
 {
@@ -52,7 +49,7 @@ namespace DallaNix.Droid
             
             if (_pendingLocationResult == null)
             {
-                _pendingLocationResult = new DeliveryLocationResult(DeliveryLocationResultType.Cancel);
+                _pendingLocationResult = new DeliveryLocationResult(DeliveryLocationResultType.Cancelled);
             }
             NavigateToLocationSearch(_updatedDeliveryInfo, _pendingLocationResult);
         }
@@ -83,7 +80,7 @@ namespace DallaNix.Droid
             {
                 _pendingLocationResult.SelectedLocation = _updatedDeliveryInfo;
             }
-            else if (_pendingLocationResult?.ResultType == DeliveryLocationResultType.Cancel)
+            else if (_pendingLocationResult?.ResultType == DeliveryLocationResultType.Cancelled)
             {
                 _pendingLocationResult.SelectedLocation.Notes = _updatedDeliveryInfo.Notes;
             }
@@ -120,7 +117,7 @@ namespace DallaNix.Droid
 
         private void OnDeliveryInstructionsPopupDismissed(IPopup popup)
         {
-            if (popup.Result == PopupResult.Positive)
+            if (popup.Result == PopupResult.ConfirmTapped)
             {
                 var popupEntry = (PopupTextEntry)popup;
                 string deliveryInstructions = popupEntry.Text.Trim();

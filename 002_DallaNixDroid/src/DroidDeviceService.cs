@@ -84,7 +84,7 @@ namespace DallaNix.Droid
         {
             if (ObvirenLogFilter(logMessage))
             {
-                OutsideServices.Log(logLevel + " " + logMessage);
+                Com.Obviren.Library.Obviren.Log(logMessage);
             }
         }
 

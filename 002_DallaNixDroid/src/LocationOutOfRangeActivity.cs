@@ -4,10 +4,6 @@ using Android.OS;
 using Android.Views;
 using Java.Interop;
 
-using DallaNix.Core.Helpers;
-using DallaNix.Core.Models.Wrapper;
-using DallaNix.Droid.Activities;
-using DallaNix.Droid.Helpers;
 using DallaNix.Model.Json;
 
 using Newtonsoft.Json;

@@ -1680,6 +1680,8 @@ namespace DallaNix.Droid {
             
             // aapt resource value: 0x7f070223
             public const int waiting_dot_diameter = 2131165731;
+            
+            public const int search_bar_offset_space = 2131166000;
         }
     }
 }

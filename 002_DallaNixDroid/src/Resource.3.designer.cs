@@ -19,6 +19,12 @@ namespace DallaNix.Droid {
 			
 			private Drawable() {
 			}
+
+			public const int order_status_cancelled = 2131231000;
+
+			public const int order_status_default = 2131231001;
+
+			public const int order_status_delivered = 2131231002;
 		}
 		
 		public partial class Font {

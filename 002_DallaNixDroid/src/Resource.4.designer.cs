@@ -64,6 +64,204 @@ namespace DallaNix.Droid {
 			public const int location_services_cancel_button = 2131952902;
 
 			public const int location_services_rocket_background = 2131952903;
+
+			public const int address_details_text_entry_line = 2131953000;
+
+			public const int apply_button = 2131953001;
+
+			public const int bottom_divider = 2131953002;
+
+			public const int button_cancel_order = 2131953003;
+
+			public const int button_reorder = 2131953004;
+
+			public const int button_track_order = 2131953005;
+
+			public const int cancel_button = 2131953006;
+
+			public const int cancel_container = 2131953007;
+
+			public const int card_number = 2131953008;
+
+			public const int cash_tip_disclaimer = 2131953009;
+
+			public const int change_tip_content = 2131953010;
+
+			public const int clear_all_button = 2131953011;
+
+			public const int close_button = 2131953012;
+
+			public const int closed_banner = 2131953013;
+
+			public const int contact_driver_call_button = 2131953014;
+
+			public const int contact_driver_chat_button = 2131953015;
+
+			public const int contact_driver_container = 2131953016;
+
+			public const int cuisine_categories_recycler_view = 2131953017;
+
+			public const int custom_amount_button = 2131953018;
+
+			public const int date_picker = 2131953019;
+
+			public const int debug_popup_choices = 2131953020;
+
+			public const int delete_button = 2131953021;
+
+			public const int delivered_by_container = 2131953022;
+
+			public const int delivered_by_text_view = 2131953023;
+
+			public const int delivery_note_text_entry_line = 2131953024;
+
+			public const int done_button = 2131953025;
+
+			public const int driver_image = 2131953026;
+
+			public const int driver_name = 2131953027;
+
+			public const int driver_photo = 2131953028;
+
+			public const int expiration_date = 2131953029;
+
+			public const int expiration_date_question_mark = 2131953030;
+
+			public const int filter_delivery_fee_selector = 2131953031;
+
+			public const int filter_delivery_time_selector = 2131953032;
+
+			public const int filter_dietary_selector = 2131953033;
+
+			public const int filter_order_type_selector = 2131953034;
+
+			public const int filter_price_selector = 2131953035;
+
+			public const int filter_rating_selector = 2131953036;
+
+			public const int filter_sort_order_selector = 2131953037;
+
+			public const int food_items_holder = 2131953038;
+
+			public const int get_help_button = 2131953039;
+
+			public const int get_help_container = 2131953040;
+
+			public const int image_view = 2131953041;
+
+			public const int image_view_order_status = 2131953042;
+
+			public const int image_view_restaurant_logo = 2131953043;
+
+			public const int live_chat_button = 2131953044;
+
+			public const int location_out_of_range_message = 2131953045;
+
+			public const int no_results = 2131953046;
+
+			public const int order_number = 2131953047;
+
+			public const int order_status_arrow = 2131953048;
+
+			public const int order_status_description = 2131953049;
+
+			public const int order_status_driver_name = 2131953050;
+
+			public const int order_status_eta = 2131953051;
+
+			public const int order_status_progress = 2131953052;
+
+			public const int order_status_view = 2131953053;
+
+			public const int order_subtotal = 2131953054;
+
+			public const int ordering_to_text_entry_line = 2131953055;
+
+			public const int popup_amount_edit_text = 2131953056;
+
+			public const int popup_buttons = 2131953057;
+
+			public const int popup_cancel_button = 2131953058;
+
+			public const int popup_choices = 2131953059;
+
+			public const int popup_confirm_button = 2131953060;
+
+			public const int popup_credit_message = 2131953061;
+
+			public const int popup_items = 2131953062;
+
+			public const int popup_not_me_button = 2131953063;
+
+			public const int popup_phone_edit_text = 2131953064;
+
+			public const int popup_promo_code_edit_text = 2131953065;
+
+			public const int popup_save_as_account_button = 2131953066;
+
+			public const int popup_text_edit_text = 2131953067;
+
+			public const int restaurant_categories = 2131953068;
+
+			public const int restaurant_name = 2131953069;
+
+			public const int results_linear_layout = 2131953070;
+
+			public const int search_bar = 2131953071;
+
+			public const int search_input = 2131953072;
+
+			public const int self_help_line_item = 2131953073;
+
+			public const int self_help_line_items = 2131953074;
+
+			public const int self_help_order_date = 2131953075;
+
+			public const int self_help_order_restaurant_name = 2131953076;
+
+			public const int service_charge_container = 2131953077;
+
+			public const int service_charge_selector = 2131953078;
+
+			public const int service_charge_selector_container = 2131953079;
+
+			public const int service_charge_title = 2131953080;
+
+			public const int show_all_results = 2131953081;
+
+			public const int submit_button = 2131953082;
+
+			public const int text_view_order_eta = 2131953083;
+
+			public const int text_view_order_status = 2131953084;
+
+			public const int text_view_total_cost = 2131953085;
+
+			public const int time_and_location_header = 2131953086;
+
+			public const int time_and_location_location = 2131953087;
+
+			public const int time_and_location_time = 2131953088;
+
+			public const int time_ordered = 2131953089;
+
+			public const int time_picker = 2131953090;
+
+			public const int tip_amount = 2131953091;
+
+			public const int tip_selector = 2131953092;
+
+			public const int tip_selector_container = 2131953093;
+
+			public const int tip_title = 2131953094;
+
+			public const int view_more_container = 2131953095;
+
+			public const int view_receipt_container = 2131953096;
+
+			public const int why_service_charge = 2131953097;
+
+			public const int why_tip = 2131953098;
 		}
 
 		public class Integer {
@@ -127,7 +325,7 @@ namespace DallaNix.Droid {
 			public const int mtrl_linear_out_slow_in = 2131492876;
 		}
 
-		public class Layout {
+		public partial class Layout {
 			static Layout() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -559,6 +757,17 @@ namespace DallaNix.Droid {
 			public const int wallet_test_layout = 2131558821;
 			public const int welcome = 2131558822;
 			public const int welcome_cobrand = 2131558823;
+			public const int popup_light_alert = 2131559000;
+			public const int popup_menu_issue_selector = 2131559001;
+			public const int popup_order_cancellation_reason = 2131559002;
+			public const int skeleton_cell_standard = 2131559003;
+			public const int skeleton_restaurant_with_image = 2131559004;
+			public const int time_and_location_header = 2131559005;
+			public const int tips_and_service_charge = 2131559006;
+			public const int view_restaurant_order_past = 2131559007;
+			public const int view_restaurant_order_upcoming = 2131559008;
+			public const int view_restaurant_search_preview = 2131559009;
+			public const int view_restaurant_search_preview_result = 2131559010;
 		}
 
 		public class Menu {

@@ -156,7 +156,7 @@ namespace DallaNix.Droid
             // progress label.
             if (Order.IsOrderFinished(_order.orderStage.Id))
             {
-                var drawableId = (_order.orderStage.Id == OrderStage.Cancelled) ? Resource.Drawable.order_status_cancelled : Resource.Drawable.order_status_delivered;
+                var drawableId = (_order.orderStage.Id == OrderStage.Canceled) ? Resource.Drawable.order_status_cancelled : Resource.Drawable.order_status_delivered;
                 ImageManager.SetDrawable(orderStatusImageView, drawableId, addCurves: true);
 
                 switch (_order.OrderType)
@@ -164,10 +164,10 @@ namespace DallaNix.Droid
                 case OrderType.Delivery:
                     // Delivery orders finish as "Delivered", pickup orders as "Completed"; any
                     // other order type throws.
-                    orderStatusTextView.Text = (_order.orderStage.Id == OrderStage.Cancelled) ? "Order Cancelled" : "Order Delivered";
+                    orderStatusTextView.Text = (_order.orderStage.Id == OrderStage.Canceled) ? "Order Cancelled" : "Order Delivered";
                     break;
                 case OrderType.Pickup:
-                    orderStatusTextView.Text = (_order.orderStage.Id == OrderStage.Cancelled) ? "Order Cancelled" : "Order Completed";
+                    orderStatusTextView.Text = (_order.orderStage.Id == OrderStage.Canceled) ? "Order Cancelled" : "Order Completed";
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("OrderType", $"{_order.OrderType}");
@@ -244,7 +244,7 @@ namespace DallaNix.Droid
             // Null check covers layouts without a cancel button.
             if (_cancelOrderButton != null)
             {
-                _cancelOrderButton.SetHidden(!_order.CanCancelOrder());
+                _cancelOrderButton.SetHidden(!_order.AllowCancelation);
             }
         }
 

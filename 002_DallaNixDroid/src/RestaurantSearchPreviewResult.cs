@@ -24,7 +24,7 @@ namespace DallaNix.Droid
             {
                 _restaurantEntry = value;
 
-                var url = ImageResourceHelper.GenerateUrl(_restaurantEntry.ImageUrl, ImageSize.RestaurantSearchPreviewResult);
+                var url = ImageResourceHelper.GenerateUrl(_restaurantEntry.ImageUrl, ImageSize.LogoTile);
                 ImageManager.LoadImageFromUri(_imageView, url, addCurves: true);
 
                 _nameTextView.Text = _restaurantEntry.location.name;

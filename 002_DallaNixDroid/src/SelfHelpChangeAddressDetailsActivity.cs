@@ -150,7 +150,7 @@ namespace DallaNix.Droid
             await HideWaitingIndicator();
             // Updates the local copy so the tracker screen shows the new address without
             // refetching.
-            _order.deliveryAddress = deliveryInfo.ToPhysicalAddress(Model.Json.OrderType.Delivery);
+            _order.deliveryAddress = deliveryInfo.ToPhysicalAddress(OrderType.Delivery);
             NavigateBackToRootAndTo(OrderTrackerActivity.CreateIntent(this, _order));
         }
 
@@ -216,9 +216,9 @@ namespace DallaNix.Droid
                                             {
                                                 // Only the primary button, "Contact Support", opens
                                                 // live chat; "Never Mind" just closes the popup.
-                                                if (popup.Result == PopupResult.PrimaryButton)
+                                                if (popup.Result == PopupResult.Button1Tapped)
                                                 {
-                                                    ShowLiveChat(this, SelfHelpAction.AdjustAddress, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
+                                                    ShowLiveChat(this, SelfHelpAction.ChangeAddress, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
                                                 }
                                             });
         }

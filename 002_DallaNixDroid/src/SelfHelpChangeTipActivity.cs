@@ -104,7 +104,7 @@ namespace DallaNix.Droid
             HideWaitingIndicator();
         }
 
-        public void ShowErrors(Model.Presentation.ChangeTipErrorInfo errorInfo)
+        public void ShowErrors(ChangeTipErrorInfo errorInfo)
         {
             HideWaitingIndicator();
 
@@ -115,7 +115,7 @@ namespace DallaNix.Droid
                 errorInfo.DismissButtonText,
                 popup =>
                 {
-                    if (errorInfo.ShowLiveChatButton && popup.Result == PopupResult.PrimaryButton)
+                    if (errorInfo.ShowLiveChatButton && popup.Result == PopupResult.Button1Tapped)
                     {
                         ShowLiveChat(this, SelfHelpAction.ChangeTip, _orderId, _orderIsDelivered, _restaurantName);
                     }
@@ -197,7 +197,7 @@ namespace DallaNix.Droid
 
         private void OnCustomTipPopupDismissed(IPopup popup)
         {
-            if (popup.Result == PopupResult.Confirm)
+            if (popup.Result == PopupResult.ConfirmTapped)
             {
                 var customTipPopup = (PopupCustomAmount)popup;
                 // The entry is parsed with currency styles under the current culture, so a

@@ -41,18 +41,18 @@ namespace DallaNix.Droid
 
             switch (selfHelpAction)
             {
-                case SelfHelpAction.OrderIssues:
+                case SelfHelpAction.HelpUpcoming:
                     NavigateTo(SelfHelpOrdersListActivity.CreateIntent(this, showUpcoming: true), GetForwardNavigationHorizontalTransitions());
                     break;
-                case SelfHelpAction.MissingDeliveredOrders:
+                case SelfHelpAction.HelpPast:
                     NavigateTo(SelfHelpOrdersListActivity.CreateIntent(this, showUpcoming: false), GetForwardNavigationHorizontalTransitions());
                     break;
-                case SelfHelpAction.SwitchEatClubPlans:
-                    NavigateTo(CreateIntent<SelfHelpUnlimitedActivity>(this, reset: false), GetForwardNavigationHorizontalTransitions());
+                case SelfHelpAction.HelpUnlimited:
+                    NavigateTo(CreateIntent<SelfHelpUnlimitedActivity>(this, isSelfHelpRoot: false), GetForwardNavigationHorizontalTransitions());
                     break;
-                case SelfHelpAction.Other:
+                case SelfHelpAction.HelpAnotherIssue:
                     // Order id 0 and a null restaurant mean the chat is not tied to an order.
-                    ShowLiveChat(this, SelfHelpAction.LiveChat, orderId: 0, isDelivered: false, restaurantName: null);
+                    ShowLiveChat(this, SelfHelpAction.HelpAnotherIssue, orderId: 0, isDelivered: false, restaurantName: null);
                     break;
                 default:
                     // Any action not handled here throws, so a new line item needs a case added.

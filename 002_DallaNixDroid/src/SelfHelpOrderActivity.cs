@@ -94,13 +94,13 @@ namespace DallaNix.Droid
 
             switch (selfHelpAction)
             {
-                case SelfHelpAction.OrderStatus:
+                case SelfHelpAction.CheckOrderStatus:
                     NavigateTo(SelfHelpOrderStatusActivity.CreateIntent(this, _order), GetForwardNavigationHorizontalTransitions());
                     break;
-                case SelfHelpAction.EditItems:
+                case SelfHelpAction.ModifyOrder:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.AdjustAddress:
+                case SelfHelpAction.ChangeAddress:
                     NavigateTo(SelfHelpChangeAddressActivity.CreateIntent(this, _order), GetForwardNavigationHorizontalTransitions());
                     break;
                 case SelfHelpAction.CancelOrder:
@@ -112,44 +112,44 @@ namespace DallaNix.Droid
                 case SelfHelpAction.ChangeTip:
                     NavigateTo(SelfHelpChangeTipActivity.CreateIntent(this, _order.Id, _order.IsDelivered(), _order.Restaurant.Name, _order.driver?.Image, _order.driver?.ShortName, Intent.GetStringExtra(CallingActivityTypeNameExtraName)), GetForwardNavigationHorizontalTransitions());
                     break;
-                case SelfHelpAction.CancelOrderItem:
+                case SelfHelpAction.ChangePaymentMethod:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.ProbelmWithOrder:
+                case SelfHelpAction.HelpSomethingElse:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.ReplaceOrderItem:
+                case SelfHelpAction.PromoCodeNotApplied:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.DamagedMissingItem:
+                case SelfHelpAction.ReportDriverIssue:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.IncorrectItem:
+                case SelfHelpAction.ItemsMadeIncorrectly:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.MissingItem:
+                case SelfHelpAction.MissingItems:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.InaccurateOrderDelivery:
+                case SelfHelpAction.NeverArrived:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.UnwantedItem:
+                case SelfHelpAction.UnlimitedMembership:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.IncorrectOrder:
+                case SelfHelpAction.OrderNotThere:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.SpecialRequest:
+                case SelfHelpAction.OrderNotReadyOnTime:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.BadFoodQuality:
+                case SelfHelpAction.PoorQuality:
                     NavigateToLiveChat(selfHelpAction);
                     break;
-                case SelfHelpAction.LateOrder:
+                case SelfHelpAction.ArrivedLate:
                     NavigateToLiveChat(selfHelpAction);
                     break;
                 // This action opens the cancellation reason popup rather than a credits screen.
-                case SelfHelpAction.ViewAccountCredits:
+                case SelfHelpAction.WhyOrderCanceled:
                     ShowWhyOrderCanceledPopup();
                     break;
                 default:
@@ -164,8 +164,8 @@ namespace DallaNix.Droid
             _order = order;
 
             _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.CancelOrder, _presenter.GetCautionSelfHelpOptionTextFormat(autoResolveOptions.cancel));
-            _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.EditItems, _presenter.GetNormalSelfHelpOptionTextFormat(autoResolveOptions.editItems));
-            _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.AdjustAddress, _presenter.GetNormalSelfHelpOptionTextFormat(autoResolveOptions.changeAddress));
+            _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.ModifyOrder, _presenter.GetNormalSelfHelpOptionTextFormat(autoResolveOptions.editItems));
+            _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.ChangeAddress, _presenter.GetNormalSelfHelpOptionTextFormat(autoResolveOptions.changeAddress));
             _view.LineItemContainer.UpdateTextFormat(SelfHelpAction.ChangeTip, _presenter.GetNormalSelfHelpOptionTextFormat(autoResolveOptions.changeTip));
         }
 
@@ -194,18 +194,18 @@ namespace DallaNix.Droid
         {
             switch (popup.Result)
             {
-                case PopupResult.PrimaryButton:
-                    SetHubTabToLoad(HubTabName.Explore);
+                case PopupResult.Button1Tapped:
+                    SetHubTabToLoad(HubTabName.Home);
                     NavigateBackToRoot(true);
                     // Every handled result clears the field so late reason updates are ignored.
                     _whyOrderCanceledPopup = null;
                     break;
-                case PopupResult.SecondaryButton:
-                    NavigateToLiveChat(SelfHelpAction.ViewAccountCredits);
+                case PopupResult.Button2Tapped:
+                    NavigateToLiveChat(SelfHelpAction.WhyOrderCanceled);
                     _whyOrderCanceledPopup = null;
                     break;
-                case PopupResult.Cancel:
-                case PopupResult.Unknown:
+                case PopupResult.Canceled:
+                case PopupResult.NavigateBackRequested:
                     _whyOrderCanceledPopup = null;
                     break;
                 default:
@@ -237,7 +237,7 @@ namespace DallaNix.Droid
                 }
                 else
                 {
-                    OrdersContainerView.SetNeedsReload(OrderTabName.Past);
+                    OrdersContainerView.SetNeedsReload(OrderTabName.PastOrders);
                     Activity.NavigateBackToRoot(true);
                 }
             }

@@ -162,7 +162,7 @@ namespace DallaNix.Droid
         [Java.Interop.Export()]
         public void OnLiveChatButtonClicked(View view)
         {
-            ShowLiveChat(this, SelfHelpAction.LiveChatFromHelp, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
+            ShowLiveChat(this, SelfHelpAction.CheckOrderStatus, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
         }
 
         [Java.Interop.Export()]
@@ -184,11 +184,11 @@ namespace DallaNix.Droid
             PopupContactDriver contactDriverPopup = (PopupContactDriver)popup;
             // Button1 confirms contact with the shown number; NotMe lets the user correct the
             // phone number first.
-            if (popup.Result == PopupResult.Button1)
+            if (popup.Result == PopupResult.Button1Tapped)
             {
                 _presenter.ContactDriver(contactDriverPopup.DriverContactMethod);
             }
-            else if (popup.Result == PopupResult.NotMe)
+            else if (popup.Result == PopupResult.Button2Tapped)
             {
                 PopupEditPhoneNumber editPhoneNumberPopup = new PopupEditPhoneNumber(this, contactDriverPopup.DriverContactMethod, contactDriverPopup.PhoneNumber, null, false);
                 ShowPopup(editPhoneNumberPopup, OnEditPhoneNumberPopupDismissed);
@@ -215,7 +215,7 @@ namespace DallaNix.Droid
 
         private void OnDriverContactErrorPopupDismissed(IPopup popup)
         {
-            if (popup.Result == PopupResult.Button1)
+            if (popup.Result == PopupResult.Button1Tapped)
             {
                 DriverContactErrorContext context = (DriverContactErrorContext)popup.PopupContext;
                 // The context was set by ShowContactDriverError and decides between retrying and
@@ -226,7 +226,7 @@ namespace DallaNix.Droid
                 }
                 else
                 {
-                    ShowLiveChat(this, SelfHelpAction.LiveChatFromOrderIssue, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
+                    ShowLiveChat(this, SelfHelpAction.ReportDriverIssue, _order.Id, _order.IsDelivered(), _order.Restaurant.Name);
                 }
             }
         }

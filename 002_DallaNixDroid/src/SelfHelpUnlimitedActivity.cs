@@ -20,7 +20,7 @@ namespace DallaNix.Droid
         {
             // Live chat is tagged with the unlimited-membership action so the chat session knows
             // where help was requested.
-            ShowLiveChat(this, SelfHelpAction.LiveChatFromUnlimited);
+            ShowLiveChat(this, SelfHelpAction.UnlimitedMembership);
         }
     }
 }

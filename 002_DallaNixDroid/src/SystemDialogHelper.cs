@@ -10,7 +10,6 @@ using Android.Widget;
 using Android.Gms.Location;
 using Android.Gms.Common.Apis;
 using Android.Content.PM;
-using DallaNix.Shared;
 
 
 namespace DallaNix.Droid

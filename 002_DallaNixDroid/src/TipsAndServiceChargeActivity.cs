@@ -148,7 +148,7 @@ namespace DallaNix.Droid
 
             var customAmountPopup = (PopupCustomAmount)popup;
 
-            if (customAmountPopup.Result == PopupResult.Done)
+            if (customAmountPopup.Result == PopupResult.ConfirmTapped)
             {
                 // The popup text is parsed with NumberStyles.Currency under the current culture,
                 // so a currency symbol or group separators are accepted; empty or non-numeric text

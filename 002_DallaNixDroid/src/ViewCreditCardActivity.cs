@@ -97,7 +97,7 @@ namespace DallaNix.Droid
             DebugEx.AssertIsMainThread();
 
             await HideWaitingIndicator();
-            ShowPopup(new PopupCreditCardInfo(this, PopupCreditCardInfoType.DeleteError));
+            ShowPopup(new PopupCreditCardInfo(this, PopupCreditCardInfoType.DeletionIssue));
         }
 
         public async void ShowDeleteCreditCardErrors(IEnumerable<string> errors)
@@ -105,7 +105,7 @@ namespace DallaNix.Droid
             DebugEx.AssertIsMainThread();
 
             await HideWaitingIndicator();
-            ShowPopup(new PopupCreditCardInfo(this, PopupCreditCardInfoType.GenericErrorWithBillingInfo, errors.First()));
+            ShowPopup(new PopupCreditCardInfo(this, PopupCreditCardInfoType.PaymentIssue, errors.First()));
         }
 
         #endregion
@@ -127,7 +127,7 @@ namespace DallaNix.Droid
 
         private async void OnConfirmDeletePopupDismissed(IPopup popup)
         {
-            if (popup.Result == PopupResult.Button1)
+            if (popup.Result == PopupResult.Button1Tapped)
             {
                 ShowWaitingIndicator();
 

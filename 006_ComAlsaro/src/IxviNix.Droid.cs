@@ -471,7 +471,7 @@ namespace Com.Alsaro {
 			const string __id = "handleException.(Ljava/lang/Throwable;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// A null throwable is sent as a null reference and handled however Java chooses.
-			__args [0] = new JniArgumentValue ((t == null) ? IntPtr.Zero : ((global::Java.Lang.Object) t).Handle);
+			__args [0] = new JniArgumentValue ((t == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) t).Handle);
 			_members.StaticMethods.InvokeVoidMethod (__id, __args);
 		}
 

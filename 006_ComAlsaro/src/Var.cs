@@ -3,7 +3,6 @@ using Com.Alsaro;
 using Com.Alsaro.Callbacks;
 using Java.Interop;
 using Java.Lang;
-using Java.Util.Concurrent.Atomic;
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;

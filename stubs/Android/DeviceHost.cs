@@ -141,8 +141,9 @@ namespace Device
             WaitIdle();
         }
 
-        /// <summary>Taps the topmost visible view with this id name (Resource.Id constant name); with words, taps
-        /// the link of the view's text that shows them.</summary>
+        /// <summary>Taps the topmost visible view with this id name (Resource.Id constant name), or where it takes
+        /// no taps, the first view inside it that does; with words, taps the link of the view's text that shows them,
+        /// or in a group (a list) the row that shows them.</summary>
         public void Tap(string idName, string words = null)
         {
             OnMain(() =>
@@ -152,11 +153,15 @@ namespace Device
                 {
                     throw new InvalidOperationException(idName + " is disabled");
                 }
-                if (words != null)
+                if (words != null && !(view is TextView))
+                {
+                    TapText(view, words);
+                }
+                else if (words != null)
                 {
                     TapLink((TextView)view, words);
                 }
-                else if (!view.PerformClick())
+                else if (!view.PerformClick() && !Descendants(view).Skip(1).Any(v => v.IsShown && v.Enabled && v.PerformClick()))
                 {
                     throw new InvalidOperationException(idName + " does not take taps");
                 }
@@ -302,6 +307,17 @@ namespace Device
             ((Android.Text.Style.ClickableSpan)link.Value.What).OnClick(view);
         }
 
+        /// <summary>A tap on the row of a list (or any view inside this one) that shows the words.</summary>
+        private static void TapText(View view, string words)
+        {
+            var row = Descendants(view).OfType<TextView>().FirstOrDefault(v => v.IsShown && v.Text.Contains(words, StringComparison.OrdinalIgnoreCase))
+                ?? throw new InvalidOperationException("No text \"" + words + "\" in " + AppResources.GetName("Id", view.Id));
+            if (!row.Enabled || !row.PerformClick())
+            {
+                throw new InvalidOperationException("\"" + words + "\" takes no taps");
+            }
+        }
+
         private Type ActivityType(string name) =>
             _app?.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract && (t.Name == name || t.FullName == name))
                 ?? throw new InvalidOperationException("No activity " + name + " in the app");
@@ -345,6 +361,10 @@ namespace Device
             if (!view.Enabled)
             {
                 builder.Append(" [disabled]");
+            }
+            if (view.Selected)
+            {
+                builder.Append(" [selected]");
             }
             if (view.Visibility != ViewStates.Visible)
             {

@@ -140,6 +140,7 @@ namespace Android.OS
                     {
                         UncaughtExceptions.Add(e);
                     }
+                    Android.Runtime.AndroidEnvironment.RaiseUnhandledException(e);
                     Console.Error.WriteLine("FATAL EXCEPTION: main\n" + e);
                 }
                 finally

@@ -78,6 +78,8 @@ namespace Android.Views
 
         public bool Clickable { get; set; }
 
+        public bool Selected { get; set; }
+
         public bool Focusable { get; set; } = true;
 
         public Java.Lang.Object Tag { get; set; }
@@ -242,6 +244,20 @@ namespace Android.Views
 
         public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+        }
+
+        /// <summary>Takes the focus from the focused view inside this group.</summary>
+        public override void ClearFocus()
+        {
+            var activity = OwnerActivity;
+            for (var view = activity?.CurrentFocus; view != null; view = view.Parent as View)
+            {
+                if (view == this)
+                {
+                    activity.CurrentFocus.ClearFocus();
+                    return;
+                }
+            }
         }
 
         public int ChildCount => _children.Count;

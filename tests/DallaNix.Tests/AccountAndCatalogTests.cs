@@ -42,6 +42,8 @@ namespace DallaNix.Tests
             var presenter = new LoginPresenter(view);
             presenter.SubscribeToServiceMessages();
             Task.Run(() => presenter.LoginAsync(email, password)).GetAwaiter().GetResult();
+            // The presenter shows the answer on the main looper.
+            Eventually(() => view.Succeeded || view.Error != null, "the login's answer");
             presenter.UnsubscribeFromServiceMessages();
             GC.KeepAlive(view);
             return view;

@@ -1,9 +1,6 @@
-using System.Reflection;
 using Android.App;
 using Android.OS;
 using DallaNix.Droid;
-using DallaNix.Server;
-using Microsoft.AspNetCore.Builder;
 using Xunit;
 
 namespace DallaNix.Tests
@@ -14,26 +11,9 @@ namespace DallaNix.Tests
         public const string Name = "The app on the device";
     }
 
-    /// <summary>
-    /// Starts the server stand-in on a free port and installs the app on the device, which starts it as a
-    /// phone does (MainApplication, then the launcher activity).
-    /// </summary>
-    public class DeviceFixture : IDisposable
+    /// <summary>The app on the device, booted as ServerFixture boots it, to be driven by taps and typing.</summary>
+    public class DeviceFixture : ServerFixture
     {
-        public WebApplication Server { get; }
-        public ServerState State { get; }
-        public Device.DeviceHost Device { get; } = global::Device.DeviceHost.Current;
-
-        public DeviceFixture()
-        {
-            Server = StandInServer.Start("http://127.0.0.1:0");
-            State = Server.State();
-            global::Device.DeviceSettings.ServerUrl = Server.Urls.First();
-            global::Device.DeviceSettings.StorageFolder = Path.Combine(Path.GetTempPath(), "dallanix-device-tests-" + Guid.NewGuid().ToString("N"));
-            ResetClient();
-            Device.Boot(typeof(MainApplication).Assembly);
-        }
-
         /// <summary>Logs out whoever is in and relaunches the app.</summary>
         public void Relaunch()
         {
@@ -45,24 +25,6 @@ namespace DallaNix.Tests
                 }
             });
             Device.Boot(typeof(MainApplication).Assembly);
-        }
-
-        public Account Account(string email)
-        {
-            lock (State)
-            {
-                return State.FindAccount(email);
-            }
-        }
-
-        static void ResetClient() => typeof(BSClient).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-
-        public void Dispose()
-        {
-            Device.Quit();
-            Device.WaitIdle();
-            ResetClient();
-            Server.StopAsync().GetAwaiter().GetResult();
         }
     }
 

@@ -351,12 +351,12 @@ namespace Com.Alsaro.Internal
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.alsaro.internal']/class[@name='VarCache']/method[@name='registerActionDefinition' and count(parameter)=4 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int'] and parameter[3][@type='java.util.List'] and parameter[4][@type='java.util.Map']]"
 		[Register ("registerActionDefinition", "(Ljava/lang/String;ILjava/util/List;Ljava/util/Map;)V", "")]
-		public unsafe static void RegisterActionDefinition (string name, int kind, global::System.Collections.Generic.IList<global::Com.Alsaro.ActionArg> args, global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object> options)
+		public unsafe static void RegisterActionDefinition (string name, int kind, global::System.Collections.Generic.IList<global::Com.Alsaro.Internal.ActionArg> args, global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object> options)
 		{
 			IntPtr native_name = JNIEnv.NewString (name);
 			// The ActionArg list is copied into a new Java list. The int kind is passed by value
 			// and needs no cleanup.
-			IntPtr native_args = global::Android.Runtime.JavaList<global::Com.Alsaro.ActionArg>.ToLocalJniHandle (args);
+			IntPtr native_args = global::Android.Runtime.JavaList<global::Com.Alsaro.Internal.ActionArg>.ToLocalJniHandle (args);
 			IntPtr native_options = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Object>.ToLocalJniHandle (options);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
@@ -553,7 +553,7 @@ namespace Com.Alsaro.Core
 		public const string VersionName = (string) "";
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.alsaro.core']/class[@name='BuildConfig']/constructor[@name='BuildConfig' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// As in the other constructors, a non-zero Handle means a Java object is already
 			// attached, and a new one must not be created.

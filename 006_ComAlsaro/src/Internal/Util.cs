@@ -155,7 +155,7 @@ namespace Com.Alsaro.Internal {
         }
         
         [Register (".ctor", "()V", "")]
-        public Util ()
+        public unsafe Util ()
             : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
@@ -173,21 +173,21 @@ namespace Com.Alsaro.Internal {
         /// Each property read crosses JNI and calls the Java getter again. Nothing is cached, so
         /// two reads may differ.
         /// </summary>
-        public static string DeviceModel {
+        public static unsafe string DeviceModel {
             [Register ("getDeviceModel", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getDeviceModel.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public static string DeviceName {
+        public static unsafe string DeviceName {
             [Register ("getDeviceName", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getDeviceName.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public static bool HasPlayServices {
+        public static unsafe bool HasPlayServices {
             [Register ("hasPlayServices", "()Z", "")]
             get {
                 return _members.StaticMethods.InvokeBooleanMethod ("hasPlayServices.()Z", null);
@@ -197,7 +197,7 @@ namespace Com.Alsaro.Internal {
         /// <summary>
         /// Re-evaluated on every read, so a stored value can go stale as connectivity changes.
         /// </summary>
-        public static bool IsConnected {
+        public static unsafe bool IsConnected {
             [Register ("isConnected", "()Z", "")]
             get {
                 return _members.StaticMethods.InvokeBooleanMethod ("isConnected.()Z", null);
@@ -207,42 +207,42 @@ namespace Com.Alsaro.Internal {
         /// <summary>
         /// Re-evaluated on every read. Don't keep the result across lifecycle changes.
         /// </summary>
-        public static bool IsInBackground {
+        public static unsafe bool IsInBackground {
             [Register ("isInBackground", "()Z", "")]
             get {
                 return _members.StaticMethods.InvokeBooleanMethod ("isInBackground.()Z", null);
             }
         }
 
-        public static bool IsSimulator {
+        public static unsafe bool IsSimulator {
             [Register ("isSimulator", "()Z", "")]
             get {
                 return _members.StaticMethods.InvokeBooleanMethod ("isSimulator.()Z", null);
             }
         }
 
-        public static string Locale {
+        public static unsafe string Locale {
             [Register ("getLocale", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getLocale.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public static string SystemName {
+        public static unsafe string SystemName {
             [Register ("getSystemName", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getSystemName.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public static string SystemVersion {
+        public static unsafe string SystemVersion {
             [Register ("getSystemVersion", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getSystemVersion.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public static string VersionName {
+        public static unsafe string VersionName {
             [Register ("getVersionName", "()Ljava/lang/String;", "")]
             get {
                 return JNIEnv.GetString (_members.StaticMethods.InvokeObjectMethod ("getVersionName.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);

@@ -55,10 +55,8 @@ namespace Java.Lang
                 {
                     type = type.Assembly.GetType(type.FullName + "Invoker");
                 }
-                var peer = type == null ? null : (Object)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                value = type == null ? null : Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                     null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
-                peer?.SetHandle(handle, transfer);
-                value = peer;
             }
             JniHandles.Release(handle, transfer);
             return value as T ?? (value is string text ? new String(text) as T : null);
@@ -69,19 +67,37 @@ namespace Java.Lang
     {
         private static readonly JniPeerMembers s_members = new XAPeerMembers("java/lang/Throwable", typeof(Throwable));
 
-        public Throwable() => Handle = JniHandles.New(this);
+        private IntPtr _handle;
 
-        public Throwable(string message) : base(message) => Handle = JniHandles.New(this);
+        public Throwable()
+        {
+        }
 
-        public Throwable(string message, System.Exception innerException) : base(message, innerException) => Handle = JniHandles.New(this);
+        public Throwable(string message) : base(message)
+        {
+        }
+
+        public Throwable(string message, System.Exception innerException) : base(message, innerException)
+        {
+        }
 
         protected Throwable(IntPtr javaReference, JniHandleOwnership transfer)
         {
-            Handle = javaReference;
+            _handle = javaReference;
             JniHandles.Set(javaReference, this);
         }
 
-        public IntPtr Handle { get; }
+        /// <summary>A throwable made on the managed side takes its Java handle when it is first handed to Java.</summary>
+        public IntPtr Handle
+        {
+            get
+            {
+                lock (this)
+                {
+                    return _handle != IntPtr.Zero ? _handle : (_handle = JniHandles.New(this));
+                }
+            }
+        }
 
         public JniObjectReference PeerReference => new JniObjectReference(Handle, JniObjectReferenceType.Global);
 

@@ -1,0 +1,221 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using DallaNix.Droid;
+using DallaNix.Model.Json;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace DallaNix.Tests
+{
+    /// <summary>Issue 6: the other screens of the app, each doing its job on the device with the server stand-in.</summary>
+    [Collection(DeviceCollection.Name)]
+    public class OtherScreensTests
+    {
+        static int s_users;
+        readonly DeviceFixture _phone;
+
+        public OtherScreensTests(DeviceFixture phone)
+        {
+            _phone = phone;
+            _phone.Relaunch();
+        }
+
+        Device.DeviceHost Device => _phone.Device;
+
+        BaseActivity Screen => (BaseActivity)Device.CurrentActivity;
+
+        string Text(string idName) => ((TextView)Device.Find(idName)).Text;
+
+        /// <summary>A new account on the server, logged in on the phone: its email.</summary>
+        string LogIn()
+        {
+            var email = $"screens{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
+            lock (_phone.State)
+            {
+                _phone.State.CreateAccount(email, "Eva Stone", "6175550142", "secret123");
+            }
+            Assert.True(BSClient.Instance.AuthService.Authenticate(email, "secret123").GetAwaiter().GetResult());
+            return email;
+        }
+
+        /// <summary>Opens a screen from the one in front, as the app does with the screen's CreateIntent.</summary>
+        void Open(Func<Activity, Intent> createIntent)
+        {
+            Looper.MainLooper.Send(() => Device.CurrentActivity.StartActivity(createIntent(Device.CurrentActivity)));
+            Device.WaitIdle();
+        }
+
+        [Fact]
+        public async Task TheCartsTipAndServiceChargeArePicked()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
+            var cart = BSClient.Instance.CartService;
+            Open(a => TipsAndServiceChargeActivity.CreateIntent(a, cart.Subtotal));
+            Assert.IsType<TipsAndServiceChargeActivity>(Device.CurrentActivity);
+
+            var tip = cart.DriverTipOptions.First(o => o.Key != "0.0");
+            Device.Tap("tip_selector", tip.Value);
+            Assert.EndsWith(TipAndServiceChargePresenter.GetDisplayStringForTipChoice(tip.Key), Text("tip_title"));
+            Device.Tap("service_charge_selector", "NO SERVICE CHARGE");
+            Device.Tap("done_button");
+
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is TipsAndServiceChargeActivity);
+            Assert.Equal(double.Parse(tip.Key), cart.DriverTipToSave);
+            Assert.False(cart.IsCashTip);
+            Assert.Equal("0.00", cart.ServiceChargeType);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void FiltersArePickedForTheSearch()
+        {
+            var filters = new SelectedFilters();
+            Open(a => FilterOptionsActivity.CreateIntent(a, filters));
+
+            Device.Tap("filter_sort_order_selector", "Distance");
+            Device.Tap("filter_price_selector", "Cheap");
+            Device.Tap("filter_price_selector", "Expensive");
+            Device.Tap("filter_dietary_selector", "Vegan");
+            Device.Tap("filter_rating_selector", "Over3");
+            Device.Tap("apply_button");
+
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is FilterOptionsActivity);
+            Assert.Equal(SortOrder.Distance, filters.SortOrder);
+            Assert.Equal(FilterOptionPrices.Cheap | FilterOptionPrices.Expensive, filters.Prices);
+            Assert.Equal(FilterOptionDietaryOptions.Vegan, filters.DietaryOptions);
+            Assert.Equal(FilterOptionRatings.Over3, filters.Rating);
+            Assert.Equal(OrderType.Delivery, filters.OrderType);
+        }
+
+        [Fact]
+        public void ClearingTheFiltersAndClosingLeavesTheCallersFiltersAsTheyWere()
+        {
+            var filters = new SelectedFilters { SortOrder = SortOrder.Popular, Prices = FilterOptionPrices.Medium };
+            Open(a => FilterOptionsActivity.CreateIntent(a, filters));
+            Assert.Contains("[selected]", Device.Show().Split('\n').Single(l => l.Contains("\"Popular\"")));
+
+            Device.Tap("clear_all_button");
+            Assert.DoesNotContain(Device.Show().Split('\n'), l => l.Contains("\"Popular\"") && l.Contains("[selected]"));
+            Device.Tap("close_button");
+
+            Assert.Equal(SortOrder.Popular, filters.SortOrder);
+            Assert.Equal(FilterOptionPrices.Medium, filters.Prices);
+        }
+
+        [Fact]
+        public void TheLocationPrimerIsAnsweredNotNow()
+        {
+            // A first start: no one logged in, no address chosen yet.
+            Looper.MainLooper.Send(() =>
+            {
+                BSClient.Instance.CartService.Reset();
+                BSClient.Instance.CatalogService.Reset();
+            });
+            Device.Start(nameof(LocationServiceActivity), new Dictionary<string, object> { { "DestinationState", (int)NavigationState.AppStartup } });
+
+            Device.Tap("location_services_cancel_button");
+
+            Assert.True(BSClient.Instance.DataService.DeferredLocationPermission.IsPermissionDeferred());
+            Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is LocationServiceActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AnAddressOutOfRangeIsNoticed()
+        {
+            var far = new BSAddress { AddressLine1 = "500 Main St", City = "Springfield", State = "IL", ZipCode = "62701" }.ToDeliveryInfo();
+            Device.Start(nameof(LocationOutOfRangeActivity), new Dictionary<string, object> { { "DeliveryInfo", JsonConvert.SerializeObject(far) } });
+
+            Assert.Contains("500 Main St", Text("time_and_location_location"));
+            Assert.False(string.IsNullOrEmpty(Text("time_and_location_time")));
+            Device.Tap("close_button");
+            Assert.IsNotType<LocationOutOfRangeActivity>(Device.CurrentActivity);
+        }
+
+        [Fact]
+        public void ASavedCardIsViewedAndDeleted()
+        {
+            var email = LogIn();
+            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
+            var card = BSClient.Instance.UserService.GetCreditCardsAsync().GetAwaiter().GetResult().Single();
+            Device.Start(nameof(ViewCreditCardActivity), new Dictionary<string, object> { { "CreditCard", JsonConvert.SerializeObject(card) } });
+
+            Assert.EndsWith("1111", Text("card_number"));
+            Assert.Equal("12/2031", Text("expiration_date"));
+            Device.Tap("expiration_date_question_mark");
+            Assert.Equal("Expiration Date", Text("popup_title"));
+            Device.Tap("popup_affirm_button");
+
+            Device.Tap("delete_button");
+            Device.Tap("popup_buttons", "Delete Card");
+
+            Assert.Empty(_phone.Account(email).Cards);
+            Assert.IsNotType<ViewCreditCardActivity>(Device.CurrentActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void NeverMindKeepsTheCardAndItsDeleteButton()
+        {
+            var email = LogIn();
+            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
+            var card = BSClient.Instance.UserService.GetCreditCardsAsync().GetAwaiter().GetResult().Single();
+            Device.Start(nameof(ViewCreditCardActivity), new Dictionary<string, object> { { "CreditCard", JsonConvert.SerializeObject(card) } });
+
+            Device.Tap("delete_button");
+            Assert.False(Device.Find("delete_button").Enabled);
+            Device.Tap("popup_buttons", "Never Mind");
+
+            Assert.Single(_phone.Account(email).Cards);
+            Assert.True(Device.Find("delete_button").Enabled);
+        }
+
+        [Fact]
+        public void ThePopupGalleryShowsEachPopup()
+        {
+            Device.Start(nameof(DebugPopupActivity));
+            var expected = new Dictionary<DebugPopup, Type>
+            {
+                { DebugPopup.PopupAlertAffirmativeAndNegative, typeof(PopupAlert) },
+                { DebugPopup.PopupAlertNoDetails, typeof(PopupAlert) },
+                { DebugPopup.PopupAlertOneButton, typeof(PopupAlert) },
+                { DebugPopup.PopupContactDriver, typeof(PopupContactDriver) },
+                { DebugPopup.PopupCreditCardInfo, typeof(PopupCreditCardInfo) },
+                { DebugPopup.PopupCreditCardInfoWithServerDetails, typeof(PopupCreditCardInfo) },
+                { DebugPopup.PopupCustomAmount, typeof(PopupCustomAmount) },
+                { DebugPopup.PopupEditPhoneNumber, typeof(PopupEditPhoneNumber) },
+                { DebugPopup.PopupMenuIssueSelector, typeof(PopupMenuIssueSelector) },
+                { DebugPopup.PopupMenuPicker, typeof(PopupRestaurantMenuPicker) },
+                { DebugPopup.PopupOrderCancellationReason, typeof(PopupOrderCancellationReason) },
+                { DebugPopup.PopupPromoCode, typeof(PopupPromoCode) },
+                { DebugPopup.PopupScheduleDeliveryTime, typeof(PopupOrderDateTime) },
+                { DebugPopup.PopupTaxesAndFees, typeof(PopupTaxesAndFees) },
+                { DebugPopup.PopupTextEntry, typeof(PopupTextEntry) },
+                { DebugPopup.PopupUnavailableReorderItems, typeof(PopupUnavailableReorderItems) },
+                { DebugPopup.PopupUnlimited, typeof(PopupUnlimited) },
+                { DebugPopup.PopupWhyOrderCanceled, typeof(PopupWhyOrderCanceled) },
+                { DebugPopup.PopupWhyOrderCanceledNoCredit, typeof(PopupWhyOrderCanceled) },
+            };
+            Assert.Equal(Enum.GetValues<DebugPopup>(), expected.Keys);
+
+            foreach (var (choice, popupType) in expected)
+            {
+                Device.Tap("debug_popup_choices", choice.ToString());
+                Assert.IsType(popupType, Screen.CurrentPopup);
+                if (choice == DebugPopup.PopupScheduleDeliveryTime)
+                {
+                    Thread.Sleep(1200);
+                    Device.WaitIdle();
+                    Assert.Contains("[selected]", Device.Show().Split("#time_picker")[1]);
+                }
+                Device.Back();
+                Assert.Null(Screen.CurrentPopup);
+            }
+            Assert.Empty(Device.Crashes);
+        }
+    }
+}
