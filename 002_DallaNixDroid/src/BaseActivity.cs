@@ -239,6 +239,13 @@ namespace DallaNix.Droid
             onDismissed?.Invoke(popup);
         }
 
+        /// <summary>
+        /// Opens live chat about the self-help action, and the order when one is given.
+        /// </summary>
+        public static void ShowLiveChat(BaseActivity activity, SelfHelpAction selfHelpAction, int orderId = 0, bool isDelivered = false, string restaurantName = null) {
+            activity.NavigateTo(LiveChatActivity.CreateIntent(activity, selfHelpAction, orderId, isDelivered, restaurantName), activity.GetForwardNavigationHorizontalTransitions());
+        }
+
         public static void ShowAlertPopup(BaseActivity activity, string title, string message, string affirmButtonText, string dismissButtonText, Action<IPopup> onDismissed) {
             activity.ShowPopup(new PopupAlert(activity, title, message, affirmButtonText, dismissButtonText), onDismissed);
         }

@@ -1,15 +1,34 @@
+using System;
+using System.Linq;
 using Android.App;
 using DallaNix.Model.Json;
 
 namespace DallaNix.Droid
 {
     /// <summary>
-    /// Shows what a deep link leads to on the screens this app has: its message in an alert over the current
-    /// screen, and the hub, restaurant and tracker links on the root screen (the screens of their own come
-    /// with issue 7).
+    /// Shows what a deep link leads to: its message in an alert over the current screen, a tracker link on the
+    /// order's tracker over the root, and the hub and restaurant links on the root (their screens are not in
+    /// this app).
     /// </summary>
     public class DroidDeepLinkService : DeepLinkService
     {
+        /// <summary>
+        /// A link names its action and arguments in its path, after the host of a web link
+        /// (https://host/tracker/HASH) or as the host of an app link (dallanix://tracker/HASH).
+        /// </summary>
+        public static bool TryParse(Android.Net.Uri link, out string action, out string[] args)
+        {
+            var segments = (link?.Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).AsEnumerable();
+            if (link != null && link.Scheme != "http" && link.Scheme != "https" && !string.IsNullOrEmpty(link.Host))
+            {
+                segments = new[] { link.Host }.Concat(segments);
+            }
+            var parts = segments.Select(Uri.UnescapeDataString).ToArray();
+            action = parts.FirstOrDefault();
+            args = parts.Skip(1).ToArray();
+            return action != null;
+        }
+
         protected override void ShowPopupPlatform(string title, string details)
         {
             BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
@@ -21,7 +40,16 @@ namespace DallaNix.Droid
             });
         }
 
-        protected override void TrackerDeepLinkPlatform(Order order) => NavigateToRoot();
+        protected override void TrackerDeepLinkPlatform(Order order)
+        {
+            BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
+            {
+                if (ActivityStack.Top is BaseActivity activity)
+                {
+                    activity.NavigateBackToRootAndTo(OrderTrackerActivity.CreateIntent(activity, order));
+                }
+            });
+        }
 
         protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo) => NavigateToRoot();
 

@@ -1,4 +1,6 @@
+using System.Threading.Tasks;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.Widget;
 
@@ -32,10 +34,35 @@ namespace DallaNix.Droid
             base.OnResume();
             _presenter.SubscribeToServiceMessages();
             _navPresenter.SubscribeToServiceMessages();
+            // An address picked while another screen was on top shows when the root comes back.
+            var candidate = BSClient.Instance.CatalogService.DeliveryInfoCandidate;
+            if (candidate != null) {
+                ShowDeliveryInfoCandidate(string.IsNullOrEmpty(candidate.FormattedAddressLines1and2) ? candidate.FormattedAddressCityStateZip : candidate.FormattedAddressLines1and2);
+            }
 
             if (!_startDetermined) {
                 _startDetermined = true;
                 await _navPresenter.DetermineNavigationState(new NavigationContext { CurrentState = NavigationState.AppStartup });
+                await HandleLink(Intent);
+            }
+        }
+
+        /// <summary>
+        /// A link opened while the app runs comes to the root, which is single in its task.
+        /// </summary>
+        protected override async void OnNewIntent(Intent intent) {
+            base.OnNewIntent(intent);
+            if (_startDetermined) {
+                await HandleLink(intent);
+            }
+        }
+
+        /// <summary>
+        /// Hands the link the app was opened with to the deep-link service, once the start has gone to its screen.
+        /// </summary>
+        private static async Task HandleLink(Intent intent) {
+            if (intent?.Action == Intent.ActionView && DroidDeepLinkService.TryParse(intent.Data, out var action, out var args)) {
+                await BSClient.Instance.DeepLinkService.Handle(action, args);
             }
         }
 
@@ -57,9 +84,17 @@ namespace DallaNix.Droid
                     NavigateTo(LocationServiceActivity.CreateIntent(this, NavigationState.AppStartup));
                     break;
 
+                case NavigationState.Welcome:
+                    NavigateTo(CreateIntent<WelcomeActivity>(this));
+                    break;
+
+                case NavigationState.DeliveryLocation:
+                case NavigationState.DeliveryLocationAndTime:
+                    NavigateTo(DeliveryLocationActivity.CreateIntent(this));
+                    break;
+
                 default:
-                    // Welcome, the delivery location and the hub have no screen in this app yet: the
-                    // launch screen stays.
+                    // The hub and the other states have no screen in this app: the launch screen stays.
                     break;
             }
         }

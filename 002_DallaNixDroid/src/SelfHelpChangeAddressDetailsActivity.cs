@@ -94,11 +94,11 @@ namespace DallaNix.Droid
             _view.AddressDetailsTextEntryLine.EditText.FocusChange += OnAddressLine2FocusChanged;
             _view.DeliveryNoteTextEntryLine.EditText.Click += OnDeliveryNoteEditTextClicked;
 
-            // When returning from the address search screen, the search result is applied only if
-            // that search was cancelled; any other pending result skips it here.
+            // When returning from the address search screen, a cancelled search leaves the address as
+            // it was; any other pending result is applied.
             if (FromActivityType == typeof(SelfHelpChangeAddressActivity))
             {
-                if (PendingLocationResult?.ResultType != DeliveryLocationResultType.Cancelled)
+                if (PendingLocationResult?.ResultType == DeliveryLocationResultType.Cancelled)
                 {
                     return;
                 }

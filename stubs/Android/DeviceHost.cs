@@ -141,6 +141,36 @@ namespace Device
             WaitIdle();
         }
 
+        /// <summary>Opens a link in the app, as `am start -a android.intent.action.VIEW -d URI` does: the launcher
+        /// activity gets the view intent with the link as its data.</summary>
+        public void OpenLink(string uri)
+        {
+            var launcher = _app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri));
+            intent.ComponentType = launcher;
+            OnMain(() => ActivityStack.Start(_application, intent, -1));
+            WaitIdle();
+        }
+
+        /// <summary>Taps the visible view with this id name whose text (or a text inside it) holds the words, as
+        /// one row of a list.</summary>
+        public void TapItem(string idName, string words)
+        {
+            OnMain(() =>
+            {
+                var id = AppResources.GetId("Id", idName);
+                var root = CurrentActivity?.ContentView ?? throw new InvalidOperationException("No screen is shown");
+                var item = Descendants(root).FirstOrDefault(v => v.Id == id && v.IsShown
+                        && Descendants(v).OfType<TextView>().Any(t => t.Text.Contains(words, StringComparison.OrdinalIgnoreCase)))
+                    ?? throw new InvalidOperationException("No visible " + idName + " shows \"" + words + "\" on " + CurrentActivity.GetType().Name);
+                if (!item.PerformClick())
+                {
+                    throw new InvalidOperationException(idName + " does not take taps");
+                }
+            });
+            WaitIdle();
+        }
+
         /// <summary>Taps the topmost visible view with this id name (Resource.Id constant name), or where it takes
         /// no taps, the first view inside it that does; with words, taps the link of the view's text that shows them,
         /// or in a group (a list) the row that shows them.</summary>

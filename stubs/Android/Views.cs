@@ -250,6 +250,12 @@ namespace Android.Views
         public override void ClearFocus()
         {
             var activity = OwnerActivity;
+            if (activity?.CurrentFocus == this)
+            {
+                // The group itself has the focus (a group can take it, as a view).
+                base.ClearFocus();
+                return;
+            }
             for (var view = activity?.CurrentFocus; view != null; view = view.Parent as View)
             {
                 if (view == this)

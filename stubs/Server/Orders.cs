@@ -450,7 +450,9 @@ namespace DallaNix.Server
 			var stage = Stage(s, o);
 			return new
 			{
-				driver = Driver(s, o, stage), orderStage = StageJson(stage), sendTime = o.SendTime, deliveryTime = o.Quote.TimeExpected,
+				// The tracker always names a driver; before one is assigned it has no name and no position.
+				driver = Driver(s, o, stage) ?? new { name = (string)null, shortName = (string)null, image = "", latitude = 0.0, longitude = 0.0, arrived = false, disconnected = false, waypoints = new object[0] },
+				orderStage = StageJson(stage), sendTime = o.SendTime, deliveryTime = o.Quote.TimeExpected,
 				allowShowMap = stage == 10, currentStep = stage switch { 4 => 1, 5 => 2, 6 => 3, 9 => 4, 10 => 5, 12 => 6, _ => 0 }, isFoodPreparationDelayed = false,
 				deliveryAddress = o.Quote.Address == null ? null : new { latitude = o.Quote.Address.Lat, longitude = o.Quote.Address.Lng },
 				timeExpectedUtc = o.Quote.TimeExpected.ToUniversalTime(), timeToSendToLocationUtc = o.SendTime.ToUniversalTime()

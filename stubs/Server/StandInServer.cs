@@ -456,7 +456,7 @@ namespace DallaNix.Server
 		static object AddressJson(Address x, bool? inRange) => new
 		{
 			id = x.Id, label = x.Label, name = x.Name, phone = x.Phone, choice = x.Choice, notes = x.Notes, inRangeForOrder = inRange,
-			address = new { address1 = x.Address1, address2 = x.Address2, crossStreet = x.CrossStreet, city = x.City, state = x.State, zipCode = x.ZipCode, latitude = x.Lat, longitude = x.Lng }
+			address = new { address1 = x.Address1, address2 = x.Address2, crossStreet = x.CrossStreet, city = x.City, state = x.State, zipCode = x.ZipCode, latitude = x.Lat, longitude = x.Lng, isSaved = true }
 		};
 
 		static IResult UserAddress(ServerState s, Req q, Account a, string[] rest, bool post)

@@ -14,7 +14,7 @@ namespace DallaNix.Tests
     /// <summary>The app on the device, booted as ServerFixture boots it, to be driven by taps and typing.</summary>
     public class DeviceFixture : ServerFixture
     {
-        /// <summary>Logs out whoever is in and relaunches the app.</summary>
+        /// <summary>Logs out whoever is in, forgets the delivery address and cart, and relaunches the app.</summary>
         public void Relaunch()
         {
             Looper.MainLooper.Send(() =>
@@ -23,6 +23,9 @@ namespace DallaNix.Tests
                 {
                     BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
                 }
+                // A phone that starts afresh has no delivery address or cart in memory.
+                BSClient.Instance.CartService.Reset();
+                BSClient.Instance.CatalogService.Reset();
             });
             Device.Boot(typeof(MainApplication).Assembly);
         }
@@ -48,10 +51,10 @@ namespace DallaNix.Tests
         void OpenLogin() => Device.Start(nameof(LoginActivity), new Dictionary<string, object> { { "NextState", (int)NavigationState.LoginAfterWelcome } });
 
         [Fact]
-        public void TheStartReachesTheLaunchScreen()
+        public void AFirstStartGoesFromTheLaunchScreenToWelcome()
         {
-            Assert.IsType<LaunchActivity>(Device.CurrentActivity);
-            Assert.Single(ActivityStack.Activities);
+            Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
+            Assert.Equal(new[] { typeof(LaunchActivity), typeof(WelcomeActivity) }, ActivityStack.Activities.Select(a => a.GetType()));
             Assert.Empty(Device.Crashes);
         }
 
@@ -94,7 +97,8 @@ namespace DallaNix.Tests
 
             Assert.True(BSClient.Instance.AuthService.IsAuthenticated);
             Assert.Equal(_phone.Account(email).Id, BSClient.Instance.DataService.Id);
-            Assert.DoesNotContain(ActivityStack.Activities, a => a is LoginActivity);
+            // Login goes on to the start's next screen (the delivery location or the location primer).
+            Assert.IsNotType<LoginActivity>(Device.CurrentActivity);
             Assert.Empty(Device.Crashes);
         }
 

@@ -11,7 +11,7 @@ namespace DallaNix.Tests
 {
     /// <summary>Issue 6: the other screens of the app, each doing its job on the device with the server stand-in.</summary>
     [Collection(DeviceCollection.Name)]
-    public class OtherScreensTests
+    public class OtherScreensTests : IDisposable
     {
         static int s_users;
         readonly DeviceFixture _phone;
@@ -23,6 +23,14 @@ namespace DallaNix.Tests
         }
 
         Device.DeviceHost Device => _phone.Device;
+
+        public void Dispose()
+        {
+            lock (_phone.State)
+            {
+                _phone.State.ClockOffset = TimeSpan.Zero;
+            }
+        }
 
         BaseActivity Screen => (BaseActivity)Device.CurrentActivity;
 
@@ -47,11 +55,175 @@ namespace DallaNix.Tests
             Device.WaitIdle();
         }
 
+        /// <summary>A new customer's order of fries and a milkshake to Harbor Street, as the orders list has it.</summary>
+        async Task<Order> PlaceAnOrder()
+        {
+            LogIn();
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            Assert.True(await BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110"));
+            await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
+            var placed = await CartJobsTests.PlaceOrderFromTheCart();
+            var view = ViewRecorder.For<IOrdersView>();
+            new OrdersPresenter(view).LoadUpcomingOrders();
+            var upcoming = (PagedResult<Order>)(await ViewRecorder.Of(view).WaitFor("UpcomingOrdersReceived"))[0];
+            return upcoming.Results.Single(o => o.Id == placed.Id);
+        }
+
+        Server.PlacedOrder ServerOrder(int id)
+        {
+            lock (_phone.State)
+            {
+                return _phone.State.Orders.Single(o => o.Id == id);
+            }
+        }
+
+        /// <summary>Moves the server's clock to this many minutes after the order went to the restaurant.</summary>
+        void MinutesAfterSending(int orderId, Func<Server.Quote, int> minutes)
+        {
+            var order = ServerOrder(orderId);
+            lock (_phone.State)
+            {
+                _phone.State.ClockOffset = order.SendTime.AddMinutes(minutes(order.Quote)) - DateTimeOffset.UtcNow;
+            }
+        }
+
+        /// <summary>A saved address of the logged-in account, as the app loads it.</summary>
+        DeliveryInfo SaveAddress(string email, string address1, string zipCode, double lat, double lng)
+        {
+            lock (_phone.State)
+            {
+                _phone.State.FindAccount(email).Addresses.Add(new Server.Address
+                {
+                    Id = _phone.State.NextId(), Label = "Work", Address1 = address1, City = "Boston", State = "MA", ZipCode = zipCode, Lat = lat, Lng = lng, LastUsed = _phone.State.Now,
+                });
+            }
+            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
+            return BSClient.Instance.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult().Single(d => d.Address.AddressLine1 == address1);
+        }
+
+        [Fact]
+        public void ASavedAddressesDetailsAreEdited()
+        {
+            var email = LogIn();
+            var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
+            Open(a => DeliveryDetailsActivity.CreateIntent(a, typeof(AddressBookActivity), beacon, false, NavigationState.AddressBook));
+            Assert.Equal("200 Beacon Street", ((TextEntryLine)Device.Find("ordering_to_text_entry_line")).EditText.Text);
+
+            Device.Type("address_details_text_entry_line", "Apt 4");
+            Device.Tap("delivery_note_text_entry_line");
+            Device.Type("popup_text_edit_text", "Ring twice");
+            Device.Tap("popup_confirm_button");
+            Assert.Equal("Ring twice", ((TextEntryLine)Device.Find("delivery_note_text_entry_line")).EditText.Text);
+            Device.Tap("done_button");
+
+            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
+            var saved = BSClient.Instance.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult().Single();
+            Assert.Equal(("200 Beacon Street", "Apt 4", "Ring twice"), (saved.Address.AddressLine1, saved.Address.AddressLine2, saved.Notes));
+            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void ASavedAddressIsDeleted()
+        {
+            var email = LogIn();
+            var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
+            Open(a => DeliveryDetailsActivity.CreateIntent(a, typeof(AddressBookActivity), beacon, false, NavigationState.AddressBook));
+
+            Device.Tap("delete_button");
+            Device.Tap("popup_buttons", "Delete Address");
+
+            Assert.Empty(_phone.Account(email).Addresses);
+            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public async Task TheSelfHelpLandingLeadsToAnOrdersStatusAndItsDriver()
+        {
+            var order = await PlaceAnOrder();
+            MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
+            Device.Start(nameof(SelfHelpLandingActivity), new Dictionary<string, object> { { "IsSelfHelpRoot", true } });
+
+            Device.Tap("self_help_line_items", "Help with an Ongoing Order");
+            Assert.IsType<SelfHelpOrdersListActivity>(Device.CurrentActivity);
+            Open(a => SelfHelpOrderActivity.CreateIntent(a, order, false));
+            Assert.Equal("Harbor Diner", Text("self_help_order_restaurant_name"));
+
+            Device.Tap("self_help_line_items", "Check My Order Status");
+            Assert.IsType<SelfHelpOrderStatusActivity>(Device.CurrentActivity);
+            Assert.Equal("Your driver: Jordan Rivers", Text("order_status_driver_name"));
+            Device.Tap("contact_driver_call_button");
+            Assert.Contains("Jordan Rivers", Text("popup_title"));
+            Device.Tap("popup_affirm_button");
+
+            Assert.Equal("617555" + (order.Id % 10000).ToString("0000"), global::Device.DeviceSettings.LastNumberDialed);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public async Task AnOrdersTipIsChangedFromItsHelpMenu()
+        {
+            var order = await PlaceAnOrder();
+            Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
+
+            Device.Tap("self_help_line_items", "Change Tip");
+            Assert.IsType<SelfHelpChangeTipActivity>(Device.CurrentActivity);
+            var selector = (ValueSelector)Device.Find("tip_selector");
+            var label = Enumerable.Range(0, selector.ChildCount).Select(i => ((TextView)selector.GetChildAt(i)).Text).Last(t => t != "CASH");
+            var key = ServerOrder(order.Id).Quote.TipChoices.Single(c => c.Value.StartsWith(label)).Key;
+            Device.Tap("tip_selector", label);
+            Assert.Equal(TipAndServiceChargePresenter.GetDisplayStringForTipChoice(key), Text("tip_amount"));
+            Device.Tap("submit_button");
+
+            Assert.Equal(double.Parse(key), ServerOrder(order.Id).Quote.Tip);
+            Assert.IsType<SelfHelpOrderActivity>(Device.CurrentActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public async Task AnOrdersAddressIsChangedToAnotherSavedAddress()
+        {
+            var order = await PlaceAnOrder();
+            var email = BSClient.Instance.DataService.Email;
+            var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
+            var searched = new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit) { SelectedLocation = beacon };
+            Open(a => SelfHelpChangeAddressDetailsActivity.CreateIntent(a, typeof(SelfHelpChangeAddressActivity), beacon, NavigationState.AddressDetails, order, searched));
+            Assert.Equal("200 Beacon Street", ((TextEntryLine)Device.Find("ordering_to_text_entry_line")).EditText.Text);
+
+            Device.Type("address_details_text_entry_line", "Suite 5");
+            Device.Tap("done_button");
+
+            var address = ServerOrder(order.Id).Quote.Address;
+            Assert.Equal(("200 Beacon Street", "Suite 5"), (address.Address1, address.Address2));
+            Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void TheUnlimitedHelpPageOpensChat()
+        {
+            Device.Start(nameof(SelfHelpUnlimitedActivity));
+
+            Device.Tap("get_help_button");
+
+            Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
+            Assert.Equal((int)SelfHelpAction.UnlimitedMembership, Device.CurrentActivity.Intent.GetIntExtra("SelfHelpAction", -1));
+        }
+
         [Fact]
         public async Task TheCartsTipAndServiceChargeArePicked()
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
             await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
+            // The cart screen has the server's prices and choices for the cart.
+            var cartView = ViewRecorder.For<ICartView>();
+            var cartPresenter = new CartPresenter();
+            cartPresenter.RegisterOwner(cartView);
+            cartPresenter.SubscribeToServiceMessages();
+            cartPresenter.ReloadCartInfo();
+            await ViewRecorder.Of(cartView).WaitFor("ShowOrderCharges");
+            cartPresenter.UnsubscribeFromServiceMessages();
             var cart = BSClient.Instance.CartService;
             Open(a => TipsAndServiceChargeActivity.CreateIntent(a, cart.Subtotal));
             Assert.IsType<TipsAndServiceChargeActivity>(Device.CurrentActivity);

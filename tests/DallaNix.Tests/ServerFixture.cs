@@ -89,7 +89,6 @@ namespace DallaNix.Tests
         {
             Device.Quit();
             Device.WaitIdle();
-            File.AppendAllText("/tmp/dn-crashes.txt", GetType().Name + " crashes: " + string.Join("\n----\n", Device.Crashes) + "\n");
             ResetClient();
             Server.StopAsync().GetAwaiter().GetResult();
         }

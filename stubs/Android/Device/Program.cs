@@ -69,6 +69,12 @@ namespace Device
                         case "type":
                             device.Type(Arg(parts, 1), parts.Length > 2 ? parts[2] : "");
                             break;
+                        case "item":
+                            device.TapItem(Arg(parts, 1), Arg(parts, 2));
+                            break;
+                        case "link":
+                            device.OpenLink(Arg(parts, 1));
+                            break;
                         case "back":
                             device.Back();
                             break;
@@ -77,7 +83,7 @@ namespace Device
                             device.Start(Arg(words, 1), Extras(words));
                             break;
                         default:
-                            Console.WriteLine("error: unknown command " + command + " (show, tap, type, enter, back, start, quit)");
+                            Console.WriteLine("error: unknown command " + command + " (show, tap, item, type, enter, back, start, link, quit)");
                             return;
                     }
                     Console.WriteLine("ok: " + (device.CurrentActivity?.GetType().Name ?? "(app closed)"));

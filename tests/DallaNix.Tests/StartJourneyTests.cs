@@ -1,0 +1,250 @@
+using Android.App;
+using Android.OS;
+using Android.Webkit;
+using Android.Widget;
+using DallaNix.Droid;
+using DallaNix.Model.Json;
+using DallaNix.Server;
+using Xunit;
+
+namespace DallaNix.Tests
+{
+    /// <summary>Issue 7: the screens the start and the other screens open, driven on the device by taps and typing.</summary>
+    [Collection(DeviceCollection.Name)]
+    public class StartJourneyTests : IDisposable
+    {
+        static int s_users;
+        readonly DeviceFixture _phone;
+
+        public StartJourneyTests(DeviceFixture phone)
+        {
+            _phone = phone;
+            global::Device.DeviceSettings.Location = null;
+            _phone.Relaunch();
+        }
+
+        public void Dispose() => global::Device.DeviceSettings.Location = null;
+
+        Device.DeviceHost Device => _phone.Device;
+
+        static DeliveryInfo Candidate => BSClient.Instance.CatalogService.DeliveryInfoCandidate;
+
+        string Text(string idName) => ((TextView)Device.Find(idName)).Text;
+
+        /// <summary>Logs a new account in on the login screen, as from the welcome screen.</summary>
+        string LogIn()
+        {
+            var email = $"journey{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
+            lock (_phone.State)
+            {
+                _phone.State.CreateAccount(email, "Jo Kim", "6175550150", "secret123");
+            }
+            Device.Start(nameof(LoginActivity), new Dictionary<string, object> { { "NextState", (int)NavigationState.LoginAfterWelcome } });
+            Device.Type("email_text_entry_line", email);
+            Device.Type("password_text_entry_line", "secret123");
+            Device.Tap("login_button");
+            Assert.True(BSClient.Instance.AuthService.IsAuthenticated);
+            return email;
+        }
+
+        /// <summary>Fills the cart at Harbor Diner through the core's cart service, with a card on file, and
+        /// places the order as the cart screen does.</summary>
+        static Order PlaceAnOrder()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
+            return CartJobsTests.PlaceOrderFromTheCart().GetAwaiter().GetResult();
+        }
+
+        /// <summary>Opens a screen from the current one the way its callers do.</summary>
+        void OpenFromCurrent(Func<BaseActivity, Android.Content.Intent> intent)
+        {
+            Looper.MainLooper.Send(() => ((BaseActivity)ActivityStack.Top).NavigateTo(intent((BaseActivity)ActivityStack.Top)));
+            Device.WaitIdle();
+        }
+
+        void SearchAndPick(string text, string suggestion)
+        {
+            Device.Type("address_search_input", text);
+            Device.TapItem("address_search_result", suggestion);
+        }
+
+        [Fact]
+        public void ANewUserGoesFromWelcomeToAnAddressPickedBySearch()
+        {
+            Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
+            Device.Tap("welcome_get_started_button");
+            if (Device.CurrentActivity is LocationServiceActivity)
+            {
+                // Without a location fix the start asks about location access first; the user says not now.
+                Device.Tap("location_services_cancel_button");
+            }
+            Assert.IsType<DeliveryLocationActivity>(Device.CurrentActivity);
+
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+
+            Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+            Assert.Single(ActivityStack.Activities);
+            Assert.Equal("200 Beacon Street", Candidate.FormattedAddressLine1);
+            Assert.StartsWith("200 Beacon Street", Text("launch_delivery_info_candidate"));
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AUserPicksTheAddressOfTheDevicesLocation()
+        {
+            global::Device.DeviceSettings.Location = (42.3489, -71.095);
+            Device.Start(nameof(DeliveryLocationActivity));
+            Assert.StartsWith("400 Commonwealth Avenue", Text("delivery_location_current_location_subtitle"));
+
+            Device.Tap("delivery_location_current_location");
+
+            Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+            Assert.Equal("400 Commonwealth Avenue", Candidate.FormattedAddressLine1);
+        }
+
+        [Fact]
+        public void AnAddressInAPartnersZoneSendsTheUserToThePartnersStore()
+        {
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("99 Main", "99 Main Street");
+
+            Assert.IsType<JalvirenMarketRedirectActivity>(Device.CurrentActivity);
+            Assert.Equal(Strings.MarketRedirect_DownloadJalviren, Text("market_redirect_app_button"));
+            Device.Tap("market_redirect_app_button");
+            Assert.Equal(BSClientConstants.JalvirenPlayStoreUrl, ActivityStack.ExternalIntents.Last().Data.ToString());
+        }
+
+        [Fact]
+        public void AUserPicksASavedAddressInTheAddressBook()
+        {
+            LogIn();
+            var saved = new BSAddress { AddressLine1 = "50 Church Street", AddressLine1ForDelivery = "50 Church Street", City = "Cambridge", State = "MA", ZipCode = "02138", Latitude = 42.3745, Longitude = -71.1205 }.ToDeliveryInfo();
+            Assert.True(BSClient.Instance.BSService.CreateUserAddressAsync(saved).GetAwaiter().GetResult().IsSuccess);
+            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
+
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_address_book_button");
+            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
+            Device.TapItem("address_book_row", "50 Church Street");
+
+            Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+            Assert.Equal("50 Church Street", Candidate.FormattedAddressLine1);
+        }
+
+        [Fact]
+        public void AUserResetsThePassword()
+        {
+            var email = $"reset{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
+            lock (_phone.State)
+            {
+                _phone.State.CreateAccount(email, "Al Vo", "6175550151", "secret123");
+            }
+            Device.Tap("welcome_login_button");
+            Device.Type("email_text_entry_line", email);
+            Device.Tap("forgot_password_button");
+            Assert.IsType<ForgotPasswordActivity>(Device.CurrentActivity);
+            Assert.Equal(email, ((TextEntryLine)Device.Find("email_text_entry_line")).EditText.Text);
+
+            Device.Tap("forgot_password_send_button");
+
+            Assert.Equal(Strings.ForgotPassword_PopupConfirmationDetails, Text("popup_message"));
+            lock (_phone.State)
+            {
+                Assert.Contains(_phone.State.ResetRequests, r => r.Email == email);
+            }
+            Device.Tap("popup_affirm_button");
+            Assert.IsType<LoginActivity>(Device.CurrentActivity);
+        }
+
+        [Fact]
+        public void AUserChecksOutTheCartAndLandsOnTheTracker()
+        {
+            LogIn();
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
+
+            Device.Start(nameof(CheckoutActivity));
+            Assert.Equal("Harbor Diner", Text("checkout_restaurant_name"));
+            Assert.EndsWith(BSClient.Instance.CartService.Total.ToString("C", System.Globalization.CultureInfo.GetCultureInfo("en-US")), Text("checkout_total"));
+            Device.Tap("checkout_place_order_button");
+
+            var tracker = Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
+            PlacedOrder placed;
+            lock (_phone.State)
+            {
+                placed = _phone.State.Orders.Last();
+            }
+            Assert.Equal(placed.Id, tracker.TrackedOrder.Id);
+            Assert.Contains("Order #" + placed.Id, Text("order_tracker_title"));
+            Assert.Equal(new[] { typeof(LaunchActivity), typeof(OrderTrackerActivity) }, ActivityStack.Activities.Select(a => a.GetType()));
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void ATrackerLinkOpensTheOrdersTracker()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+
+            Device.OpenLink("https://www.shop.example/tracker/" + order.Hash);
+
+            var tracker = Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
+            Assert.Equal(order.Hash, tracker.TrackedOrder.Hash);
+            Assert.IsType<LaunchActivity>(ActivityStack.Activities.First());
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AUserReachesTheSelfHelpOrdersLists()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+
+            Device.Start(nameof(SelfHelpOrdersListActivity), new Dictionary<string, object> { { "ShowUpcoming", true } });
+            Assert.Contains("Order #" + order.Id, Text("self_help_orders_list_item"));
+
+            Device.Start(nameof(SelfHelpOrdersListActivity), new Dictionary<string, object> { { "ShowUpcoming", false } });
+            Assert.Equal("Past Orders", Device.CurrentActivity.Title);
+            Assert.Equal("You have no past orders.", Text("self_help_orders_list_error"));
+        }
+
+        [Fact]
+        public void AUserChangesTheOrdersAddressBySearch()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+
+            OpenFromCurrent(from => SelfHelpChangeAddressActivity.CreateIntent(from, order));
+            Device.Tap("self_help_change_address_search_entry");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+
+            Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
+            lock (_phone.State)
+            {
+                Assert.Equal("200 Beacon Street", _phone.State.Orders.Single(o => o.Id == order.Id).Quote.Address.Address1);
+            }
+        }
+
+        [Fact]
+        public void SelfHelpOpensLiveChat()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+            OpenFromCurrent(from => SelfHelpChangeAddressActivity.CreateIntent(from, order));
+
+            Looper.MainLooper.Send(() => BaseActivity.ShowLiveChat((BaseActivity)ActivityStack.Top, SelfHelpAction.MissingItems, order.Id, true, order.Restaurant.Name));
+            Device.WaitIdle();
+
+            Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
+            var chat = (FrameLayout)Device.Find("live_chat_container");
+            var page = Assert.IsType<WebView>(chat.GetChildAt(0));
+            Assert.Equal(new AndroidLiveChatWidget().GetLiveChatUrl(), page.Url);
+            Assert.True(BSClient.Instance.LiveChatService.OrderId == order.Id);
+        }
+    }
+}
