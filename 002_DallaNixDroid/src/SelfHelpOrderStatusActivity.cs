@@ -182,7 +182,7 @@ namespace DallaNix.Droid
         private void OnContactDriverPopupDismissed(IPopup popup)
         {
             PopupContactDriver contactDriverPopup = (PopupContactDriver)popup;
-            // Button1 confirms contact with the shown number; NotMe lets the user correct the
+            // The first button confirms contact with the shown number; the second lets the user correct the
             // phone number first.
             if (popup.Result == PopupResult.Button1Tapped)
             {

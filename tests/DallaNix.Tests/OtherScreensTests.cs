@@ -162,6 +162,25 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public async Task TheDriverIsReachedFromAnotherNumber()
+        {
+            var order = await PlaceAnOrder();
+            MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
+            Open(a => SelfHelpOrderStatusActivity.CreateIntent(a, order));
+
+            Device.Tap("contact_driver_chat_button");
+            Device.Tap("popup_not_me_button");
+            Device.Type("popup_phone_edit_text", "6175550199");
+            Device.Tap("popup_confirm_button");
+
+            // The contact popup comes back for the same way of contact, with the new number.
+            Assert.StartsWith("Text", Text("popup_title"));
+            Assert.Contains("555-0199", Text("popup_message"));
+            Assert.Equal("6175550199", ServerOrder(order.Id).Quote.CustomerPhone);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
         public async Task AnOrdersTipIsChangedFromItsHelpMenu()
         {
             var order = await PlaceAnOrder();
@@ -179,6 +198,26 @@ namespace DallaNix.Tests
             Assert.Equal(double.Parse(key), ServerOrder(order.Id).Quote.Tip);
             Assert.IsType<SelfHelpOrderActivity>(Device.CurrentActivity);
             Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public async Task LoweringTheTipOfAnOrderOnItsWayIsRefusedWithChatOffered()
+        {
+            var order = await PlaceAnOrder();
+            MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
+            var tip = ServerOrder(order.Id).Quote.Tip;
+            Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
+            Device.Tap("self_help_line_items", "Change Tip");
+
+            Device.Tap("tip_selector", "CASH");
+            Assert.True(Device.Find("cash_tip_disclaimer").IsShown);
+            Device.Tap("submit_button");
+
+            Assert.Contains("can't be lowered", Text("popup_message"));
+            Assert.Equal(tip, ServerOrder(order.Id).Quote.Tip);
+            Device.Tap("popup_affirm_button");
+            Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
+            Assert.Equal((int)SelfHelpAction.ChangeTip, Device.CurrentActivity.Intent.GetIntExtra("SelfHelpAction", -1));
         }
 
         [Fact]
@@ -288,12 +327,20 @@ namespace DallaNix.Tests
             });
             Device.Start(nameof(LocationServiceActivity), new Dictionary<string, object> { { "DestinationState", (int)NavigationState.AppStartup } });
 
-            Device.Tap("location_services_cancel_button");
+            try
+            {
+                Device.Tap("location_services_cancel_button");
 
-            Assert.True(BSClient.Instance.DataService.DeferredLocationPermission.IsPermissionDeferred());
-            Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
-            Assert.DoesNotContain(ActivityStack.Activities, a => a is LocationServiceActivity);
-            Assert.Empty(Device.Crashes);
+                Assert.True(BSClient.Instance.DataService.DeferredLocationPermission.IsPermissionDeferred());
+                Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
+                Assert.DoesNotContain(ActivityStack.Activities, a => a is LocationServiceActivity);
+                Assert.Empty(Device.Crashes);
+            }
+            finally
+            {
+                // The phone's next start asks again, as a first start does.
+                BSClient.Instance.DataService.DeferredLocationPermission.DeferralTime = DateTime.MinValue;
+            }
         }
 
         [Fact]
