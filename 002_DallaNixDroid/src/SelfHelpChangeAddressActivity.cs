@@ -10,8 +10,8 @@ using Java.Interop;
 namespace DallaNix.Droid
 {
     /// <summary>
-    /// Changes the delivery address of a placed order: to one of the saved addresses the order can reach, or
-    /// to a searched one, which is saved first; then the order's tracker opens on the root.
+    /// Changes the delivery address of a placed order: the user picks one of the saved addresses the order can
+    /// reach, or searches one, and completes its details on the next screen.
     /// </summary>
     [Activity(Label = "SelfHelpChangeAddressActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class SelfHelpChangeAddressActivity : ActionBarActivity, ISelfHelpChangeAddressView
@@ -55,17 +55,18 @@ namespace DallaNix.Droid
                 return;
             }
             var searched = _searchResult?.SelectedLocation;
-            _searchResult = null;
             if (searched != null) {
-                await ChangeToSearchedAddress(searched);
+                OpenDetails(searched, _searchResult);
+                _searchResult = null;
                 return;
             }
+            _searchResult = null;
             await _presenter.LoadAddressBookInRange();
         }
 
         [Export("OnSearchEntryClicked")]
         public void OnSearchEntryClicked(View view) {
-            _searchResult = new DeliveryLocationResult(DeliveryLocationResultType.Search);
+            _searchResult = new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit);
             NavigateTo(SelfHelpChangeAddressSearchActivity.CreateIntent(this, null, _searchResult, _order), GetForwardNavigationHorizontalTransitions());
         }
 
@@ -75,10 +76,7 @@ namespace DallaNix.Droid
             _list.RemoveAllViews();
             foreach (var deliveryInfo in deliveryInfos) {
                 var row = new TextView(this) { Id = Resource.Id.self_help_change_address_row, Text = deliveryInfo.FormattedAddressWithLine2 };
-                row.Click += async (sender, e) => {
-                    ShowWaitingIndicator();
-                    await _presenter.ChangeOrderAddress(_order.Id, deliveryInfo);
-                };
+                row.Click += (sender, e) => OpenDetails(deliveryInfo, new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit) { SelectedLocation = deliveryInfo });
                 _list.AddView(row);
             }
         }
@@ -98,16 +96,10 @@ namespace DallaNix.Droid
         #endregion
 
         /// <summary>
-        /// A searched address gets an id in the address book before the order points to it.
+        /// The address's details (second line, notes) are completed before the order moves there.
         /// </summary>
-        private async Task ChangeToSearchedAddress(DeliveryInfo deliveryInfo) {
-            ShowWaitingIndicator();
-            deliveryInfo.Id = await _presenter.CreateUserAddress(deliveryInfo);
-            if (deliveryInfo.Id == -1) {
-                await HideWaitingIndicator();
-                return;
-            }
-            await _presenter.ChangeOrderAddress(_order.Id, deliveryInfo);
+        private void OpenDetails(DeliveryInfo deliveryInfo, DeliveryLocationResult locationResult) {
+            NavigateTo(SelfHelpChangeAddressDetailsActivity.CreateIntent(this, typeof(SelfHelpChangeAddressActivity), deliveryInfo, NavigationState.AddressDetails, _order, locationResult), GetForwardNavigationHorizontalTransitions());
         }
     }
 }

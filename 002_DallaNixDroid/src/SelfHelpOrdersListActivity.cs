@@ -11,7 +11,7 @@ using Java.Interop;
 namespace DallaNix.Droid
 {
     /// <summary>
-    /// Self-help: the user's upcoming or past orders, a page at a time, to pick the one to get help with.
+    /// Self-help: the user's upcoming or past orders, a page at a time; the one tapped opens its help menu.
     /// </summary>
     [Activity(Label = "SelfHelpOrdersListActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class SelfHelpOrdersListActivity : ActionBarActivity, ISelfHelpOrdersListView
@@ -95,10 +95,12 @@ namespace DallaNix.Droid
             HideWaitingIndicator();
             _error.SetHidden(true);
             foreach (var order in results.Results) {
-                _items.AddView(new TextView(this) {
+                var row = new TextView(this) {
                     Id = Resource.Id.self_help_orders_list_item,
                     Text = order.Restaurant?.Name + "\n" + Presenter.FormatDateForSelfHelpOrderList(order.TimeExpectedOffset.DateTime) + " · Order #" + order.Id,
-                });
+                };
+                row.Click += (sender, e) => NavigateTo(SelfHelpOrderActivity.CreateIntent(this, order, false), GetForwardNavigationHorizontalTransitions());
+                _items.AddView(row);
             }
             if (_items.ChildCount == 0) {
                 _error.Text = _isUpcoming ? "You have no upcoming orders." : "You have no past orders.";

@@ -175,7 +175,7 @@ namespace DallaNix.Tests
 
             // The contact popup comes back for the same way of contact, with the new number.
             Assert.StartsWith("Text", Text("popup_title"));
-            Assert.Contains("555-0199", Text("popup_message"));
+            Assert.Contains("6175550199", Text("popup_message"));
             Assert.Equal("6175550199", ServerOrder(order.Id).Quote.CustomerPhone);
             Assert.Empty(Device.Crashes);
         }

@@ -204,11 +204,16 @@ namespace DallaNix.Tests
         {
             LogIn();
             var order = PlaceAnOrder();
+            Device.Start(nameof(SelfHelpLandingActivity), new Dictionary<string, object> { { "IsSelfHelpRoot", true } });
 
-            Device.Start(nameof(SelfHelpOrdersListActivity), new Dictionary<string, object> { { "ShowUpcoming", true } });
-            Assert.Contains("Order #" + order.Id, Text("self_help_orders_list_item"));
+            Device.Tap("self_help_line_items", "Help with an Ongoing Order");
+            Assert.Equal("Upcoming Orders", Device.CurrentActivity.Title);
+            Device.TapItem("self_help_orders_list_item", "Order #" + order.Id);
+            Assert.IsType<SelfHelpOrderActivity>(Device.CurrentActivity);
 
-            Device.Start(nameof(SelfHelpOrdersListActivity), new Dictionary<string, object> { { "ShowUpcoming", false } });
+            Device.Back();
+            Device.Back();
+            Device.Tap("self_help_line_items", "Help With a Past Order");
             Assert.Equal("Past Orders", Device.CurrentActivity.Title);
             Assert.Equal("You have no past orders.", Text("self_help_orders_list_error"));
         }
@@ -222,6 +227,8 @@ namespace DallaNix.Tests
             OpenFromCurrent(from => SelfHelpChangeAddressActivity.CreateIntent(from, order));
             Device.Tap("self_help_change_address_search_entry");
             SearchAndPick("200 Beac", "200 Beacon Street");
+            Assert.IsType<SelfHelpChangeAddressDetailsActivity>(Device.CurrentActivity);
+            Device.Tap("done_button");
 
             Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
             lock (_phone.State)
@@ -231,20 +238,19 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void SelfHelpOpensLiveChat()
+        public void SelfHelpOpensLiveChatAboutTheOrder()
         {
             LogIn();
             var order = PlaceAnOrder();
-            OpenFromCurrent(from => SelfHelpChangeAddressActivity.CreateIntent(from, order));
+            OpenFromCurrent(from => SelfHelpOrderActivity.CreateIntent(from, order, false));
 
-            Looper.MainLooper.Send(() => BaseActivity.ShowLiveChat((BaseActivity)ActivityStack.Top, SelfHelpAction.MissingItems, order.Id, true, order.Restaurant.Name));
-            Device.WaitIdle();
+            Device.Tap("self_help_line_items", "Help With Something Else");
 
             Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
-            var chat = (FrameLayout)Device.Find("live_chat_container");
-            var page = Assert.IsType<WebView>(chat.GetChildAt(0));
+            var page = Assert.IsType<WebView>(((FrameLayout)Device.Find("live_chat_container")).GetChildAt(0));
             Assert.Equal(new AndroidLiveChatWidget().GetLiveChatUrl(), page.Url);
-            Assert.True(BSClient.Instance.LiveChatService.OrderId == order.Id);
+            Assert.Equal(order.Id, BSClient.Instance.LiveChatService.OrderId);
+            Assert.Empty(Device.Crashes);
         }
     }
 }
