@@ -9,8 +9,7 @@ using DallaNix.Model.Json;
 namespace DallaNix.Droid
 {
     /// <summary>
-    /// The user's saved addresses; the one tapped becomes the delivery address chosen on the delivery location
-    /// screen.
+    /// The user's saved addresses; the one tapped opens its details, to edit or delete it.
     /// </summary>
     [Activity(Label = "AddressBookActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class AddressBookActivity : ActionBarActivity, IAddressBookView
@@ -54,10 +53,7 @@ namespace DallaNix.Droid
                     Id = Resource.Id.address_book_row,
                     Text = deliveryInfo.FormattedAddressWithLine2 + (_presenter.AddressInUseForOrder(deliveryInfo) ? " (in use)" : ""),
                 };
-                row.Click += (sender, e) => {
-                    DeliveryLocationActivity.AddressBookSelection = deliveryInfo;
-                    NavigateBack();
-                };
+                row.Click += (sender, e) => NavigateTo(DeliveryDetailsActivity.CreateIntent(this, typeof(AddressBookActivity), deliveryInfo, _presenter.AddressInUseForOrder(deliveryInfo), NavigationState.AddressBook), GetForwardNavigationHorizontalTransitions());
                 _list.AddView(row);
             }
         }

@@ -12,7 +12,7 @@ namespace DallaNix.Droid
 {
     /// <summary>
     /// Where and when: the user picks the delivery address by the phone's location, a saved or the last
-    /// searched address, the address book or a search. A deliverable address goes on to the hub (the root
+    /// searched address or a search, and reaches the address book. A deliverable address goes on to the hub (the root
     /// here); a partner's zone to its redirect screen.
     /// </summary>
     [Activity(Label = "DeliveryLocationActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
@@ -31,11 +31,6 @@ namespace DallaNix.Droid
         private bool _locating;
 
         public static Intent CreateIntent(Context context) => new Intent(context, typeof(DeliveryLocationActivity));
-
-        /// <summary>
-        /// The address picked in the address book, taken when this screen comes back.
-        /// </summary>
-        public static DeliveryInfo AddressBookSelection { get; set; }
 
         protected override void LoadHostedView() {
             SetTitle(Strings.DeliveryLocation_Title);
@@ -59,9 +54,8 @@ namespace DallaNix.Droid
             _addressBookButton.SetHidden(!BSClient.Instance.AuthService.IsAuthenticated);
             _presenter.CheckLocationPermission();
 
-            var picked = _searchResult?.SelectedLocation ?? AddressBookSelection;
+            var picked = _searchResult?.SelectedLocation;
             _searchResult = null;
-            AddressBookSelection = null;
             if (picked != null) {
                 await PickAsync(picked);
                 return;
@@ -97,7 +91,7 @@ namespace DallaNix.Droid
             _currentLocationSubtitle.Text = Strings.DeliveryLocation_PermissionRequired;
         }
 
-        public void ShowAllowedLocationPermission() {
+        public async void ShowAllowedLocationPermission() {
             if (_currentLocation != null) {
                 _currentLocationSubtitle.Text = _currentLocation.FormattedAddressWithLine2;
                 return;
@@ -105,7 +99,7 @@ namespace DallaNix.Droid
             _currentLocationSubtitle.Text = Strings.DeliveryLocation_PermissionAllowed;
             if (!_locating) {
                 _locating = true;
-                SafeTask.Run(() => _presenter.GetCurrentLocationAddressAsync(), nameof(ShowAllowedLocationPermission));
+                await _presenter.GetCurrentLocationAddressAsync();
             }
         }
 

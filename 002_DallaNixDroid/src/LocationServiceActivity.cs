@@ -64,11 +64,12 @@ namespace DallaNix.Droid {
                     NavigateBackAndTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
                 case NavigationState.Checkout:
+                case NavigationState.Hub:
                     AppLaunchTracker.Instance.SetNavigationTarget(state);
                     NavigateBackToRoot();
                     break;
                 default:
-                    // Only welcome, delivery-blocked and checkout are valid exits from this
+                    // Only welcome, the delivery location, checkout and the hub are valid exits from this
                     // screen; any other state is treated as a programming error.
                     throw new ArgumentOutOfRangeException(nameof(state), state, "Unexpected navigation state from location pre-permission screen.");
             }

@@ -93,6 +93,20 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void ASearchThatFindsNothingSaysSoAndPicksNothing()
+        {
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+
+            Device.Type("address_search_input", "Nowhere Lane");
+
+            Assert.Equal(Strings.DeliveryLocation_SearchError, Text("address_search_error"));
+            Device.Back();
+            Assert.IsType<DeliveryLocationActivity>(Device.CurrentActivity);
+            Assert.Null(Candidate);
+        }
+
+        [Fact]
         public void AUserPicksTheAddressOfTheDevicesLocation()
         {
             global::Device.DeviceSettings.Location = (42.3489, -71.095);
@@ -119,7 +133,7 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void AUserPicksASavedAddressInTheAddressBook()
+        public void AUserEditsASavedAddressInTheAddressBookAndPicksIt()
         {
             LogIn();
             var saved = new BSAddress { AddressLine1 = "50 Church Street", AddressLine1ForDelivery = "50 Church Street", City = "Cambridge", State = "MA", ZipCode = "02138", Latitude = 42.3745, Longitude = -71.1205 }.ToDeliveryInfo();
@@ -128,11 +142,19 @@ namespace DallaNix.Tests
 
             Device.Start(nameof(DeliveryLocationActivity));
             Device.Tap("delivery_location_address_book_button");
-            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
             Device.TapItem("address_book_row", "50 Church Street");
+            Assert.IsType<DeliveryDetailsActivity>(Device.CurrentActivity);
+            Device.Type("address_details_text_entry_line", "Apt 2");
+            Device.Tap("done_button");
+            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
+            Assert.Contains("Apt 2", Text("address_book_row"));
+
+            Device.Back();
+            Assert.Contains("50 Church Street", Text("delivery_location_saved_address_1"));
+            Device.Tap("delivery_location_saved_address_1");
 
             Assert.IsType<LaunchActivity>(Device.CurrentActivity);
-            Assert.Equal("50 Church Street", Candidate.FormattedAddressLine1);
+            Assert.Equal(("50 Church Street", "Apt 2"), (Candidate.Address.AddressLine1, Candidate.Address.AddressLine2));
         }
 
         [Fact]
@@ -197,6 +219,15 @@ namespace DallaNix.Tests
             Assert.Equal(order.Hash, tracker.TrackedOrder.Hash);
             Assert.IsType<LaunchActivity>(ActivityStack.Activities.First());
             Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void AnAppLinkToAnUnknownOrderAsksTheUserToLogIn()
+        {
+            Device.OpenLink("dallanix://tracker/no-such-order");
+
+            Assert.Equal("You may want to log in and try again.", Text("popup_message"));
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is OrderTrackerActivity);
         }
 
         [Fact]
