@@ -107,10 +107,6 @@ namespace DallaNix
                 // No results reads as a missing list, which the presenters show as "no results".
                 response.results = null;
             }
-            else if (firstPage)
-            {
-                MarketingLogger.RestaurantSearched(Parameters, response.results);
-            }
 
             RestaurantFoundMessage.Publish(response, address, Parameters);
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.Widget;
 using DallaNix.Model.Json;
@@ -17,8 +16,6 @@ namespace DallaNix.Droid
         private AddressBookPresenter _presenter;
         private LinearLayout _list;
         private TextView _error;
-
-        public static Intent CreateIntent(Context context) => new Intent(context, typeof(AddressBookActivity));
 
         protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
 

@@ -53,15 +53,6 @@ namespace DallaNix.Droid
 
         Android.Content.Context IPopupOwner.Context => this;
 
-        /// <summary>
-        /// The hub tab to show when the hub comes to the front next; read once.
-        /// </summary>
-        public static HubTabName? TakeHubTabToLoad() {
-            var tab = s_hubTabToLoad;
-            s_hubTabToLoad = null;
-            return tab;
-        }
-
         public static void SetHubTabToLoad(HubTabName tab) => s_hubTabToLoad = tab;
 
         protected abstract void LoadHostedView();

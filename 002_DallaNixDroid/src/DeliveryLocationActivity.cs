@@ -23,7 +23,6 @@ namespace DallaNix.Droid
         private TextView _savedAddress1;
         private TextView _savedAddress2;
         private TextView _searchedAddress;
-        private View _addressBookButton;
         private TextView _time;
         private DeliveryInfo _currentLocation;
         private DeliveryInfo[] _shownAddresses = new DeliveryInfo[3];
@@ -40,7 +39,6 @@ namespace DallaNix.Droid
             _savedAddress1 = view.FindViewById<TextView>(Resource.Id.delivery_location_saved_address_1);
             _savedAddress2 = view.FindViewById<TextView>(Resource.Id.delivery_location_saved_address_2);
             _searchedAddress = view.FindViewById<TextView>(Resource.Id.delivery_location_searched_address);
-            _addressBookButton = view.FindViewById<View>(Resource.Id.delivery_location_address_book_button);
             _time = view.FindViewById<TextView>(Resource.Id.delivery_location_time);
             HostedView = view;
             _presenter.RegisterOwner(this);
@@ -51,7 +49,6 @@ namespace DallaNix.Droid
             base.OnResume();
             _presenter.SubscribeToServiceMessages();
             _time.Text = Strings.DeliveryLocation_TimeTitle + ": " + _presenter.GetExpectedDateTimeString();
-            _addressBookButton.SetHidden(!BSClient.Instance.AuthService.IsAuthenticated);
             _presenter.CheckLocationPermission();
 
             var picked = _searchResult?.SelectedLocation;
@@ -147,11 +144,6 @@ namespace DallaNix.Droid
 
         [Export("OnSearchedAddressClicked")]
         public async void OnSearchedAddressClicked(View view) => await PickAsync(_shownAddresses[2]);
-
-        [Export("OnAddressBookClicked")]
-        public void OnAddressBookClicked(View view) {
-            NavigateTo(AddressBookActivity.CreateIntent(this), GetForwardNavigationHorizontalTransitions());
-        }
 
         #endregion
 

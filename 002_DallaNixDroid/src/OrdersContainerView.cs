@@ -39,11 +39,6 @@ namespace DallaNix.Droid
             }
         }
 
-        /// <summary>
-        /// The tab chosen by the last SetNeedsReload.
-        /// </summary>
-        public static OrderTabName TabToShow => s_tabToShow;
-
         protected override void OnAttachedToWindow() {
             base.OnAttachedToWindow();
             _presenter.SubscribeToServiceMessages();

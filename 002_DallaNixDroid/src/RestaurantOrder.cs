@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
+using Android.Runtime;
 using Android.Support.Constraints;
 using Android.Support.V7.Widget;
 using Android.Views;

@@ -232,16 +232,6 @@ namespace DallaNix.Droid
         }
     }
 
-    /// <summary>
-    /// Marks a member that the linker keeps; Conditional keeps it only while its type is kept.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.All)]
-    public sealed class PreserveAttribute : Attribute
-    {
-        public bool AllMembers;
-        public bool Conditional;
-    }
-
     public class AppViewHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
     {
         public AppViewHolder(View itemView) : base(itemView)

@@ -24,7 +24,6 @@ namespace Android.App
     {
         public string Label { get; set; }
         public bool MainLauncher { get; set; }
-        public string Theme { get; set; }
         public bool NoHistory { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public LaunchMode LaunchMode { get; set; }
@@ -35,7 +34,6 @@ namespace Android.App
     public sealed class ApplicationAttribute : Attribute
     {
         public string Label { get; set; }
-        public bool Debuggable { get; set; }
     }
 
     public class Application : Context
@@ -85,8 +83,6 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
-        public bool IsDestroyed => State == ActivityState.Destroyed;
-
         public ActivityState State { get; internal set; }
 
         public Application Application => Application.Context as Application;
@@ -97,9 +93,6 @@ namespace Android.App
         public View ContentView => _contentView;
 
         public View CurrentFocus => _focusedView;
-
-        /// <summary>The last pair of transition animations requested (enter, exit).</summary>
-        public (int Enter, int Exit) LastTransition { get; private set; }
 
         internal Activity ResultTo { get; set; }
 
@@ -157,18 +150,8 @@ namespace Android.App
 
         public void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Start(this, intent, requestCode);
 
-        public void OverridePendingTransition(int enterAnim, int exitAnim) => LastTransition = (enterAnim, exitAnim);
-
-        public void RunOnUiThread(Action action)
+        public void OverridePendingTransition(int enterAnim, int exitAnim)
         {
-            if (Looper.MainLooper.IsCurrentThread)
-            {
-                action();
-            }
-            else
-            {
-                Looper.MainLooper.Post(action);
-            }
         }
 
         public virtual void SetContentView(View view)

@@ -15,12 +15,7 @@ namespace Android.Content
 
         public virtual Resources Resources => Resources.System;
 
-        public virtual Context ApplicationContext => Application.Context;
-
         public virtual string PackageName => "com.dallanix.droid";
-
-        /// <summary>The app's private files folder, under the device's storage folder.</summary>
-        public virtual Java.IO.File FilesDir => new Java.IO.File(System.IO.Path.Combine(Device.DeviceSettings.StorageFolder, "files"));
 
         public virtual void StartActivity(Intent intent) => ActivityStack.Start(this, intent, -1);
     }
@@ -88,7 +83,6 @@ namespace Android.Content
         public const string ExtraInitialIntents = "android.intent.extra.INITIAL_INTENTS";
 
         private readonly Dictionary<string, object> _extras = new Dictionary<string, object>();
-        private readonly List<string> _categories = new List<string>();
 
         public Intent()
         {
@@ -123,8 +117,6 @@ namespace Android.Content
 
         public string Type { get; private set; }
 
-        public IReadOnlyList<string> Categories => _categories;
-
         public IReadOnlyDictionary<string, object> Extras => _extras;
 
         public Intent AddFlags(ActivityFlags flags)
@@ -133,11 +125,7 @@ namespace Android.Content
             return this;
         }
 
-        public Intent AddCategory(string category)
-        {
-            _categories.Add(category);
-            return this;
-        }
+        public Intent AddCategory(string category) => this;
 
         public Intent SetType(string type)
         {
@@ -159,13 +147,9 @@ namespace Android.Content
 
         public Intent PutExtra(string name, IParcelable[] value) => Put(name, value);
 
-        public bool HasExtra(string name) => _extras.ContainsKey(name);
-
         public string GetStringExtra(string name) => _extras.TryGetValue(name, out var value) ? value as string : null;
 
         public int GetIntExtra(string name, int defaultValue) => _extras.TryGetValue(name, out var value) && value is int i ? i : defaultValue;
-
-        public long GetLongExtra(string name, long defaultValue) => _extras.TryGetValue(name, out var value) && value is long l ? l : defaultValue;
 
         public bool GetBooleanExtra(string name, bool defaultValue) => _extras.TryGetValue(name, out var value) && value is bool b ? b : defaultValue;
 

@@ -16,7 +16,6 @@ namespace Android
     {
         public static class Permission
         {
-            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
             public const string Camera = "android.permission.CAMERA";
         }
     }
@@ -131,8 +130,6 @@ namespace Android.Gms.Common.Apis
 
         public void Connect() => IsConnected = true;
 
-        public void Disconnect() => IsConnected = false;
-
         public class Builder : Java.Lang.Object
         {
             public Builder(Context context)
@@ -154,55 +151,30 @@ namespace Android.Gms.Location
     {
         public const int PriorityHighAccuracy = 100;
 
-        public int Priority { get; private set; }
-        public long Interval { get; private set; }
-        public long FastestInterval { get; private set; }
-
         public static LocationRequest Create() => new LocationRequest();
 
-        public LocationRequest SetPriority(int priority)
-        {
-            Priority = priority;
-            return this;
-        }
+        public LocationRequest SetPriority(int priority) => this;
 
-        public LocationRequest SetInterval(long millis)
-        {
-            Interval = millis;
-            return this;
-        }
+        public LocationRequest SetInterval(long millis) => this;
 
-        public LocationRequest SetFastestInterval(long millis)
-        {
-            FastestInterval = millis;
-            return this;
-        }
+        public LocationRequest SetFastestInterval(long millis) => this;
     }
 
     public class LocationSettingsRequest : Java.Lang.Object
     {
-        public bool AlwaysShow { get; private set; }
-
         public class Builder : Java.Lang.Object
         {
-            private readonly LocationSettingsRequest _request = new LocationSettingsRequest();
-
             public Builder AddLocationRequest(LocationRequest request) => this;
 
-            public Builder SetAlwaysShow(bool show)
-            {
-                _request.AlwaysShow = show;
-                return this;
-            }
+            public Builder SetAlwaysShow(bool show) => this;
 
-            public LocationSettingsRequest Build() => _request;
+            public LocationSettingsRequest Build() => new LocationSettingsRequest();
         }
     }
 
     public static class LocationSettingsStatusCodes
     {
         public const int ResolutionRequired = 6;
-        public const int SettingsChangeUnavailable = 8502;
     }
 
     public interface ISettingsApi
@@ -325,17 +297,11 @@ namespace Android.Webkit
         {
         }
 
-        public WebView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         public WebSettings Settings { get; } = new WebSettings();
 
         public string Url { get; private set; }
 
         public List<string> EvaluatedScripts { get; } = new List<string>();
-
-        public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => _interfaces;
 
         public WebChromeClient WebChromeClient { get; private set; }
 

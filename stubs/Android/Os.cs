@@ -27,8 +27,6 @@ namespace Android.OS
         /// <summary>Exceptions that escaped posted work (on a phone, a crash); written to stderr as well.</summary>
         public static List<System.Exception> UncaughtExceptions { get; } = new List<System.Exception>();
 
-        public static Looper MyLooper() => MainLooper != null && MainLooper.IsCurrentThread ? MainLooper : null;
-
         /// <summary>Starts the main looper's thread (the device does this once, before the app starts).</summary>
         public static Looper PrepareMainLooper()
         {
@@ -188,12 +186,6 @@ namespace Android.OS
             _looper.Post(action);
             return true;
         }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => _looper.Post(action));
-            return true;
-        }
     }
 
     public interface IParcelable
@@ -239,7 +231,6 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.All)]
     public class PreserveAttribute : Attribute
     {
-        public bool AllMembers;
         public bool Conditional;
     }
 }

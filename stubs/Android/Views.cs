@@ -90,8 +90,6 @@ namespace Android.Views
 
         public bool ClipToOutline { get; set; }
 
-        public Color BackgroundColor { get; private set; }
-
         public ViewGroup.LayoutParams LayoutParameters
         {
             get => _layoutParameters;
@@ -110,8 +108,6 @@ namespace Android.Views
 
         /// <summary>Visible itself and through all its parents.</summary>
         public bool IsShown => Visibility == ViewStates.Visible && (Parent == null || ((View)Parent).IsShown);
-
-        public bool HasOnClickListeners => Click != null;
 
         public event EventHandler Click;
 
@@ -167,12 +163,6 @@ namespace Android.Views
         }
 
         public void SetLayerType(LayerType layerType, Paint paint)
-        {
-        }
-
-        public void SetBackgroundColor(Color color) => BackgroundColor = color;
-
-        public void SetBackgroundResource(int resid)
         {
         }
 
@@ -385,10 +375,6 @@ namespace Android.Views
 
             public int BottomMargin { get; set; }
 
-            public int LeftMargin { get; set; }
-
-            public int RightMargin { get; set; }
-
             public int MarginStart { get; set; }
 
             public int MarginEnd { get; set; }
@@ -428,12 +414,6 @@ namespace Android.Views
         public ViewPropertyAnimator SetStartDelay(long delay) => this;
 
         public ViewPropertyAnimator SetInterpolator(Android.Animation.ITimeInterpolator interpolator) => this;
-
-        public ViewPropertyAnimator WithEndAction(Action action)
-        {
-            Android.OS.Looper.MainLooper.Post(action);
-            return this;
-        }
 
         public void Start()
         {

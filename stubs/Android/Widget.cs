@@ -45,8 +45,6 @@ namespace Android.Widget
 
         public IMovementMethod MovementMethod { get; set; }
 
-        public Graphics.Color CurrentTextColor { get; private set; }
-
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
@@ -57,7 +55,9 @@ namespace Android.Widget
             TextFormatted = text;
         }
 
-        public void SetTextColor(Graphics.Color color) => CurrentTextColor = color;
+        public void SetTextColor(Graphics.Color color)
+        {
+        }
 
         /// <summary>Raises EditorAction, as the keyboard's action key does.</summary>
         public void OnEditorAction(ImeAction actionCode) => EditorAction?.Invoke(this, new EditorActionEventArgs(false, actionCode, null));
@@ -100,10 +100,6 @@ namespace Android.Widget
 
     public class EditText : TextView
     {
-        public EditText(Context context) : base(context)
-        {
-        }
-
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -155,25 +151,17 @@ namespace Android.Widget
 
     public class ImageView : View
     {
-        public ImageView(Context context) : base(context)
-        {
-        }
-
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
 
-        public int ImageResource { get; private set; }
-
-        public void SetImageResource(int resId) => ImageResource = resId;
+        public void SetImageResource(int resId)
+        {
+        }
     }
 
     public class ProgressBar : View
     {
-        public ProgressBar(Context context) : base(context)
-        {
-        }
-
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -197,28 +185,6 @@ namespace Android.Widget
         }
 
         public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context)
-        {
-        }
-
-        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
     }

@@ -37,16 +37,7 @@ namespace mParticle.Xamarin
     {
         public LocationTracking(string provider, long minTime, long minDistance, long minBlockDistance)
         {
-            Provider = provider;
-            MinTime = minTime;
-            MinDistance = minDistance;
-            MinBlockDistance = minBlockDistance;
         }
-
-        public string Provider { get; }
-        public long MinTime { get; }
-        public long MinDistance { get; }
-        public long MinBlockDistance { get; }
     }
 
     public class MParticleOptions
@@ -61,16 +52,7 @@ namespace mParticle.Xamarin
     {
         public Product(string name, string sku, double price, int quantity)
         {
-            Name = name;
-            Sku = sku;
-            Price = price;
-            Quantity = quantity;
         }
-
-        public string Name { get; }
-        public string Sku { get; }
-        public double Price { get; }
-        public int Quantity { get; }
     }
 
     public class TransactionAttributes
@@ -81,32 +63,18 @@ namespace mParticle.Xamarin
     {
         public Impression(string listName, Product[] products)
         {
-            ListName = listName;
-            Products = products;
         }
-
-        public string ListName { get; }
-        public Product[] Products { get; }
     }
 
     public class CommerceEvent
     {
         public CommerceEvent(ProductAction action, Product[] products, TransactionAttributes transactionAttributes = null)
         {
-            Action = action;
-            Products = products;
-            TransactionAttributes = transactionAttributes;
         }
 
         public CommerceEvent(Impression[] impressions)
         {
-            Impressions = impressions;
         }
-
-        public ProductAction? Action { get; }
-        public Product[] Products { get; }
-        public TransactionAttributes TransactionAttributes { get; }
-        public Impression[] Impressions { get; }
     }
 
     public class IdentityApiRequest
@@ -204,11 +172,8 @@ namespace mParticle.Xamarin
 
         public IdentityApi Identity { get; }
 
-        public MParticleOptions Options { get; private set; }
-
         public void Initialize(MParticleOptions options)
         {
-            Options = options;
             Record(nameof(Initialize), options);
         }
 

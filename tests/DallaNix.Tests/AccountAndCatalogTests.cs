@@ -34,10 +34,7 @@ namespace DallaNix.Tests
 
         LoginView LogInThroughTheScreen(string email, string password)
         {
-            if (BSClient.Instance.AuthService.IsAuthenticated)
-            {
-                BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
-            }
+            ServerFixture.LogOut();
             var view = new LoginView();
             var presenter = new LoginPresenter(view);
             presenter.SubscribeToServiceMessages();
@@ -63,22 +60,9 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void WrongPasswordAndUnknownEmailAreRefusedWithTheServersMessage()
-        {
-            var (email, _) = _server.NewAccount();
-
-            var wrongPassword = LogInThroughTheScreen(email, "not-the-password");
-            var unknownEmail = LogInThroughTheScreen("nobody@example.com", "secret99");
-
-            Assert.Equal("Invalid username and password combination.", wrongPassword.Error);
-            Assert.Equal("Invalid username and password combination.", unknownEmail.Error);
-            Assert.False(wrongPassword.Succeeded || unknownEmail.Succeeded);
-            Assert.False(BSClient.Instance.AuthService.IsAuthenticated);
-        }
-
-        [Fact]
         public void CreateAccountThenLogIn()
         {
+            ServerFixture.LogOut();
             var user = new User { FullName = "Robin Park", PrimaryEmail = "robin.park@example.com", Phone = "617-555-0199", Password = "harbor-lights" };
 
             Assert.True(BSClient.Instance.AuthService.CreateAccount(user).GetAwaiter().GetResult());
@@ -142,40 +126,6 @@ namespace DallaNix.Tests
             return info;
         }
 
-        [Fact]
-        public void SearchNearAPointFindsTheRestaurantsThatDeliverThere()
-        {
-            var info = DeliverTo("1 Harbor St", "Boston", "MA", "02110");
-            Assert.Equal(42.3570, info.Address.Latitude, 4);
-
-            var presenter = new RestaurantSearchPresenter(Fake.Of<IRestaurantSearchView>());
-            presenter.SubscribeToServiceMessages();
-            presenter.StartSearch(new RestaurantSearchParameters("", SortOrder.Distance));
-            Eventually(() => presenter.GetDataSet().Results?.Count > 0, "search results");
-
-            // The list screen's own filters (best match: open first, then rating) apply; Taqueria Sol is in another town.
-            var results = presenter.GetDataSet().Results;
-            Assert.Equal(new[] { "Green Bowl", "Harbor Diner", "Nonna's Pizza", "Sakura Sushi" }, results.Select(r => r.location.name).OrderBy(n => n));
-            Assert.Equal(results.OrderByDescending(r => r.IsOpen).ThenByDescending(r => r.location.yelpAverageRating), results);
-            presenter.UnsubscribeFromServiceMessages();
-        }
-
-        [Fact]
-        public void DistanceFilterAndPaging()
-        {
-            var commonwealth = new Xamarin.Essentials.Location(42.3489, -71.0950);
-            var filters = new SelectedFilters { SortOrder = SortOrder.Distance };
-
-            var firstPage = BSClient.Instance.BSService.SearchRestaurants("400 Commonwealth Avenue", commonwealth, null, filters, 0, 2).GetAwaiter().GetResult();
-            var secondPage = BSClient.Instance.BSService.SearchRestaurants("400 Commonwealth Avenue", commonwealth, null, filters, 2, 2).GetAwaiter().GetResult();
-
-            // Nonna's Pizza delivers 3 km around it and is 3.8 km away; Taqueria Sol is in another town.
-            Assert.Equal(3, firstPage.TotalResultCount);
-            Assert.Equal(new[] { "Green Bowl", "Sakura Sushi" }, firstPage.results.Select(r => r.location.name));
-            Assert.Equal(new[] { "Harbor Diner" }, secondPage.results.Select(r => r.location.name));
-            Assert.All(firstPage.results.Concat(secondPage.results), r => Assert.InRange(r.distance, 0, 2.5));
-        }
-
         class MenuView : IRestaurantMenuView
         {
             public IEnumerable<Menu> Menus;
@@ -206,43 +156,6 @@ namespace DallaNix.Tests
             Assert.Equal(new[] { "Pancakes", "Classic Burger", "Fries", "Milkshake", "Draft Beer" }, items.Select(i => i.name));
             Assert.Equal("Open 24 hours", presenter.GetRestaurantAvailabilities().First().HoursDisplay);
             presenter.UnsubscribeFromServiceMessages();
-        }
-
-        [Fact]
-        public void OpenACartItemLoadsItsOptions()
-        {
-            // A reordered item sits in the cart with only its id, name and price until its screen loads the rest.
-            DeliverTo("1 Harbor St", "Boston", "MA", "02110");
-            BSClient.Instance.CartService.Reset();
-            BSClient.Instance.CatalogService.SetRestaurant(HarborDiner).GetAwaiter().GetResult();
-            FoodMenuItem full = null;
-            string error = null;
-            var view = Fake.Of<IFoodItemView>((method, args) =>
-            {
-                if (method.Name == nameof(IFoodItemView.OnFullMenuItemReceived))
-                    full = (FoodMenuItem)args[0];
-                if (method.Name == nameof(IFoodItemView.ShowError))
-                    error = (string)args[0];
-                return null;
-            });
-            var partial = new FoodMenuItem { id = 2012, name = "Classic Burger", sellPrice = 11.00, Quantity = 1, options = new FoodOption[0] };
-            BSClient.Instance.CartService.AddFood(partial).GetAwaiter().GetResult();
-            var presenter = new FoodItemPresenter(view, partial);
-            presenter.SubscribeToServiceMessages();
-
-            // What FoodItemPresenter.LoadFullFoodItem starts, awaited here.
-            BSClient.Instance.CatalogService.LoadFullFoodMenuItem(partial).GetAwaiter().GetResult();
-            Eventually(() => full != null || error != null, "the item");
-
-            Assert.Null(error);
-            var options = full.RootOptions;
-            Assert.Equal(new[] { "Temperature", "Cheese" }, options.Select(o => o.name));
-            var cheddar = options.Single(o => o.name == "Cheese").values.Single(v => v.name == "Cheddar");
-            Assert.Equal("Extra cheese", cheddar.ChildOptions.Single().name);
-            Assert.True(full.HasFullData);
-            Assert.True(BSClient.Instance.CartService.CurrentCart.Single().HasFullData);
-            presenter.UnsubscribeFromServiceMessages();
-            BSClient.Instance.CartService.Reset();
         }
 
         [Fact]

@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using Xunit;
 
@@ -13,7 +11,7 @@ namespace DallaNix.Tests
     public class BrowseAndSearchJobsTests
     {
         // The search screen's taps arrive on the device's main looper; its presenter yields back to it.
-        private static void OnMainThread(System.Action tap) => Android.OS.Looper.PrepareMainLooper().Send(tap);
+        internal static void OnMainThread(System.Action tap) => Android.OS.Looper.PrepareMainLooper().Send(tap);
 
         [Fact]
         public async Task BrowseRestaurantsNearTheAddressWithFeaturedCuisinesAndAlerts()

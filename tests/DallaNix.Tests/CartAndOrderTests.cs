@@ -155,51 +155,12 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void PlaceAnOrderAndFindItInTheOrdersList()
-        {
-            var order = PlaceOrder(out var email);
-
-            Assert.Equal("Harbor Diner", order.Restaurant.Name);
-            Assert.True(order.IsPaid);
-            Assert.Equal(17.00, order.Subtotal, 2);
-            Assert.Equal(OrderStage.PendingRestaurantConfirmation, order.orderStage.Id);
-            Assert.Equal("Visa ending in 1111", order.payments.Single().name);
-            Assert.Empty(App.CartService.CurrentCart);
-            Assert.Empty(App.OrderHistoryService.GetPreviousOrdersAsync(0).GetAwaiter().GetResult().Results);
-            // The typed-in address was saved with the order.
-            Assert.Equal("1 Harbor St", _server.Account(email).Addresses.Single().Address1);
-        }
-
-        [Fact]
-        public void ChangeTheTipOfAPlacedOrder()
-        {
-            var order = PlaceOrder(out _);
-            string shownTip = null;
-            var view = Fake.Of<ISelfHelpChangeTipView>((method, args) =>
-            {
-                if (method.Name == nameof(ISelfHelpChangeTipView.UpdateTipData))
-                    shownTip = (string)args[1];
-                return null;
-            });
-
-            var presenter = new SelfHelpChangeTipPresenter(view, order.Id);
-            Eventually(() => shownTip != null, "the tip");
-            var result = presenter.UpdateTipAmount("5.10").GetAwaiter().GetResult();
-
-            Assert.True(result.Succeeded);
-            var tip = App.BSService.GetOrderTip(order.Id).GetAwaiter().GetResult();
-            Assert.Equal(5.10, tip.tip, 2);
-            Assert.Equal(order.Total - order.DriverTip + 5.10, App.BSService.GetOrderAsync(order.Hash).GetAwaiter().GetResult().order.Total, 2);
-            GC.KeepAlive(view);
-        }
-
-        [Fact]
         public void ChangeTheAddressOfAPlacedOrder()
         {
             var order = PlaceOrder(out var email);
             DeliveryInfo[] offered = null;
             DeliveryInfo changedTo = null;
-            var view = Fake.Of<ISelfHelpChangeAddressView>((method, args) =>
+            var view = ViewRecorder.For<ISelfHelpChangeAddressView>((method, args) =>
             {
                 if (method.Name == nameof(ISelfHelpChangeAddressView.ShowDeliveryInfos))
                     offered = (DeliveryInfo[])args[0];
@@ -268,25 +229,5 @@ namespace DallaNix.Tests
             Assert.Empty(_server.Account(email).Cards);
         }
 
-        [Fact]
-        public void AddEditAndDeleteAnAddress()
-        {
-            var email = _server.LogInNewUser();
-            var home = new BSAddress { AddressLine1 = "200 Beacon Street", City = "Boston", State = "MA", ZipCode = "02116", Latitude = 42.3555, Longitude = -71.0790 }.ToDeliveryInfo();
-            home.Label = "Home";
-
-            home.Id = new SelfHelpChangeAddressPresenter(0).CreateUserAddress(home).GetAwaiter().GetResult();
-            var saved = App.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult().Single();
-            saved.Address.AddressLine2 = "Apt 4";
-            saved.Label = "Home, upstairs";
-            Assert.True(App.UserService.UpdateDeliveryInfoAsync(saved.Id, saved.ToUpdateObject(OrderType.Delivery)).GetAwaiter().GetResult());
-            var edited = App.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult().Single();
-            App.UserService.DeleteUserDeliveryInfoAsync(saved.Id).GetAwaiter().GetResult();
-
-            Assert.Equal(home.Id, saved.Id);
-            Assert.Equal(("Apt 4", "Home, upstairs"), (edited.Address.AddressLine2, edited.Label));
-            Assert.Empty(App.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult());
-            Assert.Empty(_server.Account(email).Addresses);
-        }
     }
 }

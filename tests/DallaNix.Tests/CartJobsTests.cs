@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using Xunit;
 
@@ -57,17 +53,24 @@ namespace DallaNix.Tests
             Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
         }
 
-        /// <summary>Places the cart's order from the cart screen and returns the order it shows.</summary>
-        internal static async Task<Order> PlaceOrderFromTheCart()
+        /// <summary>The cart screen's presenter, with the view it shows on.</summary>
+        static (CartPresenter Cart, ViewRecorder Shown) OpenCart()
         {
             var view = ViewRecorder.For<ICartView>();
             var cart = new CartPresenter();
             cart.RegisterOwner(view);
             cart.SubscribeToServiceMessages();
+            return (cart, ViewRecorder.Of(view));
+        }
+
+        /// <summary>Places the cart's order from the cart screen and returns the order it shows.</summary>
+        internal static async Task<Order> PlaceOrderFromTheCart()
+        {
+            var (cart, shown) = OpenCart();
             cart.PlaceOrder();
-            var created = await Task.WhenAny(ViewRecorder.Of(view).WaitFor("ShowOrderCreated"), ViewRecorder.Of(view).WaitFor("ShowOrderErrors"));
+            var created = await Task.WhenAny(shown.WaitFor("ShowOrderCreated"), shown.WaitFor("ShowOrderErrors"));
             cart.UnsubscribeFromServiceMessages();
-            Assert.Equal(new object[0][], ViewRecorder.Of(view).CallsOf("ShowOrderErrors"));
+            Assert.Equal(new object[0][], shown.CallsOf("ShowOrderErrors"));
             return (Order)(await created)[0];
         }
 
@@ -75,16 +78,9 @@ namespace DallaNix.Tests
         public async Task CartShowsTheServersPricesAndTakesAPromoCode()
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
-            if (BSClient.Instance.AuthService.IsAuthenticated)
-            {
-                BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
-            }
+            ServerFixture.LogOut();
             await FillCart(("Fries", 2), ("Milkshake", 1));
-            var view = ViewRecorder.For<ICartView>();
-            var shown = ViewRecorder.Of(view);
-            var cart = new CartPresenter();
-            cart.RegisterOwner(view);
-            cart.SubscribeToServiceMessages();
+            var (cart, shown) = OpenCart();
 
             cart.ReloadCartInfo();
             var charges = await shown.WaitFor("ShowOrderCharges");
@@ -109,11 +105,7 @@ namespace DallaNix.Tests
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
             await FillCart(("Fries", 2), ("Milkshake", 1));
-            var view = ViewRecorder.For<ICartView>();
-            var shown = ViewRecorder.Of(view);
-            var cart = new CartPresenter();
-            cart.RegisterOwner(view);
-            cart.SubscribeToServiceMessages();
+            var (cart, shown) = OpenCart();
 
             cart.RemoveFoodMenuItem(cart.GetCart().Single(i => i.name == "Milkshake"));
             var afterRemoval = (IEnumerable<Groupeditem>)(await shown.WaitFor("ShowCartItems"))[0];

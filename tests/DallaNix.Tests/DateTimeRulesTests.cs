@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using DallaNix.Model.Json;
 using Xunit;
 

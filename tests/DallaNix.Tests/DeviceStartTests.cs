@@ -84,15 +84,11 @@ namespace DallaNix.Tests
         [Fact]
         public void AUserLogsIn()
         {
-            var email = NewEmail();
-            lock (_phone.State)
-            {
-                _phone.State.CreateAccount(email, "Bo Diaz", "4155550124", "secret123");
-            }
+            var (email, password) = _phone.NewAccount();
 
             OpenLogin();
             Device.Type("email_text_entry_line", email);
-            Device.Type("password_text_entry_line", "secret123");
+            Device.Type("password_text_entry_line", password);
             Device.Tap("login_button");
 
             Assert.True(BSClient.Instance.AuthService.IsAuthenticated);
@@ -105,11 +101,7 @@ namespace DallaNix.Tests
         [Fact]
         public void AWrongPasswordShowsTheServersMessage()
         {
-            var email = NewEmail();
-            lock (_phone.State)
-            {
-                _phone.State.CreateAccount(email, "Cy Park", "4155550125", "secret123");
-            }
+            var (email, _) = _phone.NewAccount();
 
             // The keyboard's action key moves from the email to the password, and there it logs in.
             OpenLogin();

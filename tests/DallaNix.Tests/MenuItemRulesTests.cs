@@ -1,4 +1,3 @@
-using System.Linq;
 using DallaNix.Model.Json;
 using Xunit;
 

@@ -79,7 +79,8 @@ namespace DallaNix.Tests
             Obviren.AttachExceptionHandlers();
             var whileAttached = new TimeoutException("menu request");
             DropFaultedTask(whileAttached);
-            CollectUnobservedTasks();
+            // The pool's thread may still hold the finished task for a moment: collect until it is gone.
+            AccountAndCatalogTests.Eventually(() => { CollectUnobservedTasks(); return Reported(LogException, whileAttached).Count > 0; }, "the task's finalizer");
             Assert.Single(Reported(LogException, whileAttached));
 
             Obviren.DetachExceptionHandlers();

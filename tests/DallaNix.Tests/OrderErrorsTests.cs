@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using DallaNix;
 using DallaNix.Model.Json;
 using Xunit;
 

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using Xunit;
 
@@ -34,6 +31,9 @@ namespace DallaNix.Tests
             var upcoming = (PagedResult<Order>)(await shown.WaitFor("UpcomingOrdersReceived"))[0];
             var order = Assert.Single(upcoming.Results);
             Assert.Equal(placed.Id, order.Id);
+            Assert.True(order.IsPaid);
+            Assert.Equal(OrderStage.PendingRestaurantConfirmation, order.orderStage.Id);
+            Assert.Empty(BSClient.Instance.CartService.CurrentCart);
 
             // Reorder into an empty cart: the same items at the same restaurant.
             Assert.False(orders.HasCurrentRestaurant());

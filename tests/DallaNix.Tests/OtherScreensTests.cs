@@ -58,9 +58,7 @@ namespace DallaNix.Tests
         /// <summary>A new customer's order of fries and a milkshake to Harbor Street, as the orders list has it.</summary>
         async Task<Order> PlaceAnOrder()
         {
-            LogIn();
-            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
-            Assert.True(await BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110"));
+            CartJobsTests.NewCustomerWithACard(_phone);
             await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
             var placed = await CartJobsTests.PlaceOrderFromTheCart();
             var view = ViewRecorder.For<IOrdersView>();
@@ -355,13 +353,20 @@ namespace DallaNix.Tests
             Assert.IsNotType<LocationOutOfRangeActivity>(Device.CurrentActivity);
         }
 
-        [Fact]
-        public void ASavedCardIsViewedAndDeleted()
+        /// <summary>Logs a new account in with a card on file and opens the card's screen: the account's email.</summary>
+        string OpenASavedCard()
         {
             var email = LogIn();
             Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
             var card = BSClient.Instance.UserService.GetCreditCardsAsync().GetAwaiter().GetResult().Single();
             Device.Start(nameof(ViewCreditCardActivity), new Dictionary<string, object> { { "CreditCard", JsonConvert.SerializeObject(card) } });
+            return email;
+        }
+
+        [Fact]
+        public void ASavedCardIsViewedAndDeleted()
+        {
+            var email = OpenASavedCard();
 
             Assert.EndsWith("1111", Text("card_number"));
             Assert.Equal("12/2031", Text("expiration_date"));
@@ -380,10 +385,7 @@ namespace DallaNix.Tests
         [Fact]
         public void NeverMindKeepsTheCardAndItsDeleteButton()
         {
-            var email = LogIn();
-            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
-            var card = BSClient.Instance.UserService.GetCreditCardsAsync().GetAwaiter().GetResult().Single();
-            Device.Start(nameof(ViewCreditCardActivity), new Dictionary<string, object> { { "CreditCard", JsonConvert.SerializeObject(card) } });
+            var email = OpenASavedCard();
 
             Device.Tap("delete_button");
             Assert.False(Device.Find("delete_button").Enabled);

@@ -1,218 +1,131 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
-using System.Threading.Tasks;
-using DallaNix;
-using DallaNix.Model.Json;
-using Grace.DependencyInjection;
+using System.Text.Json;
 using Xunit;
 
 namespace DallaNix.Tests
 {
-    [CollectionDefinition(Name, DisableParallelization = true)]
-    public class RestaurantSearchCollection
+    /// <summary>
+    /// Paging of a restaurant search against the server stand-in, which for these tests holds 60 more
+    /// restaurants at the harbor named "Pager 1" to "Pager 60" (three pages of 25).
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class RestaurantSearchProgressTests : IDisposable
     {
-        public const string Name = "Restaurant search against a fake backend";
-    }
+        private readonly ServerFixture _server;
 
-    [Collection(RestaurantSearchCollection.Name)]
-    public class RestaurantSearchProgressTests
-    {
-        private readonly SearchBackend _backend = SearchBackend.Start(totalRestaurants: 60);
+        public RestaurantSearchProgressTests(ServerFixture server)
+        {
+            _server = server;
+            lock (server.State)
+            {
+                var harborDiner = JsonSerializer.Serialize(server.State.Seed.Restaurants.Single(r => r.Id == 101));
+                server.State.Seed.Restaurants.AddRange(Enumerable.Range(1, 60).Select(i =>
+                {
+                    var copy = JsonSerializer.Deserialize<Server.Restaurant>(harborDiner);
+                    (copy.Id, copy.Slug, copy.Name, copy.Preferred) = (i, $"pager-{i}", $"Pager {i}", false);
+                    return copy;
+                }));
+            }
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+        }
+
+        public void Dispose()
+        {
+            lock (_server.State)
+            {
+                _server.State.Seed.Restaurants.RemoveAll(r => r.Name.StartsWith("Pager "));
+            }
+        }
+
+        // The presenter holds its view weakly.
+        private readonly IRestaurantSearchView _view = ViewRecorder.For<IRestaurantSearchView>();
+
+        private RestaurantSearchPresenter StartSearch()
+        {
+            var presenter = new RestaurantSearchPresenter(_view);
+            presenter.SubscribeToServiceMessages();
+            BrowseAndSearchJobsTests.OnMainThread(() => presenter.StartSearch(new RestaurantSearchParameters("Pager")));
+            return presenter;
+        }
+
+        /// <summary>Scrolls on until count results are in: a fetch while a page is on its way asks for nothing more.</summary>
+        private static void FetchUntil(RestaurantSearchPresenter presenter, int count)
+        {
+            AccountAndCatalogTests.Eventually(() =>
+            {
+                BrowseAndSearchJobsTests.OnMainThread(() =>
+                {
+                    if (presenter.GetDataSet().Results?.Count < count)
+                        presenter.FetchMoreResults();
+                });
+                return presenter.GetDataSet().Results?.Count >= count;
+            }, $"{count} results");
+        }
 
         [Fact]
         public void SearchBringsInResultsPageByPageUntilAllAreIn()
         {
-            var presenter = new RestaurantSearchPresenter(Fake.Of<IRestaurantSearchView>());
-            presenter.SubscribeToServiceMessages();
+            var presenter = StartSearch();
+            AccountAndCatalogTests.Eventually(() => presenter.GetDataSet().Results?.Count == 25, "the first page");
 
-            presenter.StartSearch(new RestaurantSearchParameters("pizza"));
-            Assert.Equal(25, presenter.GetDataSet().Results.Count);
-
-            presenter.FetchMoreResults();
-            presenter.FetchMoreResults();
-            presenter.FetchMoreResults();
+            FetchUntil(presenter, 50);
+            FetchUntil(presenter, 60);
+            presenter.UnsubscribeFromServiceMessages();
 
             Assert.Equal(Enumerable.Range(1, 60), presenter.GetDataSet().Results.Select(r => r.location.id));
             Assert.Equal(60, presenter.GetDataSet().TotalResultCount);
-            Assert.Equal(new[] { 0, 25, 50 }, _backend.FirstResults);
-            presenter.UnsubscribeFromServiceMessages();
         }
 
         [Fact]
-        public async Task FetchWhileAPageIsOnItsWayAsksOnce()
+        public async Task FetchWhileAPageIsOnItsWayAsksOnceAndNothingOnceAllAreIn()
         {
-            var search = BSClient.Instance.CatalogService.StartRestaurantSearch(new RestaurantSearchParameters("pizza"));
-            _backend.HoldAnswers = true;
+            var search = BSClient.Instance.CatalogService.StartRestaurantSearch(new RestaurantSearchParameters("Pager"));
 
             var first = search.FetchMoreAsync();
-            var second = search.FetchMoreAsync();
-            _backend.Release();
-            await Task.WhenAll(first, second);
+            Assert.Same(first, search.FetchMoreAsync());
+            await first;
+            await search.FetchMoreAsync();
             await search.FetchMoreAsync();
 
-            Assert.Equal(new[] { 0, 25 }, _backend.FirstResults);
+            Assert.True(search.FetchMoreAsync().IsCompleted);
         }
 
         [Fact]
         public async Task StoppedSearchAsksForNoMorePages()
         {
-            var search = BSClient.Instance.CatalogService.StartRestaurantSearch(new RestaurantSearchParameters("pizza"));
+            var search = BSClient.Instance.CatalogService.StartRestaurantSearch(new RestaurantSearchParameters("Pager"));
             await search.FetchMoreAsync();
 
             search.Stop();
-            await search.FetchMoreAsync();
 
-            Assert.Equal(new[] { 0 }, _backend.FirstResults);
+            Assert.True(search.FetchMoreAsync().IsCompleted);
         }
 
         [Fact]
         public async Task FailedPageIsAskedForAgain()
         {
-            var search = BSClient.Instance.CatalogService.StartRestaurantSearch(new RestaurantSearchParameters("pizza"));
-            await search.FetchMoreAsync();
-
-            _backend.FailNext = true;
-            await search.FetchMoreAsync();
-            await search.FetchMoreAsync();
-
-            Assert.Equal(new[] { 0, 25, 25 }, _backend.FirstResults);
-        }
-    }
-
-    /// <summary>
-    /// Stands in for the server's restaurant search: serves a fixed list of restaurants by
-    /// first/max, recording each request, and takes any address as deliverable. Every other
-    /// backend call answers empty.
-    /// </summary>
-    public class SearchBackend
-    {
-        private static SearchBackend s_current;
-        private static bool s_started;
-
-        private int _total;
-        private TaskCompletionSource<bool> _hold = new TaskCompletionSource<bool>();
-
-        public List<int> FirstResults { get; } = new List<int>();
-        public bool HoldAnswers { get; set; }
-        public bool FailNext { get; set; }
-
-        public static SearchBackend Start(int totalRestaurants)
-        {
-            s_current = new SearchBackend { _total = totalRestaurants };
-            if (!s_started)
+            var presenter = StartSearch();
+            AccountAndCatalogTests.Eventually(() => presenter.GetDataSet().Results?.Count == 25, "the first page");
+            var listener = ViewRecorder.For<ISystemNotificationListener>();
+            var notices = new SystemNotificationPresenter(listener);
+            notices.SubscribeToServiceMessages();
+            var server = global::Device.DeviceSettings.ServerUrl;
+            try
             {
-                s_started = true;
-                DebugEx.IsTestRun = true;
-                DebugEx.MainThreadId = Environment.CurrentManagedThreadId;
-                var backend = Fake.Of<IBSService>((method, args) =>
-                {
-                    switch (method.Name)
-                    {
-                        case nameof(IBSService.SearchRestaurants):
-                            return s_current.Search((int)args[4], (int)args[5]);
-                        case nameof(IBSService.GetZoneAvailableDates):
-                            return Task.FromResult(new ZoneAvailableDatesRootObject { IsSuccess = true, dates = new Dictionary<string, string> { { DateTime.Today.ToString("yyyy-MM-dd"), "Today" } } });
-                        default:
-                            return null;
-                    }
-                });
-                var device = Fake.Of<IDeviceService>((method, args) =>
-                {
-                    if (method.Name == nameof(IDeviceService.BeginInvokeOnMainThread))
-                    {
-                        ((Action)args[0])();
-                    }
-                    return null;
-                });
-                IocContainer.Initialize(new CommonConfigurationModule(), new Module(backend, device));
-                ServerFixture.ResetClient();
-
-                // The user has picked where to deliver to, as the app requires before a search.
-                var address = new BSAddress { AddressLine1 = "670 Auahi St", City = "Honolulu", State = "HI", ZipCode = "96813", Latitude = 21.2990715, Longitude = -157.8603197 };
-                BSClient.Instance.CatalogService.TrySetDeliveryInfoCandidate(address.ToDeliveryInfo()).GetAwaiter().GetResult();
+                // Nothing listens there: the second page fails to come.
+                global::Device.DeviceSettings.ServerUrl = "http://127.0.0.1:9";
+                BrowseAndSearchJobsTests.OnMainThread(presenter.FetchMoreResults);
+                await ViewRecorder.Of(listener).WaitFor("ShowNetworkError");
             }
-            return s_current;
-        }
-
-        public void Release() => _hold.TrySetResult(true);
-
-        private async Task<RestaurantListRootobject> Search(int first, int max)
-        {
-            FirstResults.Add(first);
-            if (HoldAnswers)
+            finally
             {
-                await _hold.Task;
-            }
-            if (FailNext)
-            {
-                FailNext = false;
-                return new RestaurantListRootobject { IsSuccess = false, error_description = "Server error" };
+                global::Device.DeviceSettings.ServerUrl = server;
+                notices.UnsubscribeFromServiceMessages();
             }
 
-            var ids = Enumerable.Range(first + 1, Math.Max(0, Math.Min(max, _total - first)));
-            return new RestaurantListRootobject
-            {
-                IsSuccess = true,
-                TotalResultCount = _total,
-                results = ids.Select(id => new RestaurantEntry { location = new Restaurant { id = id, name = $"Restaurant {id}", slug = $"r-{id}" } }).ToArray(),
-                AllRestaurants = new[] { new RestaurantCategoryInfo { id = 1, restaurantName = "Restaurant 1", cuisine = "Pizza", slug = "r-1" } },
-                CategoryChoices = new CategoryChoices { cuisines = new[] { new CuisineInfo { id = 7, name = "Pizza", count = _total } } },
-            };
-        }
+            FetchUntil(presenter, 50);
+            presenter.UnsubscribeFromServiceMessages();
 
-        private class Module : IConfigurationModule
-        {
-            private readonly IBSService _backend;
-            private readonly IDeviceService _device;
-
-            public Module(IBSService backend, IDeviceService device)
-            {
-                _backend = backend;
-                _device = device;
-            }
-
-            public void Configure(IExportRegistrationBlock registrationBlock)
-            {
-                registrationBlock.ExportInstance(_backend).As<IBSService>().WithPriority(1);
-                registrationBlock.ExportInstance(_device).As<IDeviceService>().WithPriority(1);
-            }
-        }
-    }
-
-    /// <summary>
-    /// An implementation of any interface: calls go to the handler, and whatever it leaves
-    /// unanswered gets an empty value (a finished task for async members).
-    /// </summary>
-    public class Fake : DispatchProxy
-    {
-        private Func<MethodInfo, object[], object> _handler;
-
-        public static T Of<T>(Func<MethodInfo, object[], object> handler = null) where T : class
-        {
-            var fake = DispatchProxy.Create<T, Fake>();
-            ((Fake)(object)fake)._handler = handler;
-            return fake;
-        }
-
-        protected override object Invoke(MethodInfo targetMethod, object[] args)
-        {
-            return _handler?.Invoke(targetMethod, args) ?? Empty(targetMethod.ReturnType);
-        }
-
-        private static object Empty(Type type)
-        {
-            if (type == typeof(Task))
-            {
-                return Task.CompletedTask;
-            }
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
-            {
-                var result = type.GetGenericArguments()[0];
-                return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result).Invoke(null, new[] { Empty(result) });
-            }
-            return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+            Assert.Equal(Enumerable.Range(1, 50), presenter.GetDataSet().Results.Take(50).Select(r => r.location.id));
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Threading.Tasks;
 using DallaNix.Model.Json;
 using Xunit;
 

@@ -58,13 +58,19 @@ namespace DallaNix.Tests
         /// <summary>Logs out whoever is in and logs a new account in through the app's authentication service.</summary>
         public string LogInNewUser()
         {
+            LogOut();
+            var (email, password) = NewAccount();
+            Assert.True(BSClient.Instance.AuthService.Authenticate(email, password).GetAwaiter().GetResult());
+            return email;
+        }
+
+        /// <summary>Logs out whoever is in, as the profile screen does.</summary>
+        public static void LogOut()
+        {
             if (BSClient.Instance.AuthService.IsAuthenticated)
             {
                 BSClient.Instance.AuthService.Logout(new Dictionary<string, string> { { "reason", BSClientConstants.UserInitiatedLogOut } });
             }
-            var (email, password) = NewAccount();
-            Assert.True(BSClient.Instance.AuthService.Authenticate(email, password).GetAwaiter().GetResult());
-            return email;
         }
 
         public Account Account(string email)

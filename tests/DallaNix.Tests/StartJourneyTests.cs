@@ -141,7 +141,7 @@ namespace DallaNix.Tests
             BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
 
             Device.Start(nameof(DeliveryLocationActivity));
-            Device.Tap("delivery_location_address_book_button");
+            Device.Start(nameof(AddressBookActivity));
             Device.TapItem("address_book_row", "50 Church Street");
             Assert.IsType<DeliveryDetailsActivity>(Device.CurrentActivity);
             Device.Type("address_details_text_entry_line", "Apt 2");

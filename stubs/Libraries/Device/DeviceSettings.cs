@@ -80,10 +80,8 @@ namespace Device
             }
         }
 
-        /// <summary>The last map the app opened, number it dialed and SMS it composed.</summary>
-        public static (Xamarin.Essentials.Location Location, MapLaunchOptions Options)? LastMapOpened { get; set; }
+        /// <summary>The last number the app dialed.</summary>
         public static string LastNumberDialed { get; set; }
-        public static SmsMessage LastSmsComposed { get; set; }
 
         private static string Read(string name)
         {

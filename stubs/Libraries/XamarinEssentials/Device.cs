@@ -97,11 +97,7 @@ namespace Xamarin.Essentials
 
     public static class Map
     {
-        public static Task OpenAsync(Location location, MapLaunchOptions options)
-        {
-            DeviceSettings.LastMapOpened = (location, options);
-            return Task.CompletedTask;
-        }
+        public static Task OpenAsync(Location location, MapLaunchOptions options) => Task.CompletedTask;
     }
 
     public static class PhoneDialer
@@ -119,11 +115,7 @@ namespace Xamarin.Essentials
 
     public static class Sms
     {
-        public static Task ComposeAsync(SmsMessage message)
-        {
-            DeviceSettings.LastSmsComposed = message;
-            return Task.CompletedTask;
-        }
+        public static Task ComposeAsync(SmsMessage message) => Task.CompletedTask;
     }
 
     public class FeatureNotSupportedException : Exception
