@@ -90,7 +90,7 @@ namespace DallaNix.Droid {
         #region ICreateAccountView
 
         public async void ShowCreateAccountSuccess() {
-            // The assert limits the follow-on state to None or CartScreen; the navigation
+            // The assert limits the follow-on state to Undetermined or Cart; the navigation
             // presenter decides the next screen from it once the waiting indicator is gone.
             DebugEx.Assert(_nextState == NavigationState.Undetermined || _nextState == NavigationState.Cart);
 
@@ -122,7 +122,7 @@ namespace DallaNix.Droid {
 
                 case NavigationState.LocationPrePermission:
                     // The location pre-screen is reached only when no follow-on state was
-                    // requested, so None is passed on as its destination.
+                    // requested, so Undetermined is passed on as its destination.
                     DebugEx.Assert(_nextState == NavigationState.Undetermined);
                     await NavigateBackAndTo(LocationServiceActivity.CreateIntent(this, _nextState));
                     break;
