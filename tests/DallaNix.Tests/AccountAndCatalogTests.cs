@@ -140,6 +140,29 @@ namespace DallaNix.Tests
         };
 
         [Fact]
+        public void AnUnknownEmailIsRefusedWithTheServersMessage()
+        {
+            var view = LogInThroughTheScreen("nobody@example.com", "secret99");
+
+            Assert.False(view.Succeeded);
+            Assert.Equal("Invalid username and password combination.", view.Error);
+            Assert.False(BSClient.Instance.AuthService.IsAuthenticated);
+        }
+
+        [Fact]
+        public void SearchKeepsOnlyRestaurantsWhoseDeliveryRadiusReachesThePoint()
+        {
+            var commonwealth = new Xamarin.Essentials.Location(42.3489, -71.0950);
+            var filters = new SelectedFilters { SortOrder = SortOrder.Distance };
+
+            var found = BSClient.Instance.BSService.SearchRestaurants("400 Commonwealth Avenue", commonwealth, null, filters, 0, 10).GetAwaiter().GetResult();
+
+            // Nonna's Pizza delivers 3 km around it and is 3.8 km away; Taqueria Sol is in another town.
+            Assert.Equal(new[] { "Green Bowl", "Sakura Sushi", "Harbor Diner" }, found.results.Select(r => r.location.name));
+            Assert.All(found.results, r => Assert.InRange(r.distance, 0, 2.5));
+        }
+
+        [Fact]
         public void OpenAMenu()
         {
             DeliverTo("1 Harbor St", "Boston", "MA", "02110");
