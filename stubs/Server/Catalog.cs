@@ -184,7 +184,7 @@ namespace DallaNix.Server
 		static readonly double[] MinRatings = { 0, 3, 4, 4.5, 5 };
 		static readonly int[] MaxMinutes = { int.MaxValue, int.MaxValue, 45, 30 };
 
-		/// <summary>E7: restaurants that serve the point, filtered, sorted and paged.</summary>
+		/// <summary>E7: restaurants that serve the point, filtered (a promo keeps those it is valid at), sorted and paged.</summary>
 		public static object Search(ServerState s, string query, Func<string, string> q)
 		{
 			double lat = Num(q("lat")), lng = Num(q("lng"));
@@ -208,6 +208,7 @@ namespace DallaNix.Server
 				.Where(r => r.Rating >= MinRatings[Math.Clamp(rating, 0, 4)])
 				.Where(r => (r.Dietary & dietary) == dietary)
 				.Where(r => r.MinutesPrep + DeliveryMinutes(r, lat, lng) <= MaxMinutes[Math.Clamp(time, 0, 3)])
+				.Where(r => string.IsNullOrEmpty(q("promo")) || Orders.PromoError(s, Orders.FindPromo(s, q("promo")), s.ZoneAt(lat, lng), r, null) == null)
 				.ToList();
 			var choices = matches.SelectMany(r => r.Cuisines).GroupBy(c => c)
 				.Select(g => new { name = s.Seed.Cuisines.First(c => c.Id == g.Key).Name, count = g.Count(), id = g.Key }).OrderBy(c => c.name).ToList();

@@ -16,7 +16,8 @@
 //   Search (E7)          GET /mobile/app/search/{query?}?lat&lng&address&sort(1 best,2 newest,3 popular,4 distance)&orderType(1/2)
 //                        &price(1,2,3 comma list)&deliveryFee(0-4)&rating(0-4)&dietary(flags)&deliveryTime(0-3)&cuisines(ids)
 //                        &first&max[&date=MM/dd/yyyy&time=HH:mm][&promo]. Delivery: restaurants whose delivery radius holds
-//                        the point; pickup: within 25 km.
+//                        the point; pickup: within 25 km. A promo keeps those it is valid at: none when it is unknown, expired or
+//                        not valid in the point's zone, only its restaurant when it has one.
 //   Cuisines (E8)        GET /mobile/app/cuisines?lat&lng.
 //   Restaurant (E9-E11)  GET /mobile/app/location/{id}[/{slug}]: one answer (menus + info); 404 when gone.
 //   Promo (E13)          GET /mobile/app/promos/{code}?lat&lng; errors.zone when the point's zone isn't the promo's.

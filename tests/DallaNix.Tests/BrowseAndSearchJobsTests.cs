@@ -97,5 +97,22 @@ namespace DallaNix.Tests
             Assert.Equal(new[] { "Sakura Sushi" }, presenter.GetDataSet().Results.Select(r => r.location.name));
             Assert.Equal("sush", shown.CallsOf("SetSearchBarResultsText").Last()[0]);
         }
+
+        [Fact]
+        public async Task APromoLinksSearchListsTheRestaurantsItIsValidAt()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            var view = ViewRecorder.For<IRestaurantSearchView>();
+            var presenter = new RestaurantSearchPresenter(view);
+            presenter.SubscribeToServiceMessages();
+
+            // The search tab that a "location" promo link opens searches by the promo.
+            OnMainThread(() => presenter.StartPromoCodeSearch(new Promo { code = "SUSHINIGHT", type = "location" }));
+            await ViewRecorder.Of(view).WaitFor("ShowIncrementalResults");
+            presenter.UnsubscribeFromServiceMessages();
+
+            Assert.Equal(new[] { "Sakura Sushi" }, presenter.GetDataSet().Results.Select(r => r.location.name));
+            Assert.Equal("Promo: SUSHINIGHT", ViewRecorder.Of(view).CallsOf("SetSearchBarResultsText").Last()[0]);
+        }
     }
 }
