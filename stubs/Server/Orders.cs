@@ -548,7 +548,7 @@ namespace DallaNix.Server
 			return new
 			{
 				cancel = Opt(stage == 4 || stage == 5, stage == 11 ? "This order was already canceled." : "The restaurant is already preparing this order."),
-				editItems = Opt(false, "Items can't be changed once an order is placed."),
+				editItems = Opt(stage == 4, stage == 11 ? "This order was already canceled." : "Items can't be changed once the order has gone to the restaurant."),
 				changeTip = Opt(o.Quote.OrderType == 1 && stage != 11, "This order has no driver tip to change."),
 				changeAddress = Opt(AddressError(s, o, o.Quote.Address?.Lat ?? 0, o.Quote.Address?.Lng ?? 0) == null, "The address can no longer be changed for this order.")
 			};

@@ -199,6 +199,20 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public async Task AnOrderNotYetSentToTheRestaurantIsModifiedThroughChat()
+        {
+            var order = await PlaceAnOrder();
+            // Ten minutes before the order goes to the restaurant, as a scheduled order waits.
+            MinutesAfterSending(order.Id, q => -10);
+            Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
+
+            Device.Tap("self_help_line_items", "Modify My Order");
+
+            Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
+            Assert.Equal((int)SelfHelpAction.ModifyOrder, Device.CurrentActivity.Intent.GetIntExtra("SelfHelpAction", -1));
+        }
+
+        [Fact]
         public async Task LoweringTheTipOfAnOrderOnItsWayIsRefusedWithChatOffered()
         {
             var order = await PlaceAnOrder();
