@@ -21,7 +21,7 @@
 //   Cuisines (E8)        GET /mobile/app/cuisines?lat&lng.
 //   Restaurant (E9-E11)  GET /mobile/app/location/{id}[/{slug}]: one answer (menus + info); 404 when gone.
 //   Promo (E13)          GET /mobile/app/promos/{code}?lat&lng; errors.zone when the point's zone isn't the promo's.
-//   Cart (E14/E15/E16)   POST JSON /mobile/app/order/location/{id}?validate=1 (validation, anonymous or with access_token);
+//   Cart (E14/E15/E16)   POST JSON /mobile/app/order/location/{id}?validate=1 (validation, anonymous or with access_token; 401 for an unknown token);
 //                        without validate=1 it places the order (access_token required). 400 carries errors and the priced order.
 //   Reorder (E17)        GET /mobile/app/order/validatebyid/{orderId}.   Retry payment (E18) POST JSON /mobile/app/order/payment/{hash}.
 //   Orders (E20)         GET /mobile/app/orders?first&max&previous(0 upcoming, 1 finished), newest first.
@@ -93,7 +93,7 @@ namespace DallaNix.Server
 
 		class Req
 		{
-			public string Method, Host;
+			public string Method, Host, Token;
 			public string[] Seg;
 			public IQueryCollection Query;
 			public JsonElement Body;
@@ -128,8 +128,8 @@ namespace DallaNix.Server
 			}
 			lock (s)
 			{
-				var token = req.Q("access_token") ?? (req.Authorization.StartsWith("Bearer ") ? req.Authorization.Substring(7) : null);
-				req.Account = s.AccountForAccessToken(token);
+				req.Token = req.Q("access_token") ?? (req.Authorization.StartsWith("Bearer ") ? req.Authorization.Substring(7) : null);
+				req.Account = s.AccountForAccessToken(req.Token);
 				return req.Host switch
 				{
 					"maps.googleapis.com" => Google(s, req),
@@ -167,7 +167,7 @@ namespace DallaNix.Server
 			}
 			// Calls below may carry a user; the ones after the check need one.
 			if (rest[0] == "order" && rest.Length == 3 && rest[1] == "location" && post && q.Q("validate") == "1")
-				return ValidateCart(s, q, Catalog.Int(rest[2], 0));
+				return q.Token != null && q.Account == null ? Unauthorized : ValidateCart(s, q, Catalog.Int(rest[2], 0));
 			if (rest[0] == "contact" && rest.Length == 2 && rest[1] == "menuItem" && post)
 			{
 				if (!s.Seed.Restaurants.SelectMany(Catalog.Items).Any(i => i.Id == q.Body.Int("id")))

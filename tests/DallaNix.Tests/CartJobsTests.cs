@@ -101,6 +101,24 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public async Task ACartCheckedWithATokenTheServerNoLongerKnowsLogsTheUserOut()
+        {
+            _server.LogInNewUser();
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            await FillCart(("Fries", 2));
+            lock (_server.State)
+            {
+                _server.State.AccessTokens.Remove(BSClient.Instance.DataService.AccessToken);
+            }
+            var (cart, _) = OpenCart();
+
+            cart.ReloadCartInfo();
+
+            AccountAndCatalogTests.Eventually(() => !BSClient.Instance.AuthService.IsAuthenticated, "the log-out");
+            cart.UnsubscribeFromServiceMessages();
+        }
+
+        [Fact]
         public async Task RemoveAnItemFromTheCartAndUndo()
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
