@@ -37,7 +37,8 @@
 //   Map config (E46)     GET /mapapi/token?id=google.
 //   Partner (E48-E50)    GET https://config.delivery-service.example/?client_id; POST form https://gateway.delivery-service.example/access-token;
 //                        GET https://api.delivery-service.example/restaurant-digests?lat&lng (Bearer) → {total, results}.
-//   Google (E51-E54)     the URLs of BSClientConstants; autocomplete also takes location, radius (m) and types=address.
+//   Google (E51-E54)     the URLs of BSClientConstants; autocomplete also takes types=address, and location (with radius) as
+//                        a bias: nearest first, none dropped.
 //   Cards' tokens        the device's tokenising stand-in sends "tokencc_" + base64url("number|cvv|expMonth|expYear|zip").
 using System.Globalization;
 using System.Text;
@@ -544,9 +545,7 @@ namespace DallaNix.Server
 				case "place/autocomplete/json":
 					var input = q.Q("input") ?? "";
 					var center = (q.Q("location") ?? "").Split(',').Select(Catalog.Num).ToArray();
-					var radiusKm = Catalog.Num(q.Q("radius")) / 1000;
-					var predictions = places.Where(p => Matches(p, input) && (q.Q("types") != "address" || p.Types == null)
-							&& (center.Length != 2 || radiusKm <= 0 || Geo.Km(center[0], center[1], p.Lat, p.Lng) <= radiusKm))
+					var predictions = places.Where(p => Matches(p, input) && (q.Q("types") != "address" || p.Types == null))
 						.OrderBy(p => center.Length == 2 ? Geo.Km(center[0], center[1], p.Lat, p.Lng) : 0).Take(5)
 						.Select(p => new
 						{

@@ -107,6 +107,20 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AnAddressSearchedFarFromTheCurrentOneIsFoundAndRefusedAsOutOfRange()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+
+            SearchAndPick("1 Far", "1 Far Road");
+
+            Assert.Equal(Strings.LocationOutOfRange_Title, Text("popup_title"));
+            Assert.IsType<DeliveryLocationActivity>(Device.CurrentActivity);
+            Assert.Equal("1 Harbor St", Candidate.FormattedAddressLine1);
+        }
+
+        [Fact]
         public void AUserPicksTheAddressOfTheDevicesLocation()
         {
             global::Device.DeviceSettings.Location = (42.3489, -71.095);
