@@ -93,10 +93,26 @@ namespace DallaNix.Droid
                     NavigateTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
 
+                case NavigationState.ForceUpdate:
+                    ShowForceUpdate();
+                    break;
+
                 default:
                     // The hub and the other states have no screen in this app: the launch screen stays.
                     break;
             }
+        }
+
+        /// <summary>
+        /// An outdated build goes no further: the alert can't be dismissed, and its button opens the app's store page.
+        /// </summary>
+        private void ShowForceUpdate() {
+            ShowAlertPopup(this, Strings.ForceUpdate_Title, Strings.ForceUpdate_Description, Strings.ForceUpdate_ButtonTitle, null, popup => {
+                if (popup.Result == PopupResult.Button1Tapped) {
+                    OpenUrl(BSClientConstants.BsqPlayStoreUrl);
+                }
+                ShowForceUpdate();
+            });
         }
     }
 }

@@ -59,6 +59,32 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AnOutdatedBuildIsHeldOnTheForceUpdateAlertThatOpensTheStore()
+        {
+            var config = _phone.State.Seed.Partner.ConfigClients[BSClientConstants.JalvirenConfigClientId];
+            lock (_phone.State)
+            {
+                config["forceUpdate"] = "true";
+            }
+            try
+            {
+                _phone.Relaunch();
+                Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+                Assert.Equal(Strings.ForceUpdate_Title, ((Android.Widget.TextView)Device.Find("popup_title")).Text);
+                Device.Tap("popup_affirm_button");
+                Assert.Equal(BSClientConstants.BsqPlayStoreUrl, ActivityStack.ExternalIntents.Last().Data.ToString());
+                Device.Find("popup_affirm_button");
+            }
+            finally
+            {
+                lock (_phone.State)
+                {
+                    config["forceUpdate"] = "false";
+                }
+            }
+        }
+
+        [Fact]
         public void ANewUserCreatesAnAccount()
         {
             var email = NewEmail();
