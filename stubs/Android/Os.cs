@@ -15,7 +15,6 @@ namespace Android.OS
         private readonly Thread _thread;
         private bool _running;
         private bool _quit;
-        private int _operations;
 
         private Looper(string name)
         {
@@ -42,15 +41,15 @@ namespace Android.OS
 
         public bool IsCurrentThread => Thread.CurrentThread == _thread;
 
-        /// <summary>True when nothing is queued or running, and no async void method started on this looper (an
-        /// event handler awaiting work) is still under way.</summary>
+        /// <summary>True when nothing is queued or running. An async void method started here that awaits a later event
+        /// doesn't count: the work it waits for counts where it is queued or sent.</summary>
         public bool IsIdle
         {
             get
             {
                 lock (_lock)
                 {
-                    return _queue.Count == 0 && !_running && Volatile.Read(ref _operations) == 0;
+                    return _queue.Count == 0 && !_running;
                 }
             }
         }
@@ -165,10 +164,6 @@ namespace Android.OS
             public override void Send(SendOrPostCallback d, object state) => _looper.Send(() => d(state));
 
             public override SynchronizationContext CreateCopy() => this;
-
-            public override void OperationStarted() => Interlocked.Increment(ref _looper._operations);
-
-            public override void OperationCompleted() => Interlocked.Decrement(ref _looper._operations);
         }
     }
 
