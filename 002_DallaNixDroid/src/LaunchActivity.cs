@@ -75,6 +75,8 @@ namespace DallaNix.Droid
         public void ShowDeliveryInfoCandidate(string address) {
             _deliveryInfoCandidate.Text = address;
             _deliveryInfoCandidate.SetHidden(false);
+            // The root stands in for the hub: with the address shown, a link waiting for the user's location goes on.
+            NavigationPresenter.NotifyReadyForUser();
         }
 
         public void OnNavigationStateDetermined(NavigationState state) {

@@ -231,6 +231,21 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void APromoLinkWaitsWithTheDeviceIdleForAnAddressAndAppliesOnceOneIsPicked()
+        {
+            // The link waits for the user's location; the device is idle meanwhile.
+            Device.OpenLink("dallanix://promo/WELCOME5");
+            Assert.True(Device.WaitIdle(TimeSpan.FromSeconds(5)));
+
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+
+            Assert.Equal("Promo code will be applied automatically at checkout.", Text("popup_message"));
+            Assert.Equal("WELCOME5", BSClient.Instance.CartService.PromoCode);
+        }
+
+        [Fact]
         public void AUserReachesTheSelfHelpOrdersLists()
         {
             LogIn();
