@@ -94,8 +94,8 @@ namespace DallaNix.Droid
             if (_pendingLocationResult?.SelectedLocation != null &&
                 _pendingLocationResult.SelectedLocation != _updatedDeliveryInfo)
             {
-                _updatedDeliveryInfo.Address =_pendingLocationResult.SelectedLocation.Address;
                 BasePresenter.RecordAddressUpdate(_pendingLocationResult.SelectedLocation.Address);
+                _updatedDeliveryInfo.Address =_pendingLocationResult.SelectedLocation.Address;
                 string orderToTitle = _updatedDeliveryInfo.FormattedAddressLine1;
                 if (String.IsNullOrEmpty(orderToTitle))
                 {

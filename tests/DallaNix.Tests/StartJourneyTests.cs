@@ -158,6 +158,23 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AUserMovesASavedAddressToAnotherStreet()
+        {
+            var email = LogIn();
+            var saved = new BSAddress { AddressLine1 = "50 Church Street", City = "Cambridge", State = "MA", ZipCode = "02138", Latitude = 42.3745, Longitude = -71.1205 };
+            Assert.True(BSClient.Instance.BSService.CreateUserAddressAsync(saved.ToDeliveryInfo()).GetAwaiter().GetResult().IsSuccess);
+            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
+
+            Device.Start(nameof(AddressBookActivity));
+            Device.TapItem("address_book_row", "50 Church Street");
+            Device.Tap("ordering_to_text_entry_line");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+            Device.Tap("done_button");
+
+            Assert.Equal("200 Beacon Street", _phone.Account(email).Addresses.Single().Address1);
+        }
+
+        [Fact]
         public void AUserResetsThePassword()
         {
             var email = $"reset{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
