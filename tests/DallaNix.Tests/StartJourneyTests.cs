@@ -120,6 +120,15 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AFixWithNoAddressNearbyShowsTheAppsOwnWords()
+        {
+            global::Device.DeviceSettings.Location = (42.6, -72.3);
+            Device.Start(nameof(DeliveryLocationActivity));
+
+            Assert.Equal(Strings.DeliveryLocation_LocationUnavailable, Text("delivery_location_current_location_subtitle"));
+        }
+
+        [Fact]
         public void AnAddressInAPartnersZoneSendsTheUserToThePartnersStore()
         {
             Device.Start(nameof(DeliveryLocationActivity));

@@ -54,11 +54,12 @@ namespace DallaNix.Services
         static URLBuilder At(DallaNixAPI api, Location location) =>
             URLBuilder.DallaNixAPICall(api).WithParameter("lat", location.Latitude).WithParameter("lng", location.Longitude);
 
-        // Google answers 200 with a status; only "OK" is a success.
+        // Google answers 200 with a status; only "OK" is a success. A failure's status stands in for its description,
+        // except ZERO_RESULTS (nothing there), which the callers tell in their own words.
         static T Google<T>(T response) where T : GoogleAPIResponse
         {
             response.IsSuccess = response.IsSuccess && response.status == "OK";
-            if (!response.IsSuccess && string.IsNullOrEmpty(response.error_description))
+            if (!response.IsSuccess && string.IsNullOrEmpty(response.error_description) && response.status != "ZERO_RESULTS")
             {
                 response.error_description = response.status;
             }
