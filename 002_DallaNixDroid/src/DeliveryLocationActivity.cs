@@ -154,7 +154,7 @@ namespace DallaNix.Droid
 
         /// <summary>
         /// Makes the address the delivery candidate when it is deliverable; a partner's zone goes to its
-        /// redirect screen, and any other address is refused with a notice.
+        /// redirect screen, as does an address the partner covers, and any other address is refused with a notice.
         /// </summary>
         private async Task PickAsync(DeliveryInfo address) {
             if (address == null) {
@@ -175,6 +175,10 @@ namespace DallaNix.Droid
                     NavigateTo(SelsaVelMarketRedirectActivity.CreateIntent(this, address));
                     break;
                 default:
+                    if (await _presenter.IsAddressAvailableOnJalviren(address)) {
+                        NavigateTo(JalvirenMarketRedirectActivity.CreateIntent(this, address));
+                        break;
+                    }
                     ShowAlertPopup(this, Strings.LocationOutOfRange_Title, Strings.LocationOutOfRange_Description, Strings.LocationOutOfRange_CloseButtonTitle, null, null);
                     break;
             }

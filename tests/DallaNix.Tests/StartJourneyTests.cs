@@ -142,6 +142,16 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AnAddressOutsideEveryZoneThatThePartnerCoversSendsTheUserToThePartnersStore()
+        {
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("12 Elm", "12 Elm Street");
+
+            Assert.IsType<JalvirenMarketRedirectActivity>(Device.CurrentActivity);
+        }
+
+        [Fact]
         public void AUserEditsASavedAddressInTheAddressBookAndPicksIt()
         {
             LogIn();
