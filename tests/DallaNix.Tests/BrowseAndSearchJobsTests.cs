@@ -97,5 +97,25 @@ namespace DallaNix.Tests
             Assert.Equal(new[] { "Sakura Sushi" }, presenter.GetDataSet().Results.Select(r => r.location.name));
             Assert.Equal("sush", shown.CallsOf("SetSearchBarResultsText").Last()[0]);
         }
+
+        [Fact]
+        public async Task TheSearchTabAtANewAddressOffersThatAreasCuisines()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            var view = ViewRecorder.For<IRestaurantSearchView>();
+            var presenter = new RestaurantSearchPresenter(view);
+            presenter.SubscribeToServiceMessages();
+            OnMainThread(presenter.ReloadDataIfNecessary);
+            var harbor = (System.Collections.Generic.IList<SearchCategoryCuisineCandidate>)(await ViewRecorder.Of(view).WaitFor("ShowLandingCandidates"))[0];
+
+            // Nonna's Pizza doesn't deliver as far as Commonwealth Avenue.
+            AccountAndCatalogTests.DeliverTo("400 Commonwealth Ave", "Boston", "MA", "02215");
+            OnMainThread(presenter.ReloadDataIfNecessary);
+            var commonwealth = (System.Collections.Generic.IList<SearchCategoryCuisineCandidate>)(await ViewRecorder.Of(view).WaitFor("ShowLandingCandidates", 2))[0];
+            presenter.UnsubscribeFromServiceMessages();
+
+            Assert.Contains("Pizza", harbor.Select(c => c.GetSearchQueryString()));
+            Assert.DoesNotContain("Pizza", commonwealth.Select(c => c.GetSearchQueryString()));
+        }
     }
 }

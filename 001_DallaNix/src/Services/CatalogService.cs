@@ -355,6 +355,8 @@ namespace DallaNix.Services
 
 					if (locationAvailability == AppLocationAvailability.DallaNix)
 					{
+						// The search candidates are the old area's; the next search fills them for this one.
+						_searchCategoryCandidatesCache = null;
 						DeliveryInfoCandidateSetMessage.Publish();
 					}
 					else
