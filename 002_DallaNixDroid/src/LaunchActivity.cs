@@ -75,6 +75,8 @@ namespace DallaNix.Droid
         public void ShowDeliveryInfoCandidate(string address) {
             _deliveryInfoCandidate.Text = address;
             _deliveryInfoCandidate.SetHidden(false);
+            // The root stands in for the hub: with the address shown, a link waiting for the user's location goes on.
+            NavigationPresenter.NotifyReadyForUser();
         }
 
         public void OnNavigationStateDetermined(NavigationState state) {
@@ -93,10 +95,26 @@ namespace DallaNix.Droid
                     NavigateTo(DeliveryLocationActivity.CreateIntent(this));
                     break;
 
+                case NavigationState.ForceUpdate:
+                    ShowForceUpdate();
+                    break;
+
                 default:
                     // The hub and the other states have no screen in this app: the launch screen stays.
                     break;
             }
+        }
+
+        /// <summary>
+        /// An outdated build goes no further: the alert can't be dismissed, and its button opens the app's store page.
+        /// </summary>
+        private void ShowForceUpdate() {
+            ShowAlertPopup(this, Strings.ForceUpdate_Title, Strings.ForceUpdate_Description, Strings.ForceUpdate_ButtonTitle, null, popup => {
+                if (popup.Result == PopupResult.Button1Tapped) {
+                    OpenUrl(BSClientConstants.BsqPlayStoreUrl);
+                }
+                ShowForceUpdate();
+            });
         }
     }
 }

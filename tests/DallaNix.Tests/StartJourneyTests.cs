@@ -134,6 +134,15 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void AFixWithNoAddressNearbyShowsTheAppsOwnWords()
+        {
+            global::Device.DeviceSettings.Location = (42.6, -72.3);
+            Device.Start(nameof(DeliveryLocationActivity));
+
+            Assert.Equal(Strings.DeliveryLocation_LocationUnavailable, Text("delivery_location_current_location_subtitle"));
+        }
+
+        [Fact]
         public void AnAddressInAPartnersZoneSendsTheUserToThePartnersStore()
         {
             Device.Start(nameof(DeliveryLocationActivity));
@@ -144,6 +153,16 @@ namespace DallaNix.Tests
             Assert.Equal(Strings.MarketRedirect_DownloadJalviren, Text("market_redirect_app_button"));
             Device.Tap("market_redirect_app_button");
             Assert.Equal(BSClientConstants.JalvirenPlayStoreUrl, ActivityStack.ExternalIntents.Last().Data.ToString());
+        }
+
+        [Fact]
+        public void AnAddressOutsideEveryZoneThatThePartnerCoversSendsTheUserToThePartnersStore()
+        {
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("12 Elm", "12 Elm Street");
+
+            Assert.IsType<JalvirenMarketRedirectActivity>(Device.CurrentActivity);
         }
 
         [Fact]
@@ -169,6 +188,23 @@ namespace DallaNix.Tests
 
             Assert.IsType<LaunchActivity>(Device.CurrentActivity);
             Assert.Equal(("50 Church Street", "Apt 2"), (Candidate.Address.AddressLine1, Candidate.Address.AddressLine2));
+        }
+
+        [Fact]
+        public void AUserMovesASavedAddressToAnotherStreet()
+        {
+            var email = LogIn();
+            var saved = new BSAddress { AddressLine1 = "50 Church Street", City = "Cambridge", State = "MA", ZipCode = "02138", Latitude = 42.3745, Longitude = -71.1205 };
+            Assert.True(BSClient.Instance.BSService.CreateUserAddressAsync(saved.ToDeliveryInfo()).GetAwaiter().GetResult().IsSuccess);
+            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
+
+            Device.Start(nameof(AddressBookActivity));
+            Device.TapItem("address_book_row", "50 Church Street");
+            Device.Tap("ordering_to_text_entry_line");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+            Device.Tap("done_button");
+
+            Assert.Equal("200 Beacon Street", _phone.Account(email).Addresses.Single().Address1);
         }
 
         [Fact]
@@ -242,6 +278,21 @@ namespace DallaNix.Tests
 
             Assert.Equal("You may want to log in and try again.", Text("popup_message"));
             Assert.DoesNotContain(ActivityStack.Activities, a => a is OrderTrackerActivity);
+        }
+
+        [Fact]
+        public void APromoLinkWaitsWithTheDeviceIdleForAnAddressAndAppliesOnceOneIsPicked()
+        {
+            // The link waits for the user's location; the device is idle meanwhile.
+            Device.OpenLink("dallanix://promo/WELCOME5");
+            Assert.True(Device.WaitIdle(TimeSpan.FromSeconds(5)));
+
+            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("delivery_location_search_entry");
+            SearchAndPick("200 Beac", "200 Beacon Street");
+
+            Assert.Equal("Promo code will be applied automatically at checkout.", Text("popup_message"));
+            Assert.Equal("WELCOME5", BSClient.Instance.CartService.PromoCode);
         }
 
         [Fact]
