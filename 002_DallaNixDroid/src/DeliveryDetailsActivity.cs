@@ -19,6 +19,7 @@ namespace DallaNix.Droid
     {
         private NavigationState _navigationState;
         private bool _deliveryInfoInUseForOrder;
+        private bool _addressOutOfRangeShown;
         private IDeliveryDetailsPresenter _presenter;
         private DeliveryDetailsView _view;
 
@@ -111,6 +112,8 @@ namespace DallaNix.Droid
         
         public async void ShowAddressOutOfRange(AppLocationAvailability locationAvailability)
         {
+            // The presenter still reports the update complete; going back then would close this warning.
+            _addressOutOfRangeShown = true;
             await HideWaitingIndicator();
             switch (locationAvailability)
             {
@@ -128,7 +131,11 @@ namespace DallaNix.Droid
 
         public async void ShowAddressUpdateComplete()
         {
-            await NavigateToNextScreen();
+            if (!_addressOutOfRangeShown)
+            {
+                await NavigateToNextScreen();
+            }
+            _addressOutOfRangeShown = false;
         }
 
         public async void ShowAddressUpdateFailed()

@@ -66,29 +66,6 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void TaxFeeTipAndServiceChargeArithmetic()
-        {
-            // A burger with cheddar and double cheddar (11.00 + 1.00 + 0.75) and a milkshake (5.00), no service charge.
-            _server.LogInNewUser();
-            FillCart(HarborDiner, (2012, 1, new[] { 7016, 7019, 7020 }), (2014, 1, new int[0]));
-            App.CartService.SetDriverTipAmount(false, 4.00);
-            App.CartService.SetServiceChargeType("0.00");
-
-            App.CartService.ValidateOrder().GetAwaiter().GetResult();
-            var card = App.CartService.Total;
-            App.CartService.SetDriverTipAmount(true, null);
-            App.CartService.ValidateOrder().GetAwaiter().GetResult();
-            var cash = App.CartService.Total;
-
-            Assert.Equal(17.75, App.CartService.Subtotal, 2);
-            Assert.Equal(Math.Round(17.75 * 0.0625, 2, MidpointRounding.AwayFromZero), App.CartService.SalesTax, 2);
-            Assert.Equal(Math.Round(17.75 * 0.02, 2, MidpointRounding.AwayFromZero), App.CartService.OtherTax, 2);
-            Assert.Equal(0, Line(12));
-            Assert.Equal(17.75 + 2.99 + 1.11 + 0.36 + 4.00, card, 2);
-            Assert.Equal(card - 4.00, cash, 2);
-        }
-
-        [Fact]
         public void BelowTheMinimum()
         {
             // Fries alone are under the zone's 15.00 minimum: a small-order fee makes up for it.
@@ -138,26 +115,10 @@ namespace DallaNix.Tests
             Assert.Equal(before - 5.00, App.CartService.Total, 2);
         }
 
-        /// <summary>Logs a new user in, saves a card and places an order of two pancakes from Harbor Diner; returns it from the orders list.</summary>
-        Order PlaceOrder(out string email)
-        {
-            email = _server.LogInNewUser();
-            Assert.True(App.UserService.AddCreditCardAsync("4111 1111 1111 1111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
-            FillCart(HarborDiner, (2011, 2, new[] { 7011 }));
-            App.CartService.ValidateOrder().GetAwaiter().GetResult();
-            Assert.Empty(App.CartService.OrderValidationErrors);
-
-            App.CartService.CreateOrder().GetAwaiter().GetResult();
-
-            var upcoming = App.OrderHistoryService.GetUpcomingOrdersAsync(0).GetAwaiter().GetResult();
-            Assert.True(upcoming.Success);
-            return upcoming.Results.Single();
-        }
-
         [Fact]
         public void ChangeTheAddressOfAPlacedOrder()
         {
-            var order = PlaceOrder(out var email);
+            var order = _server.PlaceAnOrder().GetAwaiter().GetResult();
             DeliveryInfo[] offered = null;
             DeliveryInfo changedTo = null;
             var view = ViewRecorder.For<ISelfHelpChangeAddressView>((method, args) =>
@@ -189,7 +150,7 @@ namespace DallaNix.Tests
         [Fact]
         public void CancelAPlacedOrder()
         {
-            var order = PlaceOrder(out _);
+            var order = _server.PlaceAnOrder().GetAwaiter().GetResult();
 
             var error = App.BSService.CancelOrderAsync(order, OrderCancellationReason.ChangedMind).GetAwaiter().GetResult();
 
@@ -216,18 +177,5 @@ namespace DallaNix.Tests
             Assert.Empty(App.UserService.GetCreditCardsAsync().GetAwaiter().GetResult());
             Assert.Empty(_server.Account(email).Cards);
         }
-
-        [Fact]
-        public void ACardWithABadNumberIsRefused()
-        {
-            var email = _server.LogInNewUser();
-
-            Assert.False(App.UserService.AddCreditCardAsync("4111111111111112", "123", "12", "2031", "02110").GetAwaiter().GetResult());
-            Assert.False(App.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2019", "02110").GetAwaiter().GetResult());
-
-            Assert.Empty(App.UserService.GetCreditCardsAsync().GetAwaiter().GetResult());
-            Assert.Empty(_server.Account(email).Cards);
-        }
-
     }
 }

@@ -23,10 +23,21 @@ namespace DallaNix.Tests
             physicalAddress = new PhysicalAddress { Latitude = 42.3505, Longitude = -71.0760 }
         };
 
-        [Fact]
-        public async Task MenuWithItsWeeklyHoursAndReadyTime()
+        /// <summary>
+        /// Sets the server's clock to this local time on a Tuesday of last week and opens Sakura Sushi's menu for an
+        /// order as soon as possible; the app checks the hours at the ready time the server estimates from its clock.
+        /// </summary>
+        async Task<(RestaurantMenuPresenter Presenter, IEnumerable<Menu> Menus, object[] ReadyTime)> OpenSakurasMenuAt(TimeSpan localTime)
         {
-            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            lock (_server.State)
+            {
+                var offset = TimeSpan.FromSeconds(_server.State.Zone(1).TimezoneOffset);
+                var today = DateTimeOffset.UtcNow.ToOffset(offset).Date;
+                var tuesday = today.AddDays(-7 - ((int)today.DayOfWeek - (int)DayOfWeek.Tuesday + 7) % 7);
+                _server.State.ClockOffset = new DateTimeOffset(tuesday + localTime, offset) - DateTimeOffset.UtcNow;
+            }
+            await BSClient.Instance.CatalogService.SetRestaurant(SakuraSushi);
+            await BSClient.Instance.CatalogService.SetExpectedDateTimeToAsap();
             var view = ViewRecorder.For<IRestaurantMenuView>();
             var presenter = new RestaurantMenuPresenter(SakuraSushi, RestaurantMenuPresenter.NavigationSource.Other);
             presenter.RegisterOwner(view);
@@ -35,25 +46,44 @@ namespace DallaNix.Tests
             var menus = (IEnumerable<Menu>)(await ViewRecorder.Of(view).WaitFor("SetMenuNames"))[0];
             var readyTime = await ViewRecorder.Of(view).WaitFor("SetEstimatedCompletedTimeText");
             presenter.UnsubscribeFromServiceMessages();
+            return (presenter, menus, readyTime);
+        }
 
-            Assert.Equal(new[] { "Dinner" }, menus.Select(m => m.menu.name));
-            Assert.Equal(102, new LocationAndHoursPresenter().GetRestaurant().id);
-            // Closed on Mondays, open later on Fridays and Saturdays; Sunday comes last.
-            var week = LocationAndHoursPresenter.GetAvailabilities(presenter.GetMenus().menus);
-            Assert.Equal(new[]
+        [Fact]
+        public async Task MenuWithItsWeeklyHoursAndReadyTime()
+        {
+            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
+            try
             {
-                ("Monday", null),
-                ("Tuesday - Thursday", "11:30 am - 10:00 pm"),
-                ("Friday - Saturday", "11:30 am - 11:00 pm"),
-                ("Sunday", "11:30 am - 10:00 pm"),
-            }, week.Select(d => (d.DaysOfWeek, d.MenuAvailabilities?.Single().HoursDisplay.Replace('\u202f', ' '))));
-            if (presenter.IsRestaurantMenuOpen(0))
-            {
+                var (presenter, menus, readyTime) = await OpenSakurasMenuAt(new TimeSpan(12, 0, 0));
+
+                Assert.Equal(new[] { "Dinner" }, menus.Select(m => m.menu.name));
+                Assert.Equal(102, new LocationAndHoursPresenter().GetRestaurant().id);
+                // Closed on Mondays, open later on Fridays and Saturdays; Sunday comes last.
+                var week = LocationAndHoursPresenter.GetAvailabilities(presenter.GetMenus().menus);
+                Assert.Equal(new[]
+                {
+                    ("Monday", null),
+                    ("Tuesday - Thursday", "11:30 am - 10:00 pm"),
+                    ("Friday - Saturday", "11:30 am - 11:00 pm"),
+                    ("Sunday", "11:30 am - 10:00 pm"),
+                }, week.Select(d => (d.DaysOfWeek, d.MenuAvailabilities?.Single().HoursDisplay.Replace('\u202f', ' '))));
+                Assert.True(presenter.IsRestaurantMenuOpen(0));
                 Assert.Matches(@"^ASAP \(\d+ min\)$", (string)readyTime[0]);
-            }
-            else
-            {
+
+                // Ordered five minutes before it closes at 10 pm, the food would be ready after closing.
+                (presenter, _, readyTime) = await OpenSakurasMenuAt(new TimeSpan(21, 55, 0));
+
+                Assert.False(presenter.IsRestaurantMenuOpen(0));
                 Assert.Equal(new object[] { "CLOSED -", "Change Delivery Time" }, readyTime);
+            }
+            finally
+            {
+                lock (_server.State)
+                {
+                    _server.State.ClockOffset = TimeSpan.Zero;
+                }
+                await BSClient.Instance.CatalogService.SetExpectedDateTimeToAsap();
             }
         }
 

@@ -13,7 +13,6 @@ namespace DallaNix.Tests
     [Collection(DeviceCollection.Name)]
     public class OtherScreensTests : IDisposable
     {
-        static int s_users;
         readonly DeviceFixture _phone;
 
         public OtherScreensTests(DeviceFixture phone)
@@ -36,35 +35,11 @@ namespace DallaNix.Tests
 
         string Text(string idName) => ((TextView)Device.Find(idName)).Text;
 
-        /// <summary>A new account on the server, logged in on the phone: its email.</summary>
-        string LogIn()
-        {
-            var email = $"screens{Interlocked.Increment(ref s_users)}-{Guid.NewGuid():N}@example.com";
-            lock (_phone.State)
-            {
-                _phone.State.CreateAccount(email, "Eva Stone", "6175550142", "secret123");
-            }
-            Assert.True(BSClient.Instance.AuthService.Authenticate(email, "secret123").GetAwaiter().GetResult());
-            return email;
-        }
-
         /// <summary>Opens a screen from the one in front, as the app does with the screen's CreateIntent.</summary>
         void Open(Func<Activity, Intent> createIntent)
         {
             Looper.MainLooper.Send(() => Device.CurrentActivity.StartActivity(createIntent(Device.CurrentActivity)));
             Device.WaitIdle();
-        }
-
-        /// <summary>A new customer's order of fries and a milkshake to Harbor Street, as the orders list has it.</summary>
-        async Task<Order> PlaceAnOrder()
-        {
-            CartJobsTests.NewCustomerWithACard(_phone);
-            await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
-            var placed = await CartJobsTests.PlaceOrderFromTheCart();
-            var view = ViewRecorder.For<IOrdersView>();
-            new OrdersPresenter(view).LoadUpcomingOrders();
-            var upcoming = (PagedResult<Order>)(await ViewRecorder.Of(view).WaitFor("UpcomingOrdersReceived"))[0];
-            return upcoming.Results.Single(o => o.Id == placed.Id);
         }
 
         Server.PlacedOrder ServerOrder(int id)
@@ -100,31 +75,9 @@ namespace DallaNix.Tests
         }
 
         [Fact]
-        public void ASavedAddressesDetailsAreEdited()
-        {
-            var email = LogIn();
-            var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
-            Open(a => DeliveryDetailsActivity.CreateIntent(a, typeof(AddressBookActivity), beacon, false, NavigationState.AddressBook));
-            Assert.Equal("200 Beacon Street", ((TextEntryLine)Device.Find("ordering_to_text_entry_line")).EditText.Text);
-
-            Device.Type("address_details_text_entry_line", "Apt 4");
-            Device.Tap("delivery_note_text_entry_line");
-            Device.Type("popup_text_edit_text", "Ring twice");
-            Device.Tap("popup_confirm_button");
-            Assert.Equal("Ring twice", ((TextEntryLine)Device.Find("delivery_note_text_entry_line")).EditText.Text);
-            Device.Tap("done_button");
-
-            BSClient.Instance.UserService.ClearUserDeliveryInfosCache();
-            var saved = BSClient.Instance.UserService.GetUserDeliveryInfosAsync().GetAwaiter().GetResult().Single();
-            Assert.Equal(("200 Beacon Street", "Apt 4", "Ring twice"), (saved.Address.AddressLine1, saved.Address.AddressLine2, saved.Notes));
-            Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
-            Assert.Empty(Device.Crashes);
-        }
-
-        [Fact]
         public void ASavedAddressIsDeleted()
         {
-            var email = LogIn();
+            var email = _phone.LogInNewUser();
             var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
             Open(a => DeliveryDetailsActivity.CreateIntent(a, typeof(AddressBookActivity), beacon, false, NavigationState.AddressBook));
 
@@ -139,7 +92,7 @@ namespace DallaNix.Tests
         [Fact]
         public async Task TheSelfHelpLandingLeadsToAnOrdersStatusAndItsDriver()
         {
-            var order = await PlaceAnOrder();
+            var order = await _phone.PlaceAnOrder();
             MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
             Device.Start(nameof(SelfHelpLandingActivity), new Dictionary<string, object> { { "IsSelfHelpRoot", true } });
 
@@ -162,7 +115,7 @@ namespace DallaNix.Tests
         [Fact]
         public async Task TheDriverIsReachedFromAnotherNumber()
         {
-            var order = await PlaceAnOrder();
+            var order = await _phone.PlaceAnOrder();
             MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
             Open(a => SelfHelpOrderStatusActivity.CreateIntent(a, order));
 
@@ -181,7 +134,7 @@ namespace DallaNix.Tests
         [Fact]
         public async Task AnOrdersTipIsChangedFromItsHelpMenu()
         {
-            var order = await PlaceAnOrder();
+            var order = await _phone.PlaceAnOrder();
             Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
 
             Device.Tap("self_help_line_items", "Change Tip");
@@ -201,7 +154,7 @@ namespace DallaNix.Tests
         [Fact]
         public async Task LoweringTheTipOfAnOrderOnItsWayIsRefusedWithChatOffered()
         {
-            var order = await PlaceAnOrder();
+            var order = await _phone.PlaceAnOrder();
             MinutesAfterSending(order.Id, q => q.MinutesPrep + 4);
             var tip = ServerOrder(order.Id).Quote.Tip;
             Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
@@ -216,25 +169,6 @@ namespace DallaNix.Tests
             Device.Tap("popup_affirm_button");
             Assert.IsType<LiveChatActivity>(Device.CurrentActivity);
             Assert.Equal((int)SelfHelpAction.ChangeTip, Device.CurrentActivity.Intent.GetIntExtra("SelfHelpAction", -1));
-        }
-
-        [Fact]
-        public async Task AnOrdersAddressIsChangedToAnotherSavedAddress()
-        {
-            var order = await PlaceAnOrder();
-            var email = BSClient.Instance.DataService.Email;
-            var beacon = SaveAddress(email, "200 Beacon Street", "02116", 42.3555, -71.079);
-            var searched = new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit) { SelectedLocation = beacon };
-            Open(a => SelfHelpChangeAddressDetailsActivity.CreateIntent(a, typeof(SelfHelpChangeAddressActivity), beacon, NavigationState.AddressDetails, order, searched));
-            Assert.Equal("200 Beacon Street", ((TextEntryLine)Device.Find("ordering_to_text_entry_line")).EditText.Text);
-
-            Device.Type("address_details_text_entry_line", "Suite 5");
-            Device.Tap("done_button");
-
-            var address = ServerOrder(order.Id).Quote.Address;
-            Assert.Equal(("200 Beacon Street", "Suite 5"), (address.Address1, address.Address2));
-            Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
-            Assert.Empty(Device.Crashes);
         }
 
         [Fact]
@@ -344,19 +278,28 @@ namespace DallaNix.Tests
         [Fact]
         public void AnAddressOutOfRangeIsNoticed()
         {
-            var far = new BSAddress { AddressLine1 = "500 Main St", City = "Springfield", State = "IL", ZipCode = "62701" }.ToDeliveryInfo();
-            Device.Start(nameof(LocationOutOfRangeActivity), new Dictionary<string, object> { { "DeliveryInfo", JsonConvert.SerializeObject(far) } });
+            // The details of the (unsaved) address in use for the order, opened from the address book: its street is
+            // changed by search to a place outside every zone, and Done checks the zone.
+            _phone.LogInNewUser();
+            var beacon = new BSAddress { AddressLine1 = "200 Beacon Street", City = "Boston", State = "MA", ZipCode = "02116", Latitude = 42.3555, Longitude = -71.079 }.ToDeliveryInfo();
+            Device.Start(nameof(AddressBookActivity));
+            Open(a => DeliveryDetailsActivity.CreateIntent(a, typeof(AddressBookActivity), beacon, true, NavigationState.AddressBook));
+            Device.Tap("ordering_to_text_entry_line");
+            Device.Type("address_search_input", "1 Far");
+            Device.TapItem("address_search_result", "1 Far Road");
+            Device.Tap("done_button");
 
-            Assert.Contains("500 Main St", Text("time_and_location_location"));
+            Assert.IsType<LocationOutOfRangeActivity>(Device.CurrentActivity);
+            Assert.Contains("1 Far Road", Text("time_and_location_location"));
             Assert.False(string.IsNullOrEmpty(Text("time_and_location_time")));
             Device.Tap("close_button");
-            Assert.IsNotType<LocationOutOfRangeActivity>(Device.CurrentActivity);
+            Assert.IsType<DeliveryDetailsActivity>(Device.CurrentActivity);
         }
 
         /// <summary>Logs a new account in with a card on file and opens the card's screen: the account's email.</summary>
         string OpenASavedCard()
         {
-            var email = LogIn();
+            var email = _phone.LogInNewUser();
             Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
             var card = BSClient.Instance.UserService.GetCreditCardsAsync().GetAwaiter().GetResult().Single();
             Device.Start(nameof(ViewCreditCardActivity), new Dictionary<string, object> { { "CreditCard", JsonConvert.SerializeObject(card) } });

@@ -2,6 +2,7 @@ using System.Reflection;
 using Android.App;
 using Android.OS;
 using DallaNix.Droid;
+using DallaNix.Model.Json;
 using DallaNix.Server;
 using Microsoft.AspNetCore.Builder;
 using Xunit;
@@ -62,6 +63,21 @@ namespace DallaNix.Tests
             var (email, password) = NewAccount();
             Assert.True(BSClient.Instance.AuthService.Authenticate(email, password).GetAwaiter().GetResult());
             return email;
+        }
+
+        /// <summary>
+        /// A new customer with a card on file orders fries and a milkshake from Harbor Diner to Harbor Street, placed from
+        /// the cart screen: the order as the orders list has it.
+        /// </summary>
+        public async Task<Order> PlaceAnOrder()
+        {
+            CartJobsTests.NewCustomerWithACard(this);
+            await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
+            var placed = await CartJobsTests.PlaceOrderFromTheCart();
+            var view = ViewRecorder.For<IOrdersView>();
+            new OrdersPresenter(view).LoadUpcomingOrders();
+            var upcoming = (PagedResult<Order>)(await ViewRecorder.Of(view).WaitFor("UpcomingOrdersReceived"))[0];
+            return upcoming.Results.Single(o => o.Id == placed.Id);
         }
 
         /// <summary>Logs out whoever is in, as the profile screen does.</summary>

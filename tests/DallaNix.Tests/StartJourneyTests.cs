@@ -47,16 +47,6 @@ namespace DallaNix.Tests
             return email;
         }
 
-        /// <summary>Fills the cart at Harbor Diner through the core's cart service, with a card on file, and
-        /// places the order as the cart screen does.</summary>
-        static Order PlaceAnOrder()
-        {
-            AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
-            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
-            Assert.True(BSClient.Instance.UserService.AddCreditCardAsync("4111111111111111", "123", "12", "2031", "02110").GetAwaiter().GetResult());
-            return CartJobsTests.PlaceOrderFromTheCart().GetAwaiter().GetResult();
-        }
-
         /// <summary>Opens a screen from the current one the way its callers do.</summary>
         void OpenFromCurrent(Func<BaseActivity, Android.Content.Intent> intent)
         {
@@ -145,6 +135,9 @@ namespace DallaNix.Tests
             Device.TapItem("address_book_row", "50 Church Street");
             Assert.IsType<DeliveryDetailsActivity>(Device.CurrentActivity);
             Device.Type("address_details_text_entry_line", "Apt 2");
+            Device.Tap("delivery_note_text_entry_line");
+            Device.Type("popup_text_edit_text", "Ring twice");
+            Device.Tap("popup_confirm_button");
             Device.Tap("done_button");
             Assert.IsType<AddressBookActivity>(Device.CurrentActivity);
             Assert.Contains("Apt 2", Text("address_book_row"));
@@ -154,7 +147,7 @@ namespace DallaNix.Tests
             Device.Tap("delivery_location_saved_address_1");
 
             Assert.IsType<LaunchActivity>(Device.CurrentActivity);
-            Assert.Equal(("50 Church Street", "Apt 2"), (Candidate.Address.AddressLine1, Candidate.Address.AddressLine2));
+            Assert.Equal(("50 Church Street", "Apt 2", "Ring twice"), (Candidate.Address.AddressLine1, Candidate.Address.AddressLine2, Candidate.Notes));
         }
 
         [Fact]
@@ -210,8 +203,7 @@ namespace DallaNix.Tests
         [Fact]
         public void ATrackerLinkOpensTheOrdersTracker()
         {
-            LogIn();
-            var order = PlaceAnOrder();
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
 
             Device.OpenLink("https://www.shop.example/tracker/" + order.Hash);
 
@@ -233,8 +225,7 @@ namespace DallaNix.Tests
         [Fact]
         public void AUserReachesTheSelfHelpOrdersLists()
         {
-            LogIn();
-            var order = PlaceAnOrder();
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
             Device.Start(nameof(SelfHelpLandingActivity), new Dictionary<string, object> { { "IsSelfHelpRoot", true } });
 
             Device.Tap("self_help_line_items", "Help with an Ongoing Order");
@@ -252,8 +243,7 @@ namespace DallaNix.Tests
         [Fact]
         public void AUserChangesTheOrdersAddressBySearch()
         {
-            LogIn();
-            var order = PlaceAnOrder();
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
 
             OpenFromCurrent(from => SelfHelpChangeAddressActivity.CreateIntent(from, order));
             Device.Tap("self_help_change_address_search_entry");
@@ -271,8 +261,7 @@ namespace DallaNix.Tests
         [Fact]
         public void SelfHelpOpensLiveChatAboutTheOrder()
         {
-            LogIn();
-            var order = PlaceAnOrder();
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
             OpenFromCurrent(from => SelfHelpOrderActivity.CreateIntent(from, order, false));
 
             Device.Tap("self_help_line_items", "Help With Something Else");
