@@ -91,11 +91,6 @@ namespace DallaNix
         Task<RestaurantListRootobject> SearchRestaurants(string address, Location pos, string query, SelectedFilters filters, int firstResult, int maxResults, DateTime? expectedDateTime = null, string promoCode = null, CancellationToken cancellationToken = default);
 
         /// <summary>
-        /// Gets the cuisines of the restaurants that deliver to a location, with their counts.
-        /// </summary>
-        Task<CuisinesResponse> GetCuisinesByCoordinateAsync(Location location);
-
-        /// <summary>
         /// Returns whether the specified Restaurant is valid.
         /// </summary>
         /// <returns></returns>

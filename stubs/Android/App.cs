@@ -14,9 +14,7 @@ namespace Android.App
 {
     public enum Result
     {
-        Canceled = 0,
-        FirstUser = 1,
-        Ok = -1
+        Canceled = 0
     }
 
     [AttributeUsage(AttributeTargets.Class)]

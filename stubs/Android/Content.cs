@@ -51,8 +51,7 @@ namespace Android.Content
         NewTask = 0x10000000,
         MultipleTask = 0x08000000,
         ClearTop = 0x04000000,
-        NewDocument = 0x00080000,
-        ClearTask = 0x00008000
+        NewDocument = 0x00080000
     }
 
     public class ComponentName : Java.Lang.Object
@@ -155,8 +154,6 @@ namespace Android.Content
 
         public double GetDoubleExtra(string name, double defaultValue) => _extras.TryGetValue(name, out var value) && value is double d ? d : defaultValue;
 
-        public T GetParcelableExtra<T>(string name) where T : class => _extras.TryGetValue(name, out var value) ? value as T : null;
-
         /// <summary>The activity that would handle this intent: the named class, or the device's browser or
         /// mail app for a web or mailto link; null when nothing on the device handles it.</summary>
         public ComponentName ResolveActivity(PackageManager packageManager)
@@ -212,8 +209,6 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1
     }
 
@@ -259,8 +254,6 @@ namespace Android.Util
     /// <summary>The attributes of a view's layout XML element.</summary>
     public interface IAttributeSet
     {
-        int AttributeCount { get; }
-
         /// <summary>The value of attribute <paramref name="name"/> (any prefix when the namespace is null).</summary>
         string GetAttributeValue(string namespaceUri, string name);
     }

@@ -218,17 +218,11 @@ namespace Android.Webkit
 
     public enum MixedContentHandling
     {
-        AlwaysAllow = 0,
-        NeverAllow = 1,
         CompatibilityMode = 2
     }
 
     public enum ClientError
     {
-        Unknown = -1,
-        HostLookup = -2,
-        Connect = -6,
-        Timeout = -8
     }
 
     public interface IValueCallback
@@ -260,11 +254,7 @@ namespace Android.Webkit
 
         public enum MessageLevel
         {
-            Tip,
-            Log,
-            Warning,
-            Error,
-            Debug
+            Error = 3
         }
     }
 

@@ -11,10 +11,7 @@ namespace Android.Text
 {
     public enum SpanTypes
     {
-        InclusiveExclusive = 17,
-        InclusiveInclusive = 18,
-        ExclusiveExclusive = 33,
-        ExclusiveInclusive = 34
+        ExclusiveExclusive = 33
     }
 
     public class TextChangedEventArgs : EventArgs

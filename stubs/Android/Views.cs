@@ -21,20 +21,13 @@ namespace Android.Views
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        StateHidden = 2,
-        StateAlwaysHidden = 3,
-        StateVisible = 4,
         AdjustResize = 16,
-        AdjustPan = 32,
-        AdjustNothing = 48
+        AdjustPan = 32
     }
 
     public enum LayerType
     {
-        None = 0,
-        Software = 1,
-        Hardware = 2
+        Software = 1
     }
 
     public interface IViewParent
@@ -69,8 +62,6 @@ namespace Android.Views
         public float Alpha { get; set; } = 1f;
 
         public float TranslationY { get; set; }
-
-        public float TranslationX { get; set; }
 
         public ViewStates Visibility { get; set; } = ViewStates.Visible;
 
@@ -403,12 +394,6 @@ namespace Android.Views
             return this;
         }
 
-        public ViewPropertyAnimator TranslationX(float value)
-        {
-            _view.TranslationX = value;
-            return this;
-        }
-
         public ViewPropertyAnimator SetDuration(long duration) => this;
 
         public ViewPropertyAnimator SetStartDelay(long delay) => this;
@@ -431,10 +416,6 @@ namespace Android.Views.InputMethods
     public enum ImeAction
     {
         Unspecified = 0,
-        None = 1,
-        Go = 2,
-        Search = 3,
-        Send = 4,
         Next = 5,
         Done = 6
     }

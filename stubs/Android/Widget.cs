@@ -76,9 +76,7 @@ namespace Android.Widget
 
         public enum BufferType
         {
-            Normal,
-            Spannable,
-            Editable
+            Spannable = 1
         }
 
         public class EditorActionEventArgs : EventArgs

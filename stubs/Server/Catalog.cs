@@ -257,15 +257,6 @@ namespace DallaNix.Server
 			};
 		}
 
-		/// <summary>E8: cuisines of the restaurants that deliver to the point, with their counts.</summary>
-		public static object Cuisines(ServerState s, double lat, double lng) => new
-		{
-			cuisines = s.Seed.Restaurants.Where(r => r.IsEnabled && Geo.Km(lat, lng, r.Lat, r.Lng) <= r.DeliveryRadiusKm)
-				.SelectMany(r => r.Cuisines).GroupBy(c => c).Select(g => s.Seed.Cuisines.First(c => c.Id == g.Key))
-				.Select(c => new { id = c.Id, slug = c.Slug, name = c.Name, locationsCount = s.Seed.Restaurants.Count(r => r.IsEnabled && r.Cuisines.Contains(c.Id) && Geo.Km(lat, lng, r.Lat, r.Lng) <= r.DeliveryRadiusKm) })
-				.OrderByDescending(c => c.locationsCount).ThenBy(c => c.name).ToList()
-		};
-
 		public static double Num(string v) => double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
 
 		public static int Int(string v, int fallback) => int.TryParse(v, out var i) ? i : fallback;

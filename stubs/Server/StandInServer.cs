@@ -17,7 +17,6 @@
 //                        &price(1,2,3 comma list)&deliveryFee(0-4)&rating(0-4)&dietary(flags)&deliveryTime(0-3)&cuisines(ids)
 //                        &first&max[&date=MM/dd/yyyy&time=HH:mm][&promo]. Delivery: restaurants whose delivery radius holds
 //                        the point; pickup: within 25 km.
-//   Cuisines (E8)        GET /mobile/app/cuisines?lat&lng.
 //   Restaurant (E9-E11)  GET /mobile/app/location/{id}[/{slug}]: one answer (menus + info); 404 when gone.
 //   Promo (E13)          GET /mobile/app/promos/{code}?lat&lng; errors.zone when the point's zone isn't the promo's.
 //   Cart (E14/E15/E16)   POST JSON /mobile/app/order/location/{id}?validate=1 (validation, anonymous or with access_token);
@@ -156,7 +155,6 @@ namespace DallaNix.Server
 				case "register" when post: return Register(s, q);
 				case "forgot-password" when post: return ForgotPassword(s, q);
 				case "search": return Answer(Catalog.Search(s, rest.Length > 1 ? rest[1] : null, q.Q));
-				case "cuisines": return Answer(Catalog.Cuisines(s, q.Lat, q.Lng));
 				case "location" when rest.Length >= 2:
 					var restaurant = s.Restaurant(Catalog.Int(rest[1], 0));
 					return restaurant == null ? Error(404, "not_found", "This restaurant is no longer available.") : Answer(Catalog.Location(s, restaurant));

@@ -21,7 +21,7 @@ namespace DallaNix.Server
 	}
 
 	public class Client { public string Id { get; set; } public string Secret { get; set; } }
-	public class Cuisine { public int Id { get; set; } public string Slug { get; set; } public string Name { get; set; } }
+	public class Cuisine { public int Id { get; set; } public string Name { get; set; } }
 	public class MapApi { public string Endpoint { get; set; } public int Enabled { get; set; } }
 
 	public class Zone

@@ -25,7 +25,7 @@ namespace DallaNix.Services
     //                   NetService's PUT gives back no body.
     //   Search          GET /mobile/app/search/{query?}?lat&lng&address&sort&orderType&price(1,2,3 list)&deliveryFee&rating
     //                   &dietary&deliveryTime&cuisines(id list)&first&max[&date=MM/dd/yyyy&time=HH:mm][&promo]; enums as their numbers.
-    //   Cuisines        GET /mobile/app/cuisines?lat&lng.   Restaurant, menu, validity: GET /mobile/app/location/{id}[/{slug}].
+    //   Restaurant, menu, validity: GET /mobile/app/location/{id}[/{slug}].
     //   Promo           GET /mobile/app/promos/{code}?lat&lng.
     //   Cart            POST JSON /mobile/app/order/location/{id}?validate=1 validates; the same path without validate=1 places the order.
     //   Reorder         GET /mobile/app/order/validatebyid/{orderId}.
@@ -148,11 +148,6 @@ namespace DallaNix.Services
                 url.WithParameter("promo", promoCode);
             }
             return Net.GetServerObject<RestaurantListRootobject>(url.Build(), AccessToken, cancellationToken: cancellationToken);
-        }
-
-        public Task<CuisinesResponse> GetCuisinesByCoordinateAsync(Location location)
-        {
-            return Net.GetServerObject<CuisinesResponse>(At(DallaNixAPI.Cuisines, location).Build(), useToken: false);
         }
 
         public Task<RestaurantRootObject> GetRestaurant(string id)

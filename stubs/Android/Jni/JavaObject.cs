@@ -162,13 +162,6 @@ namespace Java.Lang
 
     public sealed class Long : Number
     {
-        public Long(long value)
-        {
-            Value = value;
-            Register();
-        }
-
-        public new long Value { get; }
     }
 
     public sealed class Integer : Number
@@ -229,8 +222,7 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0,
-        ReturnValue = 1
+        None = 0
     }
 
     public class AsyncTask : Java.Lang.Object

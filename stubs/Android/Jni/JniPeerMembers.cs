@@ -13,8 +13,7 @@ namespace Java.Interop
     {
         Invalid = 0,
         Local = 1,
-        Global = 2,
-        WeakGlobal = 3
+        Global = 2
     }
 
     public struct JniObjectReference

@@ -86,8 +86,7 @@ namespace Xamarin.Essentials
 
     public enum NavigationMode
     {
-        Default,
-        Driving
+        Driving = 1
     }
 
     public class MapLaunchOptions
