@@ -157,10 +157,6 @@ namespace Android.Views
         {
         }
 
-        public void Invalidate()
-        {
-        }
-
         public void RequestLayout()
         {
         }
