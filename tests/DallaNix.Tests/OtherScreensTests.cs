@@ -154,7 +154,7 @@ namespace DallaNix.Tests
         [Fact]
         public async Task AnOrderNotYetSentToTheRestaurantIsModifiedThroughChat()
         {
-            var order = await PlaceAnOrder();
+            var order = await _phone.PlaceAnOrder();
             // Ten minutes before the order goes to the restaurant, as a scheduled order waits.
             MinutesAfterSending(order.Id, q => -10);
             Open(a => SelfHelpOrderActivity.CreateIntent(a, order, true));
