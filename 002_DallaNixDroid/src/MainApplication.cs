@@ -6,8 +6,8 @@ using Android.Runtime;
 namespace DallaNix.Droid
 {
     /// <summary>
-    /// The app's start: builds the container from the core's and the platform's services, then starts the
-    /// core.
+    /// The app's start: launches crash reporting and attaches its exception handlers, builds the container from
+    /// the core's and the platform's services, then starts the core.
     /// </summary>
     [Application(Label = "DallaNix")]
     public class MainApplication : Application
@@ -17,6 +17,8 @@ namespace DallaNix.Droid
 
         public override void OnCreate() {
             base.OnCreate();
+            Com.Obviren.Library.Obviren.Launch(this, BSClientConstants.ObvirenAndroidAppToken);
+            Com.Obviren.Library.Obviren.AttachExceptionHandlers();
             IocContainer.Initialize(new CommonConfigurationModule(), new AndroidConfigurationModule());
             BSClient.Instance.OnAppStart(this);
         }

@@ -59,6 +59,27 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void TheStartLaunchesCrashReportingAndACrashOnTheDeviceReachesIt()
+        {
+            var crash = new InvalidOperationException("tapped a closed screen");
+            Looper.MainLooper.Post(() => throw crash);
+            Device.WaitIdle();
+            lock (Looper.UncaughtExceptions)
+            {
+                Looper.UncaughtExceptions.Remove(crash);
+            }
+
+            lock (Java.Interop.JniCalls.Recorded)
+            {
+                var sdk = Java.Interop.JniCalls.Recorded.Where(c => c.JavaType == "com/obviren/library/Obviren").ToList();
+                Assert.Contains(sdk, c => c.Member == "launch.(Landroid/app/Application;Ljava/lang/String;)V"
+                    && c.Arguments[1]?.ToString() == BSClientConstants.ObvirenAndroidAppToken);
+                Assert.Contains(sdk, c => c.Member == "onUncaughtException.(Ljava/lang/Thread;Ljava/lang/Throwable;)V"
+                    && (c.Arguments[1] as Com.Obviren.Library.Exceptions.XamarinManagedException)?.ManagedException == crash);
+            }
+        }
+
+        [Fact]
         public void ANewUserCreatesAnAccount()
         {
             var email = NewEmail();
