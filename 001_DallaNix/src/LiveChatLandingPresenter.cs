@@ -29,6 +29,7 @@ namespace DallaNix
             switch (selfHelpAction)
             {
             case SelfHelpAction.None:
+            case SelfHelpAction.HelpSomethingElse:
                 return StringHelper.FormatEx("My order from {0}", restaurantName);
                 
             case SelfHelpAction.MissingItems:

@@ -75,7 +75,8 @@ namespace DallaNix.Droid
         [Export("OnEndChatClicked")]
         public void OnEndChatClicked(View view) {
             _presenter.EndChat();
-            NavigateBack();
+            // The page's close message is queued on the main thread; the screen closes after it has gone.
+            BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() => NavigateBack());
         }
 
         #region ILiveChatView

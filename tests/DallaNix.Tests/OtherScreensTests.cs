@@ -249,6 +249,19 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void EndChatReachesThePageBeforeTheChatCloses()
+        {
+            Device.Start(nameof(SelfHelpUnlimitedActivity));
+            Device.Start(nameof(LiveChatActivity), new Dictionary<string, object> { { "SelfHelpAction", (int)SelfHelpAction.UnlimitedMembership } });
+            var page = (Android.Webkit.WebView)((FrameLayout)Device.Find("live_chat_container")).GetChildAt(0);
+
+            Device.Tap("live_chat_end_button");
+
+            Assert.Contains(page.EvaluatedScripts, s => s.Contains("{\"type\":\"close\"}"));
+            Assert.IsType<SelfHelpUnlimitedActivity>(Device.CurrentActivity);
+        }
+
+        [Fact]
         public async Task TheCartsTipAndServiceChargeArePicked()
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");

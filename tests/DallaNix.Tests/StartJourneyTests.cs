@@ -281,6 +281,11 @@ namespace DallaNix.Tests
             var page = Assert.IsType<WebView>(((FrameLayout)Device.Find("live_chat_container")).GetChildAt(0));
             Assert.Equal(new AndroidLiveChatWidget().GetLiveChatUrl(), page.Url);
             Assert.Equal(order.Id, BSClient.Instance.LiveChatService.OrderId);
+            // Once the page is connected, the chat's first line names the order.
+            var widget = (AndroidLiveChatWidget)BSClient.Instance.LiveChatService.Widget;
+            Looper.MainLooper.Send(() => widget.OnScriptMessage("{\"type\":\"connection-status\",\"payload\":\"connected\"}"));
+            Device.WaitIdle();
+            Assert.Contains(page.EvaluatedScripts, s => s.Contains("\"payload\":\"My order from Harbor Diner\""));
             Assert.Empty(Device.Crashes);
         }
     }
