@@ -14,7 +14,7 @@ namespace DallaNix.Droid
 {
     /// <summary>
     /// Checks out the cart: the server's prices, address, phone, card, tip and legal text, and places the
-    /// order; a placed order opens its tracker on the root.
+    /// order; a placed order opens its tracker on the root. The tip, phone and card lines open their screen or popup.
     /// </summary>
     [Activity(Label = "CheckoutActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class CheckoutActivity : ActionBarActivity, ICheckoutView
@@ -96,6 +96,31 @@ namespace DallaNix.Droid
                 return;
             }
             _presenter.PlaceOrder();
+        }
+
+        [Export("OnTipClicked")]
+        public void OnTipClicked(View view) {
+            NavigateTo(TipsAndServiceChargeActivity.CreateIntent(this, _presenter.GetOrderSubtotal()));
+        }
+
+        [Export("OnPhoneClicked")]
+        public void OnPhoneClicked(View view) {
+            var popup = new PopupEditPhoneNumber(this, DriverContactMethod.Call, BSClient.Instance.CartService.CustomerPhone, null, true);
+            ShowPopup(popup, OnEditPhoneNumberPopupDismissed);
+        }
+
+        private void OnEditPhoneNumberPopupDismissed(IPopup popup) {
+            if (popup.Result == PopupResult.ConfirmTapped) {
+                _presenter.UpdatePhoneNumber(((PopupEditPhoneNumber)popup).PhoneNumber);
+            }
+        }
+
+        [Export("OnPaymentMethodClicked")]
+        public void OnPaymentMethodClicked(View view) {
+            var card = BSClient.Instance.UserService.CurrentCreditCard?.SavedCreditCard;
+            if (card != null) {
+                NavigateTo(ViewCreditCardActivity.CreateIntent(this, card));
+            }
         }
 
         #region ICheckoutView

@@ -266,17 +266,12 @@ namespace DallaNix.Tests
         {
             AccountAndCatalogTests.DeliverTo("1 Harbor St", "Boston", "MA", "02110");
             await CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 1));
-            // The cart screen has the server's prices and choices for the cart.
-            var cartView = ViewRecorder.For<ICartView>();
-            var cartPresenter = new CartPresenter();
-            cartPresenter.RegisterOwner(cartView);
-            cartPresenter.SubscribeToServiceMessages();
-            cartPresenter.ReloadCartInfo();
-            await ViewRecorder.Of(cartView).WaitFor("ShowOrderCharges");
-            cartPresenter.UnsubscribeFromServiceMessages();
+            // The checkout has the server's prices and choices for the cart; its tip line opens the tips screen.
+            Device.Start(nameof(CheckoutActivity));
+            Device.Tap("checkout_tip");
             var cart = BSClient.Instance.CartService;
-            Open(a => TipsAndServiceChargeActivity.CreateIntent(a, cart.Subtotal));
             Assert.IsType<TipsAndServiceChargeActivity>(Device.CurrentActivity);
+            Assert.Equal(cart.Subtotal, Device.CurrentActivity.Intent.GetDoubleExtra("OrderSubtotal", -1));
 
             var tip = cart.DriverTipOptions.First(o => o.Key != "0.0");
             Device.Tap("tip_selector", tip.Value);
@@ -284,7 +279,8 @@ namespace DallaNix.Tests
             Device.Tap("service_charge_selector", "NO SERVICE CHARGE");
             Device.Tap("done_button");
 
-            Assert.DoesNotContain(ActivityStack.Activities, a => a is TipsAndServiceChargeActivity);
+            Assert.IsType<CheckoutActivity>(Device.CurrentActivity);
+            Assert.EndsWith(double.Parse(tip.Key).ToString("C", System.Globalization.CultureInfo.GetCultureInfo("en-US")), Text("checkout_tip"));
             Assert.Equal(double.Parse(tip.Key), cart.DriverTipToSave);
             Assert.False(cart.IsCashTip);
             Assert.Equal("0.00", cart.ServiceChargeType);

@@ -208,6 +208,34 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void TheCheckoutsPhoneLineChangesTheAccountsNumber()
+        {
+            CartJobsTests.NewCustomerWithACard(_phone);
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Device.Start(nameof(CheckoutActivity));
+
+            Device.Tap("checkout_phone");
+            Device.Type("popup_phone_edit_text", "6175550177");
+            Device.Tap("popup_confirm_button");
+
+            Assert.Equal("Phone Number: 6175550177", Text("checkout_phone"));
+            Assert.Equal("6175550177", _phone.Account(BSClient.Instance.DataService.Email).Phone);
+        }
+
+        [Fact]
+        public void TheCheckoutsCardLineShowsTheCurrentCard()
+        {
+            CartJobsTests.NewCustomerWithACard(_phone);
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Device.Start(nameof(CheckoutActivity));
+
+            Device.Tap("checkout_payment_method");
+
+            Assert.IsType<ViewCreditCardActivity>(Device.CurrentActivity);
+            Assert.EndsWith("1111", Text("card_number"));
+        }
+
+        [Fact]
         public void ATrackerLinkOpensTheOrdersTracker()
         {
             LogIn();
