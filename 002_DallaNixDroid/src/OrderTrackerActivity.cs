@@ -4,14 +4,16 @@ using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Views;
 using Android.Widget;
 using DallaNix.Model.Json;
+using Java.Interop;
 
 namespace DallaNix.Droid
 {
     /// <summary>
     /// Follows a placed order: its stage, the estimated arrival and the driver, refreshed by the tracker
-    /// presenter while the screen is shown.
+    /// presenter while the screen is shown; changes the delivery instructions and cancels the order.
     /// </summary>
     [Activity(Label = "OrderTrackerActivity", ScreenOrientation = ScreenOrientation.Portrait)]
     public class OrderTrackerActivity : ActionBarActivity, IOrderTrackerView
@@ -27,6 +29,8 @@ namespace DallaNix.Droid
         private TextView _status;
         private TextView _eta;
         private TextView _driver;
+        private TextView _instructions;
+        private View _cancelButton;
         private TextView _error;
 
         /// <summary>
@@ -50,6 +54,8 @@ namespace DallaNix.Droid
             _status = view.FindViewById<TextView>(Resource.Id.order_tracker_status);
             _eta = view.FindViewById<TextView>(Resource.Id.order_tracker_eta);
             _driver = view.FindViewById<TextView>(Resource.Id.order_tracker_driver);
+            _instructions = view.FindViewById<TextView>(Resource.Id.order_tracker_delivery_instructions);
+            _cancelButton = view.FindViewById<View>(Resource.Id.order_tracker_cancel_button);
             _error = view.FindViewById<TextView>(Resource.Id.order_tracker_error);
             HostedView = view;
             if (_order == null) {
@@ -77,15 +83,52 @@ namespace DallaNix.Droid
             }
         }
 
+        [Export("OnDeliveryInstructionsClicked")]
+        public void OnDeliveryInstructionsClicked(View view) {
+            var popup = new PopupTextEntry(this, _order.DeliveryInstructions, Strings.DeliveryDetails_PopupInstructionsPlaceholder);
+            ShowPopup(popup, OnDeliveryInstructionsPopupDismissed);
+        }
+
+        private async void OnDeliveryInstructionsPopupDismissed(IPopup popup) {
+            if (popup.Result != PopupResult.ConfirmTapped) {
+                return;
+            }
+            var instructions = ((PopupTextEntry)popup).Text.Trim();
+            if (await _presenter.UpdateDeliveryInstructions(instructions)) {
+                _order.DeliveryInstructions = instructions;
+                ShowDeliveryInstructions(instructions);
+            }
+            else {
+                var description = Strings.OrderTracker_EditDeliveryInstructionsFailedDescription;
+                ShowAlertPopup(this, Strings.OrderTracker_EditDeliveryInstructionsFailedTitle, description, "OK", null, null);
+            }
+        }
+
+        private void ShowDeliveryInstructions(string instructions) {
+            var shown = string.IsNullOrEmpty(instructions) ? Strings.OrderTracker_EditDeliveryInstructionsButtonTitle_NoInstructions : instructions;
+            _instructions.Text = Strings.DeliveryDetails_AddDeliveryNote + ": " + shown;
+        }
+
+        [Export("OnCancelOrderClicked")]
+        public void OnCancelOrderClicked(View view) {
+            var handler = new TrackerPopupOrderCancellationReasonHandler(this, _presenter);
+            ShowPopup(new PopupOrderCancellationReason(this, handler, _order), handler.OnOrderCancellationReasonPopupDismissed);
+        }
+
         #region IOrderTrackerView
 
         public void SetOrderWithDetails(Order order) {
             _order = order;
             _title.Text = StringHelper.FormatEx(Strings.OrderTracker_IdLabel, order.Restaurant?.Name, order.Id);
+            ShowDeliveryInstructions(order.DeliveryInstructions);
+            UpdateDriverInfo(order.Tracker.Driver);
         }
 
         public void UpdateOrderProgressStatus(DeliveryProgressInfo info) {
             _status.Text = info.ProgressStatusText;
+            // Instructions change only on a delivery still on its way, and the order says whether it may be cancelled.
+            _instructions.SetHidden(info.IsDeliveryFinished || _order.OrderType != OrderType.Delivery);
+            _cancelButton.SetHidden(!info.AllowCancelation);
         }
 
         public void UpdateEstimatedDeliveryTime(DateTime newEstimatedDeliveryTime, DateTime? bufferedEstimatedDeliveryTime = null) {
@@ -121,5 +164,19 @@ namespace DallaNix.Droid
         }
 
         #endregion
+
+        /// <summary>
+        /// A cancelled order closes its tracker.
+        /// </summary>
+        private class TrackerPopupOrderCancellationReasonHandler : PopupOrderCancellationReasonHandler
+        {
+            public TrackerPopupOrderCancellationReasonHandler(BaseActivity activity, ICancelOrder cancelOrder)
+                : base(activity, cancelOrder) {
+            }
+
+            protected override void OnCancelOrderSucceeded() {
+                Activity.NavigateBack();
+            }
+        }
     }
 }

@@ -374,6 +374,10 @@ namespace DallaNix.Droid {
 			public const int live_chat_status = 2131954055;
 
 			public const int live_chat_end_button = 2131954056;
+
+			public const int order_tracker_delivery_instructions = 2131954057;
+
+			public const int order_tracker_cancel_button = 2131954058;
 		}
 
 		public class Integer {

@@ -23,7 +23,14 @@ namespace DallaNix.Tests
             _phone.Relaunch();
         }
 
-        public void Dispose() => global::Device.DeviceSettings.Location = null;
+        public void Dispose()
+        {
+            global::Device.DeviceSettings.Location = null;
+            lock (_phone.State)
+            {
+                _phone.State.ClockOffset = TimeSpan.Zero;
+            }
+        }
 
         Device.DeviceHost Device => _phone.Device;
 
@@ -236,15 +243,60 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void TheDeliveryNoteIsChangedOnTheTracker()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+            OpenFromCurrent(from => OrderTrackerActivity.CreateIntent(from, order));
+
+            Device.Tap("order_tracker_delivery_instructions");
+            Device.Type("popup_text_edit_text", "Side door, ring twice");
+            Device.Tap("popup_confirm_button");
+
+            Assert.Equal("Instructions for the driver: Side door, ring twice", Text("order_tracker_delivery_instructions"));
+            lock (_phone.State)
+            {
+                Assert.Equal("Side door, ring twice", _phone.State.Orders.Single(o => o.Id == order.Id).AddressNotes);
+            }
+        }
+
+        [Fact]
+        public void AnOrderIsCancelledOnTheTracker()
+        {
+            LogIn();
+            var order = PlaceAnOrder();
+            OpenFromCurrent(from => OrderTrackerActivity.CreateIntent(from, order));
+
+            Device.Tap("order_tracker_cancel_button");
+            Device.Tap("popup_choices", "Changed Mind");
+
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is OrderTrackerActivity);
+            lock (_phone.State)
+            {
+                Assert.NotNull(_phone.State.Orders.Single(o => o.Id == order.Id).CanceledAt);
+            }
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
         public void ATrackerLinkOpensTheOrdersTracker()
         {
             LogIn();
             var order = PlaceAnOrder();
+            lock (_phone.State)
+            {
+                // The link is opened once a driver is on the way: four minutes after the food is ready.
+                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
+                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
+            }
 
             Device.OpenLink("https://www.shop.example/tracker/" + order.Hash);
 
             var tracker = Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
             Assert.Equal(order.Hash, tracker.TrackedOrder.Hash);
+            Assert.Equal("Delivery by Jordan", Text("order_tracker_driver"));
+            // Cancelling is for an order the restaurant hasn't started.
+            Assert.Contains("#order_tracker_cancel_button \"Cancel Order\" [gone]", Device.Show());
             Assert.IsType<LaunchActivity>(ActivityStack.Activities.First());
             Assert.Empty(Device.Crashes);
         }
