@@ -23,7 +23,14 @@ namespace DallaNix.Tests
             _phone.Relaunch();
         }
 
-        public void Dispose() => global::Device.DeviceSettings.Location = null;
+        public void Dispose()
+        {
+            global::Device.DeviceSettings.Location = null;
+            lock (_phone.State)
+            {
+                _phone.State.ClockOffset = TimeSpan.Zero;
+            }
+        }
 
         Device.DeviceHost Device => _phone.Device;
 
@@ -251,14 +258,85 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void TheCheckoutsPhoneLineChangesTheAccountsNumber()
+        {
+            CartJobsTests.NewCustomerWithACard(_phone);
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Device.Start(nameof(CheckoutActivity));
+
+            Device.Tap("checkout_phone");
+            Device.Type("popup_phone_edit_text", "6175550177");
+            Device.Tap("popup_confirm_button");
+
+            Assert.Equal("Phone Number: 6175550177", Text("checkout_phone"));
+            Assert.Equal("6175550177", _phone.Account(BSClient.Instance.DataService.Email).Phone);
+        }
+
+        [Fact]
+        public void TheCheckoutsCardLineShowsTheCurrentCard()
+        {
+            CartJobsTests.NewCustomerWithACard(_phone);
+            CartJobsTests.FillCart(("Fries", 2), ("Milkshake", 2)).GetAwaiter().GetResult();
+            Device.Start(nameof(CheckoutActivity));
+
+            Device.Tap("checkout_payment_method");
+
+            Assert.IsType<ViewCreditCardActivity>(Device.CurrentActivity);
+            Assert.EndsWith("1111", Text("card_number"));
+        }
+
+        [Fact]
+        public void TheDeliveryNoteIsChangedOnTheTracker()
+        {
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
+            OpenFromCurrent(from => OrderTrackerActivity.CreateIntent(from, order));
+
+            Device.Tap("order_tracker_delivery_instructions");
+            Device.Type("popup_text_edit_text", "Side door, ring twice");
+            Device.Tap("popup_confirm_button");
+
+            Assert.Equal("Instructions for the driver: Side door, ring twice", Text("order_tracker_delivery_instructions"));
+            lock (_phone.State)
+            {
+                Assert.Equal("Side door, ring twice", _phone.State.Orders.Single(o => o.Id == order.Id).AddressNotes);
+            }
+        }
+
+        [Fact]
+        public void AnOrderIsCancelledOnTheTracker()
+        {
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
+            OpenFromCurrent(from => OrderTrackerActivity.CreateIntent(from, order));
+
+            Device.Tap("order_tracker_cancel_button");
+            Device.Tap("popup_choices", "Changed Mind");
+
+            Assert.DoesNotContain(ActivityStack.Activities, a => a is OrderTrackerActivity);
+            lock (_phone.State)
+            {
+                Assert.NotNull(_phone.State.Orders.Single(o => o.Id == order.Id).CanceledAt);
+            }
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
         public void ATrackerLinkOpensTheOrdersTracker()
         {
             var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
+            lock (_phone.State)
+            {
+                // The link is opened once a driver is on the way: four minutes after the food is ready.
+                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
+                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
+            }
 
             Device.OpenLink("https://www.shop.example/tracker/" + order.Hash);
 
             var tracker = Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity);
             Assert.Equal(order.Hash, tracker.TrackedOrder.Hash);
+            Assert.Equal("Delivery by Jordan", Text("order_tracker_driver"));
+            // Cancelling is for an order the restaurant hasn't started.
+            Assert.Contains("#order_tracker_cancel_button \"Cancel Order\" [gone]", Device.Show());
             Assert.IsType<LaunchActivity>(ActivityStack.Activities.First());
             Assert.Empty(Device.Crashes);
         }
@@ -335,6 +413,11 @@ namespace DallaNix.Tests
             var page = Assert.IsType<WebView>(((FrameLayout)Device.Find("live_chat_container")).GetChildAt(0));
             Assert.Equal(new AndroidLiveChatWidget().GetLiveChatUrl(), page.Url);
             Assert.Equal(order.Id, BSClient.Instance.LiveChatService.OrderId);
+            // Once the page is connected, the chat's first line names the order.
+            var widget = (AndroidLiveChatWidget)BSClient.Instance.LiveChatService.Widget;
+            Looper.MainLooper.Send(() => widget.OnScriptMessage("{\"type\":\"connection-status\",\"payload\":\"connected\"}"));
+            Device.WaitIdle();
+            Assert.Contains(page.EvaluatedScripts, s => s.Contains("\"payload\":\"My order from Harbor Diner\""));
             Assert.Empty(Device.Crashes);
         }
     }
