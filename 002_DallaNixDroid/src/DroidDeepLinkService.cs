@@ -53,7 +53,17 @@ namespace DallaNix.Droid
 
         protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo) => NavigateToRoot();
 
-        protected override void NavToHubPlatform() => NavigateToRoot();
+        /// <summary>
+        /// The root stands in for the hub. With no address yet the hub can't show, so the user stays where an address
+        /// is picked (Welcome or the delivery location), and the link goes on once the root shows the picked address.
+        /// </summary>
+        protected override void NavToHubPlatform()
+        {
+            if (BSClient.Instance.CatalogService.DeliveryInfoCandidate != null)
+            {
+                NavigateToRoot();
+            }
+        }
 
         protected override void LoadRestaurantSearchTabPlatform(Promo promo)
         {

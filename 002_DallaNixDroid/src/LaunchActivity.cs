@@ -48,11 +48,15 @@ namespace DallaNix.Droid
         }
 
         /// <summary>
-        /// A link opened while the app runs comes to the root, which is single in its task.
+        /// A link opened while the app runs comes to the root, which is single in its task. With no address set yet
+        /// the root goes on to the start's screen again, where one is picked.
         /// </summary>
         protected override async void OnNewIntent(Intent intent) {
             base.OnNewIntent(intent);
             if (_startDetermined) {
+                if (BSClient.Instance.CatalogService.DeliveryInfoCandidate == null) {
+                    await _navPresenter.DetermineNavigationState(new NavigationContext { CurrentState = NavigationState.AppStartup });
+                }
                 await HandleLink(intent);
             }
         }

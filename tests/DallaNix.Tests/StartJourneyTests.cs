@@ -353,11 +353,13 @@ namespace DallaNix.Tests
         [Fact]
         public void APromoLinkWaitsWithTheDeviceIdleForAnAddressAndAppliesOnceOneIsPicked()
         {
-            // The link waits for the user's location; the device is idle meanwhile.
+            // The link waits for the user's location on the start's screen; the device is idle meanwhile.
             Device.OpenLink("dallanix://promo/WELCOME5");
             Assert.True(Device.WaitIdle(TimeSpan.FromSeconds(5)));
+            Assert.IsType<WelcomeActivity>(Device.CurrentActivity);
 
-            Device.Start(nameof(DeliveryLocationActivity));
+            Device.Tap("welcome_get_started_button");
+            Device.Tap("location_services_cancel_button");
             Device.Tap("delivery_location_search_entry");
             SearchAndPick("200 Beac", "200 Beacon Street");
 
