@@ -17,7 +17,9 @@ namespace DallaNix.Droid
         private LinearLayout _list;
         private TextView _error;
 
-        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
+        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() {
+            return GetBackwardNavigationHorizontalTransitions();
+        }
 
         protected override void LoadHostedView() {
             SetTitle(Strings.AddressBook_Title);
@@ -50,7 +52,8 @@ namespace DallaNix.Droid
                     Id = Resource.Id.address_book_row,
                     Text = deliveryInfo.FormattedAddressWithLine2 + (_presenter.AddressInUseForOrder(deliveryInfo) ? " (in use)" : ""),
                 };
-                row.Click += (sender, e) => NavigateTo(DeliveryDetailsActivity.CreateIntent(this, typeof(AddressBookActivity), deliveryInfo, _presenter.AddressInUseForOrder(deliveryInfo), NavigationState.AddressBook), GetForwardNavigationHorizontalTransitions());
+                row.Click += (sender, e) => NavigateTo(DeliveryDetailsActivity.CreateIntent(this, typeof(AddressBookActivity), deliveryInfo,
+                    _presenter.AddressInUseForOrder(deliveryInfo), NavigationState.AddressBook), GetForwardNavigationHorizontalTransitions());
                 _list.AddView(row);
             }
         }

@@ -53,7 +53,9 @@ namespace DallaNix.Droid
 
         Android.Content.Context IPopupOwner.Context => this;
 
-        public static void SetHubTabToLoad(HubTabName tab) => s_hubTabToLoad = tab;
+        public static void SetHubTabToLoad(HubTabName tab) {
+            s_hubTabToLoad = tab;
+        }
 
         protected abstract void LoadHostedView();
 
@@ -234,7 +236,8 @@ namespace DallaNix.Droid
         /// Opens live chat about the self-help action, and the order when one is given.
         /// </summary>
         public static void ShowLiveChat(BaseActivity activity, SelfHelpAction selfHelpAction, int orderId = 0, bool isDelivered = false, string restaurantName = null) {
-            activity.NavigateTo(LiveChatActivity.CreateIntent(activity, selfHelpAction, orderId, isDelivered, restaurantName), activity.GetForwardNavigationHorizontalTransitions());
+            activity.NavigateTo(LiveChatActivity.CreateIntent(activity, selfHelpAction, orderId, isDelivered, restaurantName),
+                activity.GetForwardNavigationHorizontalTransitions());
         }
 
         public static void ShowAlertPopup(BaseActivity activity, string title, string message, string affirmButtonText, string dismissButtonText, Action<IPopup> onDismissed) {

@@ -88,7 +88,8 @@ namespace DallaNix.Droid
                 return;
             }
             if (_presenter.GetCartHasLiquor()) {
-                ShowAlertPopup(this, _presenter.GetPopupLiquorConfirmTitle(), _presenter.GetPopupLiquorConfirmDescription(), Strings.Checkout_PopupLiquorAffirmButtonTitle, "CANCEL", popup => {
+                ShowAlertPopup(this, _presenter.GetPopupLiquorConfirmTitle(), _presenter.GetPopupLiquorConfirmDescription(),
+                    Strings.Checkout_PopupLiquorAffirmButtonTitle, "CANCEL", popup => {
                     if (popup.Result == PopupResult.Button1Tapped) {
                         _presenter.PlaceOrder();
                     }
@@ -125,7 +126,9 @@ namespace DallaNix.Droid
 
         #region ICheckoutView
 
-        public void ShowEstimatedCompletedTimeText(string text) => _estimatedTime.Text = text;
+        public void ShowEstimatedCompletedTimeText(string text) {
+            _estimatedTime.Text = text;
+        }
 
         public void ShowCurrentCreditCard(BSCreditCard card) {
             _paymentMethod.Text = card == null ? Strings.Checkout_AddPayment : $"{card.Type} •••• {card.LastFour}";
@@ -140,7 +143,9 @@ namespace DallaNix.Droid
             _errors.SetHidden(string.IsNullOrEmpty(errors));
         }
 
-        public void ClearErrors() => ShowOrderErrors(null);
+        public void ClearErrors() {
+            ShowOrderErrors(null);
+        }
 
         public void ShowUnavailableRestaurantError(string popupTitle, string popupDetails) {
             ShowAlertPopup(this, popupTitle, popupDetails, "OK", null, popup => NavigateBackToRoot());
@@ -150,7 +155,9 @@ namespace DallaNix.Droid
         }
 
         public void UpdateAddress(string address) {
-            _address.Text = (_presenter.GetOrderType() == OrderType.Pickup ? Strings.Checkout_RestaurantAddressTitle : Strings.Checkout_DeliveryAddressTitle) + ": " + (address ?? Strings.Checkout_CompleteAddress);
+            _address.Text = (_presenter.GetOrderType() == OrderType.Pickup ?
+                Strings.Checkout_RestaurantAddressTitle :
+                Strings.Checkout_DeliveryAddressTitle) + ": " + (address ?? Strings.Checkout_CompleteAddress);
         }
 
         public void UpdateDeliveryInstructions(string deliveryInstructions, DeliveryDestinationType destinationType, bool leaveAtDoor) {

@@ -31,7 +31,9 @@ namespace DallaNix.Droid
 
         public float CornerRadius { get; set; }
 
-        public ButtonStyle Clone() => (ButtonStyle)MemberwiseClone();
+        public ButtonStyle Clone() {
+            return (ButtonStyle)MemberwiseClone();
+        }
     }
 
     /// <summary>
@@ -133,7 +135,9 @@ namespace DallaNix.Droid
 
         public Color Color { get; }
 
-        public override void OnClick(View widget) => _onClick(widget);
+        public override void OnClick(View widget) {
+            _onClick(widget);
+        }
     }
 
     public class LoginView : BaseView

@@ -29,7 +29,9 @@ namespace DallaNix.Droid
         private DeliveryLocationResult _searchResult;
         private bool _locating;
 
-        public static Intent CreateIntent(Context context) => new Intent(context, typeof(DeliveryLocationActivity));
+        public static Intent CreateIntent(Context context) {
+            return new Intent(context, typeof(DeliveryLocationActivity));
+        }
 
         protected override void LoadHostedView() {
             SetTitle(Strings.DeliveryLocation_Title);
@@ -137,13 +139,19 @@ namespace DallaNix.Droid
         }
 
         [Export("OnSavedAddress1Clicked")]
-        public async void OnSavedAddress1Clicked(View view) => await PickAsync(_shownAddresses[0]);
+        public async void OnSavedAddress1Clicked(View view) {
+            await PickAsync(_shownAddresses[0]);
+        }
 
         [Export("OnSavedAddress2Clicked")]
-        public async void OnSavedAddress2Clicked(View view) => await PickAsync(_shownAddresses[1]);
+        public async void OnSavedAddress2Clicked(View view) {
+            await PickAsync(_shownAddresses[1]);
+        }
 
         [Export("OnSearchedAddressClicked")]
-        public async void OnSearchedAddressClicked(View view) => await PickAsync(_shownAddresses[2]);
+        public async void OnSearchedAddressClicked(View view) {
+            await PickAsync(_shownAddresses[2]);
+        }
 
         #endregion
 
@@ -179,7 +187,8 @@ namespace DallaNix.Droid
                         NavigateTo(JalvirenMarketRedirectActivity.CreateIntent(this, address));
                         break;
                     }
-                    ShowAlertPopup(this, Strings.LocationOutOfRange_Title, Strings.LocationOutOfRange_Description, Strings.LocationOutOfRange_CloseButtonTitle, null, null);
+                    ShowAlertPopup(this, Strings.LocationOutOfRange_Title, Strings.LocationOutOfRange_Description,
+                        Strings.LocationOutOfRange_CloseButtonTitle, null, null);
                     break;
             }
         }

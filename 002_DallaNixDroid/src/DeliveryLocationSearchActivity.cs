@@ -111,7 +111,9 @@ namespace DallaNix.Droid
         /// <summary>
         /// Whether the resolved address may be handed back; a subclass checks it further.
         /// </summary>
-        protected virtual Task<bool> AcceptAsync(DeliveryInfo deliveryInfo) => Task.FromResult(true);
+        protected virtual Task<bool> AcceptAsync(DeliveryInfo deliveryInfo) {
+            return Task.FromResult(true);
+        }
 
         private void OnInputTextChanged(object sender, Android.Text.TextChangedEventArgs e) {
             AddressSearchEntered?.Invoke(this, new AddressSearchEventArgs(_input.Text));

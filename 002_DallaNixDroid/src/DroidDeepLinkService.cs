@@ -51,9 +51,15 @@ namespace DallaNix.Droid
             });
         }
 
-        protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo) => NavigateToRoot();
+        protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo)
+        {
+            NavigateToRoot();
+        }
 
-        protected override void NavToHubPlatform() => NavigateToRoot();
+        protected override void NavToHubPlatform()
+        {
+            NavigateToRoot();
+        }
 
         protected override void LoadRestaurantSearchTabPlatform(Promo promo)
         {

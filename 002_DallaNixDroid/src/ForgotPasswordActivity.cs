@@ -22,7 +22,9 @@ namespace DallaNix.Droid
             return intent;
         }
 
-        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
+        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() {
+            return GetBackwardNavigationHorizontalTransitions();
+        }
 
         protected override void LoadHostedView() {
             SetTitle("Reset Password");

@@ -39,7 +39,9 @@ namespace DallaNix.Droid
     {
         public DeliveryDetailsView(Context context, DeliveryInfo deliveryInfo, bool showDeleteButton) : base(context, Resource.Layout.delivery_details)
         {
-            OrderingToTextEntryLine.EditText.Text = string.IsNullOrEmpty(deliveryInfo.FormattedAddressLine1) ? deliveryInfo.FormattedAddressCityStateZip : deliveryInfo.FormattedAddressLine1;
+            OrderingToTextEntryLine.EditText.Text = string.IsNullOrEmpty(deliveryInfo.FormattedAddressLine1) ?
+                deliveryInfo.FormattedAddressCityStateZip :
+                deliveryInfo.FormattedAddressLine1;
             AddressDetailsTextEntryLine.EditText.Text = deliveryInfo.Address.AddressLine2;
             DeliveryNoteTextEntryLine.EditText.Text = deliveryInfo.Notes;
             FindViewById<View>(Resource.Id.delete_button).SetHidden(!showDeleteButton);
@@ -99,7 +101,8 @@ namespace DallaNix.Droid
             OrderStatusView.SetDeliveryProgressInfo(progress);
             OrderStatusView.SetEstimatedDeliveryTime(order.Tracker.DeliveryTime);
             OrderStatusView.UpdateDriverInfo(order.Tracker.Driver);
-            OrderStatusView.ShowContactDriver(!progress.IsDeliveryFinished && !string.IsNullOrEmpty(order.Tracker.Driver?.Name) && order.CanContactDriver());
+            OrderStatusView.ShowContactDriver(!progress.IsDeliveryFinished && !string.IsNullOrEmpty(order.Tracker.Driver?.Name) &&
+                order.CanContactDriver());
         }
 
         public OrderStatusView OrderStatusView { get; }
@@ -140,14 +143,20 @@ namespace DallaNix.Droid
             _tipSelectorContainer.AddView(TipSelector);
         }
 
-        public void ShowData() => _content.SetHidden(false);
+        public void ShowData()
+        {
+            _content.SetHidden(false);
+        }
 
         public void SetCustomAmountTitle(bool isCustomAmount)
         {
             FindViewById<TextView>(Resource.Id.custom_amount_button).Text = isCustomAmount ? "Edit Custom Amount" : "Custom Amount";
         }
 
-        public void SetTipAmount(string tipAmount) => FindViewById<TextView>(Resource.Id.tip_amount).Text = tipAmount;
+        public void SetTipAmount(string tipAmount)
+        {
+            FindViewById<TextView>(Resource.Id.tip_amount).Text = tipAmount;
+        }
     }
 
     public class TipsAndServiceChargeView : BaseView
@@ -168,7 +177,8 @@ namespace DallaNix.Droid
             if (hasServiceCharge)
             {
                 FindViewById<TextView>(Resource.Id.why_service_charge).Text = whyServiceCharge;
-                ServiceChargeValueSelector = new ValueSelector(context, (int)ValueSelectorType.ServiceAmount, serviceChargeAmounts) { Id = Resource.Id.service_charge_selector };
+                ServiceChargeValueSelector = new ValueSelector(context, (int)ValueSelectorType.ServiceAmount,
+                    serviceChargeAmounts) { Id = Resource.Id.service_charge_selector };
                 ServiceChargeValueSelector.ValueClicked += (sender, e) => activity.OnValueSelected((View)sender);
                 FindViewById<LinearLayout>(Resource.Id.service_charge_selector_container).AddView(ServiceChargeValueSelector);
             }
@@ -180,14 +190,20 @@ namespace DallaNix.Droid
 
         public View CashTipDisclaimerView { get; }
 
-        public void SetServiceAmountTitle(string title) => FindViewById<TextView>(Resource.Id.service_charge_title).Text = title;
+        public void SetServiceAmountTitle(string title)
+        {
+            FindViewById<TextView>(Resource.Id.service_charge_title).Text = title;
+        }
 
         public void SetCustomTipTextViewTitle(bool isCustomAmount)
         {
             FindViewById<TextView>(Resource.Id.custom_amount_button).Text = isCustomAmount ? "Edit Custom Amount" : "Custom Amount";
         }
 
-        public void SetTipTitle(string title) => FindViewById<TextView>(Resource.Id.tip_title).Text = title;
+        public void SetTipTitle(string title)
+        {
+            FindViewById<TextView>(Resource.Id.tip_title).Text = title;
+        }
     }
 
     /// <summary>
@@ -233,7 +249,10 @@ namespace DallaNix.Droid
         /// <summary>
         /// Back to no filters.
         /// </summary>
-        public void ClearSelections() => Show(new SelectedFilters());
+        public void ClearSelections()
+        {
+            Show(new SelectedFilters());
+        }
 
         private void Show(SelectedFilters filters)
         {

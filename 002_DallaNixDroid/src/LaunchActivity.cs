@@ -37,7 +37,9 @@ namespace DallaNix.Droid
             // An address picked while another screen was on top shows when the root comes back.
             var candidate = BSClient.Instance.CatalogService.DeliveryInfoCandidate;
             if (candidate != null) {
-                ShowDeliveryInfoCandidate(string.IsNullOrEmpty(candidate.FormattedAddressLines1and2) ? candidate.FormattedAddressCityStateZip : candidate.FormattedAddressLines1and2);
+                ShowDeliveryInfoCandidate(string.IsNullOrEmpty(candidate.FormattedAddressLines1and2) ?
+                    candidate.FormattedAddressCityStateZip :
+                    candidate.FormattedAddressLines1and2);
             }
 
             if (!_startDetermined) {

@@ -70,18 +70,26 @@ namespace DallaNix.Droid
         }
 
         [Export("OnOrderOnlineClicked")]
-        public void OnOrderOnlineClicked(View view) => OpenUrl(MobileUrl);
+        public void OnOrderOnlineClicked(View view) {
+            OpenUrl(MobileUrl);
+        }
 
         [Export("OnTryAnotherAddressClicked")]
-        public void OnTryAnotherAddressClicked(View view) => NavigateBack();
+        public void OnTryAnotherAddressClicked(View view) {
+            NavigateBack();
+        }
 
-        private Intent AppIntent() => new Intent(Intent.ActionView, Android.Net.Uri.Parse(AppUrlScheme));
+        private Intent AppIntent() {
+            return new Intent(Intent.ActionView, Android.Net.Uri.Parse(AppUrlScheme));
+        }
     }
 
     [Activity(Label = "JalvirenMarketRedirectActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class JalvirenMarketRedirectActivity : MarketRedirectActivity
     {
-        public static Intent CreateIntent(Context context, DeliveryInfo deliveryInfo) => CreateIntent(context, typeof(JalvirenMarketRedirectActivity), deliveryInfo);
+        public static Intent CreateIntent(Context context, DeliveryInfo deliveryInfo) {
+            return CreateIntent(context, typeof(JalvirenMarketRedirectActivity), deliveryInfo);
+        }
 
         protected override string RedirectTitle => Strings.MarketRedirect_JalvirenTitle;
         protected override string Description => Strings.MarketRedirect_JalvirenDescription;
@@ -97,7 +105,9 @@ namespace DallaNix.Droid
     [Activity(Label = "SelsaVelMarketRedirectActivity", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class SelsaVelMarketRedirectActivity : MarketRedirectActivity
     {
-        public static Intent CreateIntent(Context context, DeliveryInfo deliveryInfo) => CreateIntent(context, typeof(SelsaVelMarketRedirectActivity), deliveryInfo);
+        public static Intent CreateIntent(Context context, DeliveryInfo deliveryInfo) {
+            return CreateIntent(context, typeof(SelsaVelMarketRedirectActivity), deliveryInfo);
+        }
 
         protected override string RedirectTitle => Strings.MarketRedirect_SelsaVelTitle;
         protected override string Description => Strings.MarketRedirect_SelsaVelDescription;

@@ -132,7 +132,8 @@ namespace DallaNix.Droid
         }
 
         public void UpdateEstimatedDeliveryTime(DateTime newEstimatedDeliveryTime, DateTime? bufferedEstimatedDeliveryTime = null) {
-            _eta.Text = Strings.OrderTracker_EstimatedArrivalLabel + ": " + newEstimatedDeliveryTime.ToString("h:mm tt", CultureInfo.GetCultureInfo("en-US"));
+            _eta.Text = Strings.OrderTracker_EstimatedArrivalLabel + ": " +
+                newEstimatedDeliveryTime.ToString("h:mm tt", CultureInfo.GetCultureInfo("en-US"));
         }
 
         public void UpdateContactDriverWaitIndicator(bool isWaiting) {
@@ -152,7 +153,9 @@ namespace DallaNix.Droid
         public void UpdateDriverLocationAndRoute(double latitude, double longitude, IEnumerable<WayPoint> route) {
         }
 
-        public void ShowOrderTrackingError(string error) => ShowError(error);
+        public void ShowOrderTrackingError(string error) {
+            ShowError(error);
+        }
 
         public void ShowError(string error) {
             _error.Text = error;

@@ -66,7 +66,9 @@ namespace DallaNix.Droid
             }
         }
 
-        public void UpcomingOrdersErrors(IEnumerable<string> errors) => ShowErrors(errors);
+        public void UpcomingOrdersErrors(IEnumerable<string> errors) {
+            ShowErrors(errors);
+        }
 
         public void PreviousOrdersReceived(PagedResult<Order> results) {
             foreach (var order in results.Results) {
@@ -74,10 +76,15 @@ namespace DallaNix.Droid
             }
         }
 
-        public void PreviousOrdersErrors(IEnumerable<string> errors) => ShowErrors(errors);
+        public void PreviousOrdersErrors(IEnumerable<string> errors) {
+            ShowErrors(errors);
+        }
 
         private TextView Row(Order order) {
-            return new TextView(Context) { Id = Resource.Id.orders_item, Text = order.Restaurant?.Name + " · Order #" + order.Id + "\n" + order.ProgressStatusText };
+            return new TextView(Context) {
+                Id = Resource.Id.orders_item,
+                Text = order.Restaurant?.Name + " · Order #" + order.Id + "\n" + order.ProgressStatusText
+            };
         }
 
         private void ShowErrors(IEnumerable<string> errors) {

@@ -48,7 +48,10 @@ namespace DallaNix.Droid
             FindViewById<View>(id).Click += (sender, e) => onTap();
         }
 
-        protected void DismissOnTap(int id, PopupResult result) => OnTap(id, () => Dismiss(result));
+        protected void DismissOnTap(int id, PopupResult result)
+        {
+            OnTap(id, () => Dismiss(result));
+        }
     }
 
     /// <summary>
@@ -463,7 +466,8 @@ namespace DallaNix.Droid
             }
             if (smallOrderFee > 0)
             {
-                rows.AddView(new TextView(owner.Context) { Text = "Small order fee  " + Presenter.FormatCurrency(smallOrderFee) + "\n" + smallOrderFeeMessage });
+                rows.AddView(new TextView(owner.Context) { Text = "Small order fee  " + Presenter.FormatCurrency(smallOrderFee) + "\n" +
+                    smallOrderFeeMessage });
             }
             SetText(Resource.Id.popup_message, otherTaxMessage);
             DismissOnTap(Resource.Id.popup_affirm_button, PopupResult.Button1Tapped);
@@ -482,7 +486,8 @@ namespace DallaNix.Droid
             var rows = FindViewById<LinearLayout>(Resource.Id.popup_items);
             foreach (var item in reorderContext.ReorderResponse?.InvalidReorderFoodItems ?? Enumerable.Empty<ReorderFoodItem>())
             {
-                rows.AddView(new TextView(owner.Context) { Text = item.Quantity + "  " + item.Name + "  " + string.Join(" ", item.Errors ?? new string[0]) });
+                rows.AddView(new TextView(owner.Context) { Text = item.Quantity + "  " + item.Name + "  " +
+                    string.Join(" ", item.Errors ?? new string[0]) });
             }
             DismissOnTap(Resource.Id.popup_affirm_button, PopupResult.Button1Tapped);
             DismissOnTap(Resource.Id.popup_dismiss_button, PopupResult.Button2Tapped);
@@ -497,7 +502,8 @@ namespace DallaNix.Droid
         public PopupUnlimited(IPopupOwner owner, UnlimitedInfo info) : base(owner, Resource.Layout.popup_unlimited)
         {
             SetText(Resource.Id.popup_title, "Unlimited");
-            var message = StringHelper.FormatEx("Free delivery within {0} miles for {1} a month.", info.MaxRange, Presenter.FormatCurrency(info.Rate));
+            var message = StringHelper.FormatEx("Free delivery within {0} miles for {1} a month.",
+                info.MaxRange, Presenter.FormatCurrency(info.Rate));
             if (info.HasEvaluationPeriod)
             {
                 message += StringHelper.FormatEx(" The first {0} month(s) are free.", info.EvaluationPeriod);
@@ -517,6 +523,9 @@ namespace DallaNix.Droid
             _onChoiceClicked = onChoiceClicked;
         }
 
-        public void OnChoiceClicked(int choiceId) => _onChoiceClicked(choiceId);
+        public void OnChoiceClicked(int choiceId)
+        {
+            _onChoiceClicked(choiceId);
+        }
     }
 }

@@ -31,7 +31,9 @@ namespace DallaNix.Droid
             return new Intent(context, typeof(SelfHelpChangeAddressActivity));
         }
 
-        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
+        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() {
+            return GetBackwardNavigationHorizontalTransitions();
+        }
 
         protected override void LoadHostedView() {
             _order = s_intentOrder;
@@ -67,7 +69,8 @@ namespace DallaNix.Droid
         [Export("OnSearchEntryClicked")]
         public void OnSearchEntryClicked(View view) {
             _searchResult = new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit);
-            NavigateTo(SelfHelpChangeAddressSearchActivity.CreateIntent(this, null, _searchResult, _order), GetForwardNavigationHorizontalTransitions());
+            NavigateTo(SelfHelpChangeAddressSearchActivity.CreateIntent(this, null, _searchResult, _order),
+                GetForwardNavigationHorizontalTransitions());
         }
 
         #region ISelfHelpChangeAddressView
@@ -76,7 +79,8 @@ namespace DallaNix.Droid
             _list.RemoveAllViews();
             foreach (var deliveryInfo in deliveryInfos) {
                 var row = new TextView(this) { Id = Resource.Id.self_help_change_address_row, Text = deliveryInfo.FormattedAddressWithLine2 };
-                row.Click += (sender, e) => OpenDetails(deliveryInfo, new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit) { SelectedLocation = deliveryInfo });
+                row.Click += (sender, e) => OpenDetails(deliveryInfo,
+                    new DeliveryLocationResult(DeliveryLocationResultType.UserSubmit) { SelectedLocation = deliveryInfo });
                 _list.AddView(row);
             }
         }
@@ -99,7 +103,8 @@ namespace DallaNix.Droid
         /// The address's details (second line, notes) are completed before the order moves there.
         /// </summary>
         private void OpenDetails(DeliveryInfo deliveryInfo, DeliveryLocationResult locationResult) {
-            NavigateTo(SelfHelpChangeAddressDetailsActivity.CreateIntent(this, typeof(SelfHelpChangeAddressActivity), deliveryInfo, NavigationState.AddressDetails, _order, locationResult), GetForwardNavigationHorizontalTransitions());
+            NavigateTo(SelfHelpChangeAddressDetailsActivity.CreateIntent(this, typeof(SelfHelpChangeAddressActivity), deliveryInfo,
+                NavigationState.AddressDetails, _order, locationResult), GetForwardNavigationHorizontalTransitions());
         }
     }
 }

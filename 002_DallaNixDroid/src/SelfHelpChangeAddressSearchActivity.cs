@@ -25,7 +25,9 @@ namespace DallaNix.Droid
 
         protected override int LayoutId => Resource.Layout.self_help_change_address_search;
 
-        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
+        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() {
+            return GetBackwardNavigationHorizontalTransitions();
+        }
 
         protected override void LoadHostedView() {
             _order = s_intentOrder;

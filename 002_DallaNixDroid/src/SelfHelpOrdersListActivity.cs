@@ -34,14 +34,20 @@ namespace DallaNix.Droid
         /// <summary>
         /// The list to show when this screen comes back (e.g. past orders once an order is cancelled).
         /// </summary>
-        public static void SetIsUpcoming(bool isUpcoming) => s_isUpcoming = isUpcoming;
+        public static void SetIsUpcoming(bool isUpcoming) {
+            s_isUpcoming = isUpcoming;
+        }
 
         /// <summary>
         /// The list loads again from its first page when this screen comes back.
         /// </summary>
-        public static void SetNeedsReload(bool needsReload) => s_needsReload = needsReload;
+        public static void SetNeedsReload(bool needsReload) {
+            s_needsReload = needsReload;
+        }
 
-        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() => GetBackwardNavigationHorizontalTransitions();
+        protected override NavigationTransitionInfo GetBackwardNavigationTransitions() {
+            return GetBackwardNavigationHorizontalTransitions();
+        }
 
         protected override void LoadHostedView() {
             _isUpcoming = Intent.GetBooleanExtra("ShowUpcoming", true);
@@ -97,9 +103,11 @@ namespace DallaNix.Droid
             foreach (var order in results.Results) {
                 var row = new TextView(this) {
                     Id = Resource.Id.self_help_orders_list_item,
-                    Text = order.Restaurant?.Name + "\n" + Presenter.FormatDateForSelfHelpOrderList(order.TimeExpectedOffset.DateTime) + " · Order #" + order.Id,
+                    Text = order.Restaurant?.Name + "\n" + Presenter.FormatDateForSelfHelpOrderList(order.TimeExpectedOffset.DateTime) +
+                        " · Order #" + order.Id,
                 };
-                row.Click += (sender, e) => NavigateTo(SelfHelpOrderActivity.CreateIntent(this, order, false), GetForwardNavigationHorizontalTransitions());
+                row.Click += (sender, e) => NavigateTo(SelfHelpOrderActivity.CreateIntent(this, order, false),
+                    GetForwardNavigationHorizontalTransitions());
                 _items.AddView(row);
             }
             if (_items.ChildCount == 0) {

@@ -29,7 +29,10 @@ namespace DallaNix.Droid
         {
         }
 
-        public void SetOnChoiceClickedListener(IOnChoiceClickedListener listener) => _listener = listener;
+        public void SetOnChoiceClickedListener(IOnChoiceClickedListener listener)
+        {
+            _listener = listener;
+        }
 
         public void SetLineItems(IEnumerable<SelfHelpLineItem> lineItems)
         {
@@ -63,7 +66,9 @@ namespace DallaNix.Droid
         private static void UpdateTextFormat(TextView row, SelfHelpLineItemTextFormat format)
         {
             row.Enabled = format != SelfHelpLineItemTextFormat.Disabled;
-            row.SetTextColor(format == SelfHelpLineItemTextFormat.Red ? new Android.Graphics.Color(0xD0, 0x21, 0x1B) : new Android.Graphics.Color(0x2B, 0x2B, 0x2B));
+            row.SetTextColor(format == SelfHelpLineItemTextFormat.Red ?
+                new Android.Graphics.Color(0xD0, 0x21, 0x1B) :
+                new Android.Graphics.Color(0x2B, 0x2B, 0x2B));
         }
     }
 
@@ -105,7 +110,10 @@ namespace DallaNix.Droid
             }
         }
 
-        public void ClearSelected() => SelectedIndex = -1;
+        public void ClearSelected()
+        {
+            SelectedIndex = -1;
+        }
     }
 
     /// <summary>
@@ -183,12 +191,16 @@ namespace DallaNix.Droid
             _driverName.Text = string.IsNullOrEmpty(driver?.Name) ? "" : "Your driver: " + driver.Name;
         }
 
-        public void ShowContactDriver(bool show) => _contactDriver.SetHidden(!show);
+        public void ShowContactDriver(bool show)
+        {
+            _contactDriver.SetHidden(!show);
+        }
 
         public void SetDeliveryProgressInfo(DeliveryProgressInfo info)
         {
             _progress.Text = info.ProgressStatusText;
-            _description.Text = string.Join("\n", (info.StatusLabels ?? new string[0]).Select((label, i) => (i == info.ProgressStatus ? "> " : "  ") + label));
+            _description.Text = string.Join("\n",
+                (info.StatusLabels ?? new string[0]).Select((label, i) => (i == info.ProgressStatus ? "> " : "  ") + label));
             _eta.SetHidden(info.IsDeliveryFinished);
         }
 
@@ -197,7 +209,10 @@ namespace DallaNix.Droid
             _eta.Text = "Estimated arrival: " + Presenter.FormatShortEtaDateTimeText(time);
         }
 
-        public void ExpandOrderStatusDescription() => _description.SetHidden(false);
+        public void ExpandOrderStatusDescription()
+        {
+            _description.SetHidden(false);
+        }
     }
 
     /// <summary>
@@ -248,8 +263,10 @@ namespace DallaNix.Droid
         {
         }
 
-        public static AppViewHolder Create(ViewGroup parent, int layoutId) =>
-            new SkeletonViewHolder(LayoutInflater.From(parent.Context).Inflate(layoutId, parent, false));
+        public static AppViewHolder Create(ViewGroup parent, int layoutId)
+        {
+            return new SkeletonViewHolder(LayoutInflater.From(parent.Context).Inflate(layoutId, parent, false));
+        }
     }
 
     public class RestaurantMenuHeaderViewHolder : AppViewHolder
@@ -270,8 +287,10 @@ namespace DallaNix.Droid
 
         protected abstract AppViewHolder CreateViewHolder(int viewType, ViewGroup parent, Action<int> listener);
 
-        public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType) =>
-            CreateViewHolder(viewType, parent, null);
+        public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        {
+            return CreateViewHolder(viewType, parent, null);
+        }
 
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
@@ -334,7 +353,10 @@ namespace DallaNix.Droid
 
         private sealed class DecelerateCurve : Java.Lang.Object, Android.Animation.ITimeInterpolator
         {
-            public float GetInterpolation(float input) => 1f - (1f - input) * (1f - input);
+            public float GetInterpolation(float input)
+            {
+                return 1f - (1f - input) * (1f - input);
+            }
         }
     }
 
