@@ -51,7 +51,10 @@ namespace DallaNix.Droid
             });
         }
 
-        protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo) => NavigateToRoot();
+        protected override void RestaurantDeepLinkPlatform(RestaurantInfo restaurantInfo)
+        {
+            NavigateToRoot();
+        }
 
         /// <summary>
         /// The root stands in for the hub. With no address yet the hub can't show, so the user stays where an address
