@@ -228,7 +228,6 @@ namespace Android.Views
                 _element = element;
             }
 
-
             public string GetAttributeValue(string namespaceUri, string name) =>
                 (string)_element.Attributes().FirstOrDefault(a => a.Name.LocalName == name
                     && (namespaceUri == null || a.Name.NamespaceName == namespaceUri));

@@ -61,10 +61,7 @@ namespace DallaNix.Tests
             }
             finally
             {
-                lock (_server.State)
-                {
-                    _server.State.ClockOffset = TimeSpan.Zero;
-                }
+                _server.ResetClock();
             }
         }
 

@@ -25,10 +25,7 @@ namespace DallaNix.Tests
 
         public void Dispose()
         {
-            lock (_phone.State)
-            {
-                _phone.State.ClockOffset = TimeSpan.Zero;
-            }
+            _phone.ResetClock();
         }
 
         BaseActivity Screen => (BaseActivity)Device.CurrentActivity;

@@ -80,6 +80,15 @@ namespace DallaNix.Tests
             return upcoming.Results.Single(o => o.Id == placed.Id);
         }
 
+        /// <summary>Sets the server's clock back to the real time after a test moved it.</summary>
+        public void ResetClock()
+        {
+            lock (State)
+            {
+                State.ClockOffset = TimeSpan.Zero;
+            }
+        }
+
         /// <summary>Logs out whoever is in, as the profile screen does.</summary>
         public static void LogOut()
         {

@@ -26,10 +26,7 @@ namespace DallaNix.Tests
         public void Dispose()
         {
             global::Device.DeviceSettings.Location = null;
-            lock (_phone.State)
-            {
-                _phone.State.ClockOffset = TimeSpan.Zero;
-            }
+            _phone.ResetClock();
         }
 
         Device.DeviceHost Device => _phone.Device;
