@@ -50,13 +50,13 @@ namespace DallaNix.Droid
         }
 
         /// <summary>
-        /// A link opened while the app runs comes to the root, which is single in its task. With no address set yet
-        /// the root goes on to the start's screen again, where one is picked.
+        /// A link opened while the app runs comes to the root, which is single in its task. For a link with no address
+        /// set yet the root goes on to the start's screen again, where one is picked.
         /// </summary>
         protected override async void OnNewIntent(Intent intent) {
             base.OnNewIntent(intent);
             if (_startDetermined) {
-                if (BSClient.Instance.CatalogService.DeliveryInfoCandidate == null) {
+                if (intent?.Action == Intent.ActionView && BSClient.Instance.CatalogService.DeliveryInfoCandidate == null) {
                     await _navPresenter.DetermineNavigationState(new NavigationContext { CurrentState = NavigationState.AppStartup });
                 }
                 await HandleLink(intent);

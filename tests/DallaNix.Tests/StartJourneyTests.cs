@@ -335,6 +335,11 @@ namespace DallaNix.Tests
             // Cancelling is for an order the restaurant hasn't started.
             Assert.Contains("#order_tracker_cancel_button \"Cancel Order\" [gone]", Device.Show());
             Assert.IsType<LaunchActivity>(ActivityStack.Activities.First());
+
+            // With no delivery address set, the link still ends on the order's tracker, not on the start's screen.
+            Looper.MainLooper.Send(BSClient.Instance.CatalogService.Reset);
+            Device.OpenLink("dallanix://tracker/" + order.Hash);
+            Assert.Equal(order.Hash, Assert.IsType<OrderTrackerActivity>(Device.CurrentActivity).TrackedOrder.Hash);
             Assert.Empty(Device.Crashes);
         }
 
