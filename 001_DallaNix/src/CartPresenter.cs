@@ -113,10 +113,10 @@ namespace DallaNix
 
 		public async Task<string> ValidatePromoCode(string promoCode)
 		{
-			var errors = (string) null;
+			string errors = Resources.PossibleNetworkError;
 
-			// SafeTask.Run wraps the service call. If it fails, errors stays null and the promo is
-			// logged as succeeded.
+			// SafeTask.Run wraps the service call. If it fails, errors keeps the network error text
+			// and the promo is logged as failed.
 			await SafeTask.Run(async () =>
 			{
 				errors = await BSClient.Instance.CartService.ValidatePromoCode(promoCode);
