@@ -96,7 +96,7 @@ namespace DallaNix
 
 		private void SanitizeUser(User newUser)
 		{
-			newUser.FullName = newUser.FullName.Trim();
+			newUser.FullName = newUser.FullName?.Trim();
 			newUser.PrimaryEmail = newUser.PrimaryEmail.Trim().ToLower();
 			newUser.Phone = Presenter.GetDigitsOnly(newUser.Phone.Trim());
 		}
