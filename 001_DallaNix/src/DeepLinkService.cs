@@ -238,6 +238,11 @@ namespace DallaNix
             DebugEx.Assert(args.Count == 1);
             var restaurantId = args[0];
             var json = await BSClient.Instance.BSService.GetRestaurant(restaurantId);
+            if (!json.IsSuccess || (json.physicalAddress == null && BSClient.Instance.CatalogService.DeliveryInfoCandidate == null))
+            {
+                ShowPopupPlatform("Shoot! Something went wrong", "The restaurant may be unavailable. Please try again later.");
+                return;
+            }
             var restaurantInfo = json.ToRestaurantInfo();
 
             if (BSClient.Instance.CatalogService.DeliveryInfoCandidate == null)
