@@ -167,6 +167,7 @@ namespace DallaNix
             {
                 Widget.Cleanup();
                 Widget = null;
+                _hasOngoingChat = false;
                 BSClient.Instance.DeviceService.InvokeGarbageCollection();
             }
         }
