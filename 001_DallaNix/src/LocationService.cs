@@ -314,9 +314,9 @@ namespace DallaNix
         public async Task<AppLocationAvailability> TrySetMostRecentlyUsedAddress()
         {
             IEnumerable<DeliveryInfo> addresses = await BSClient.Instance.UserService.GetUserDeliveryInfosAsync().ConfigureAwait(false);
-            // Uses the first saved address as the most recently used one. A null list would throw
-            // here.
-            if (addresses.Any())
+            // Uses the first saved address as the most recently used one. A null list gives
+            // None.
+            if (addresses != null && addresses.Any())
             {
                 AppLocationAvailability res = await TrySetLocationCandidate(addresses.First()).ConfigureAwait(false);
                 return res;
