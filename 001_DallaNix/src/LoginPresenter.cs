@@ -42,7 +42,8 @@ namespace DallaNix
         {
             DebugEx.AssertIsNotMainThread();
 
-            _loginInProgress = false;
+            if (!string.IsNullOrEmpty(msg.Error) || msg.State != AuthenticationState.Discovering)
+                _loginInProgress = false;
             BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
             {
                 // The view is held weakly and may already be collected; in that case no feedback
