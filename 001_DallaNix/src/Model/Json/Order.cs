@@ -252,10 +252,14 @@ namespace DallaNix.Model.Json
                         var existPayment = newPaymets.FirstOrDefault(i => i.name == payment.name);
                         if (existPayment != null)
                         {
-                            // This mutates the first Payment of that name, which is an element of
-                            // payments itself, so repeated calls keep adding to the original
-                            // amounts.
-                            existPayment.amount += payment.amount;
+                            // A new merged Payment replaces the first one of that name, so the
+                            // source payments keep their original amounts.
+                            newPaymets[newPaymets.IndexOf(existPayment)] = new Payment
+                            {
+                                name = existPayment.name,
+                                amount = existPayment.amount + payment.amount,
+                                type = existPayment.type
+                            };
                         }
                         else
                         {
