@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json;
 
@@ -68,9 +69,10 @@ namespace DallaNix.Model.Json
 					FoodOption opt = new FoodOption();
 					opt.id = option.OptionId;
 					opt.name = option.OptionName;
-					// Double.Parse uses the current culture and throws on a null or malformed
-					// price.
-					opt.values = new[] {new FoodOptionValue {id = option.OptionValueId, price = Double.Parse(option.Price), name = option.ValueName, IsSelected = true}};
+					// The price is read with the invariant culture; a null or malformed price
+					// counts as zero.
+					Double.TryParse(option.Price, NumberStyles.Float, CultureInfo.InvariantCulture, out double optionPrice);
+					opt.values = new[] {new FoodOptionValue {id = option.OptionValueId, price = optionPrice, name = option.ValueName, IsSelected = true}};
 					options.Add(opt);
 				}
 			}
