@@ -13,6 +13,7 @@ namespace DallaNix
         private int _undoOperationId = 0;
         private WeakReference<IOrderReviewView> _viewRef;
         private OrderResponseLocation _mostRecentRestaurantInfo;
+        private Payment _adjustedCreditPayment;
 
         public void RegisterOwner(IOrderReviewView view)
         {
@@ -499,10 +500,11 @@ namespace DallaNix
                 // The payments array is dereferenced here without a null check, so the server
                 // response must always include it whenever order items are present.
                 var paymentCredit = payments.FirstOrDefault(p => p.type == "user_credit");
-                if (paymentCredit != null && paymentCredit.amount > 0) {
+                if (paymentCredit != null && !ReferenceEquals(paymentCredit, _adjustedCreditPayment) && paymentCredit.amount > 0) {
                     // When the user credit is applied, the backend always take the total of charges (including cash tips)
                     // which we shouldn't take because we never want to show cash tip on the UI, so we subtract it here.
                     paymentCredit.amount = Math.Max(paymentCredit.amount - tip.GetValueOrDefault(), 0);
+                    _adjustedCreditPayment = paymentCredit;
                 }
 
                 view.ShowOrderCharges(new OrderChargeItems {
