@@ -811,9 +811,9 @@ namespace DallaNix
         {
             string digits = GetDigitsOnly(text).PadLeft(4, '0');
             digits = digits.Insert(digits.Length - 2, ".");
-            // double.Parse uses the current culture, so where the decimal separator is a comma,
-            // "00.05" does not read as five cents.
-            string autoFormatedText = FormatCurrency(double.Parse(digits));
+            // double.Parse uses the invariant culture, so "00.05" reads as five cents whatever
+            // the device's decimal separator is.
+            string autoFormatedText = FormatCurrency(double.Parse(digits, CultureInfo.InvariantCulture));
             finalCursorPosition = autoFormatedText.Length;
             return autoFormatedText;
         }
