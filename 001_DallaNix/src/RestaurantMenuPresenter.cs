@@ -289,6 +289,7 @@ namespace DallaNix
             _menus.menus = GetPrioritizedMenus(_menus.menus);
             // Cart quantities are applied to the new menu items before the view is shown, so the
             // counts are correct on first display.
+            _lastKnownCartFoodItemVersion = uint.MaxValue;
             UpdateCartFoodItemQuantitiesIfNecessary();
 
 			var deviceService = BSClient.Instance.DeviceService;
