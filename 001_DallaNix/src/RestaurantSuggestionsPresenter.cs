@@ -469,7 +469,7 @@ namespace DallaNix
             {
                 return 2;
             }
-            index--;
+            index -= 2;
             return base.GetTopLevelItemId(index);
         }
 
