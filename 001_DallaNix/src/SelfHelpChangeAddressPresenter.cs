@@ -99,7 +99,7 @@ namespace DallaNix
             // ConfigureAwait(false) means the continuation may run off the main thread, so the
             // view call is marshalled back to it.
             UserAddressesResponse response = await BSClient.Instance.BSService.GetOrderAddressSuggestions(_orderId).ConfigureAwait(false);
-            if (response.IsSuccess && _viewRef.TryGetTarget(out var view))
+            if (response != null && response.IsSuccess && _viewRef.TryGetTarget(out var view))
             {
                 BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
                 {
