@@ -22,6 +22,8 @@ namespace DallaNix
         private bool _isUpcoming;
         private int _recordNumber;
         private bool _finalPage;
+        private bool _isLoading;
+        private int _loadVersion;
 
         public SelfHelpOrdersListPresenter([NotNull] ISelfHelpOrdersListView view, bool isUpcoming)
         {
@@ -39,23 +41,27 @@ namespace DallaNix
                 _isUpcoming = isUpcoming.Value;
             }
 
-            if (!_finalPage)
+            if (!_finalPage && !_isLoading)
             {
-                // The paging state is updated only on the main thread after the load, so a second
-                // call before that completes can request the same page again.
+                // The paging state is updated only on the main thread after the load; calls made
+                // while a load is in flight are skipped so the same page is not requested twice.
+                _isLoading = true;
+                var loadVersion = _loadVersion;
+                var isUpcomingLoad = _isUpcoming;
+                var recordNumber = _recordNumber;
                 SafeTask.Run(async () =>
                 {
                     PagedResult<Order> result = null;
                     try
                     {
-                        if (_isUpcoming)
+                        if (isUpcomingLoad)
                         {
-                            result = await BSClient.Instance.OrderHistoryService.GetUpcomingOrdersAsync(_recordNumber)
+                            result = await BSClient.Instance.OrderHistoryService.GetUpcomingOrdersAsync(recordNumber)
                                 .ConfigureAwait(false);
                         }
                         else
                         {
-                            result = await BSClient.Instance.OrderHistoryService.GetPreviousOrdersAsync(_recordNumber)
+                            result = await BSClient.Instance.OrderHistoryService.GetPreviousOrdersAsync(recordNumber)
                                 .ConfigureAwait(false);
                         }
 
@@ -71,11 +77,17 @@ namespace DallaNix
                         // Any exception becomes a failed result carrying a generic message; the
                         // paging position is left unchanged, so a later call retries the same
                         // page.
-                        result = new PagedResult<Order>(null, false, _recordNumber, 10, new[] { Resources.UnknownErrorMessage });
+                        result = new PagedResult<Order>(null, false, recordNumber, 10, new[] { Resources.UnknownErrorMessage });
                     }
 
                     BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
                     {
+                        if (loadVersion != _loadVersion)
+                        {
+                            return;
+                        }
+
+                        _isLoading = false;
                         if (_viewRef.TryGetTarget(out var view))
                         {
                             if (result.Success)
@@ -102,6 +114,8 @@ namespace DallaNix
         {
             this._finalPage = false;
             this._recordNumber = 0;
+            this._isLoading = false;
+            this._loadVersion++;
         }
     }
 }
