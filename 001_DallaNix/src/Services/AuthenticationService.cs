@@ -166,10 +166,10 @@ namespace DallaNix.Services
                 {
                     _refreshTokenEvent.Set();
                     DebugTrace.TaggedTrace("[AS]", $"EnsureValidToken for Id {callId} finished.   Final state: {AuthenticationState}");
+                    // Unlock sits inside the finally block, so an exception inside the try still
+                    // releases the synchronizer.
+                    _refreshTokenSynchronizer.Unlock(callId);
                 }
-                // Unlock sits outside the finally block, so an exception inside the try leaves the
-                // synchronizer locked.
-                _refreshTokenSynchronizer.Unlock(callId);
             }
             else
             {
@@ -198,7 +198,7 @@ namespace DallaNix.Services
                 // EnsureValidToken is not awaited; the wait on the event, up to 5000 ms, is what
                 // holds the result until the refresh sets it. A timeout gives false.
                 EnsureValidToken();
-                tcs.TrySetResult(RefreshTokenEvent.WaitOne(5000));
+                tcs.TrySetResult(RefreshTokenEvent.WaitOne(5000) && IsAuthenticated);
             }, nameof(ValidateStoredTokenAsync));
 
             return tcs.Task;
