@@ -53,7 +53,7 @@ namespace DallaNix.Services
       // request until the next GetServerObject call replaces or clears it.
       _httpClient.DefaultRequestHeaders.Authorization = useToken && token != null ? new AuthenticationHeaderValue("Bearer", token) : null;
 
-      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, useToken ? token : null, callerName, cancellationToken);
       // A null response is turned into an empty JSON object, so deserialising still yields a T
       // instead of failing on null text.
       string stringData = (serverResponse == null) ? "{}" : serverResponse.ResponseString;
@@ -69,7 +69,7 @@ namespace DallaNix.Services
                                               [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                               CancellationToken cancellationToken = default)
     {
-      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, useToken ? token : null, callerName, cancellationToken);
       // Null from the wrapper is treated as a failure, the same as a non-success status.
       return (serverResponse != null) && serverResponse.IsSuccess;
     }
@@ -80,7 +80,7 @@ namespace DallaNix.Services
                                                    [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                                    CancellationToken cancellationToken = default)
     {
-      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await GetServerResponseAsync(uri, useToken ? token : null, callerName, cancellationToken);
       return serverResponse?.ResponseString;
     }
 
@@ -202,9 +202,8 @@ namespace DallaNix.Services
                                               CancellationToken cancellationToken = default)
     {
       HttpResponseInfo responseInfo = await DeleteServerCoreAsync(uri, token, callerName, cancellationToken).ConfigureAwait(false);
-      // This dereferences the result directly, so it relies on the wrapper never yielding its null
-      // fallback here.
-      return responseInfo.IsSuccess;
+      // A null result from the wrapper is treated as a failure.
+      return responseInfo != null && responseInfo.IsSuccess;
     }
 
     public async Task<T> DeleteServerAsync<T>(string uri,
@@ -213,7 +212,7 @@ namespace DallaNix.Services
                                               CancellationToken cancellationToken = default) where T : BaseErrorClass, new()
     {
       HttpResponseInfo responseInfo = await DeleteServerCoreAsync(uri, token, callerName, cancellationToken).ConfigureAwait(false);
-      return responseInfo.ResponseString.DeserializeObject<T>(responseInfo);
+      return (responseInfo == null ? "{}" : responseInfo.ResponseString).DeserializeObject<T>(responseInfo);
     }
 
     private async Task<HttpResponseInfo> DeleteServerCoreAsync(string uri,
@@ -249,6 +248,7 @@ namespace DallaNix.Services
     }
 
     private Task<HttpResponseInfo> GetServerResponseAsync(string uri,
+                                                          string token,
                                                           [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                                           CancellationToken cancellationToken = default)
     {
@@ -259,7 +259,10 @@ namespace DallaNix.Services
       {
         cancellationToken.ThrowIfCancellationRequested();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
-        HttpResponseMessage response = _httpClient.GetAsync(uri, cancellationToken).GetAwaiter().GetResult();
+        var request = new HttpRequestMessage(HttpMethod.Get, uri);
+        if (token != null)
+          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         cancellationToken.ThrowIfCancellationRequested();
         string stringData = await response.Content.ReadAsStringAsync();
