@@ -250,7 +250,7 @@ namespace DallaNix.Services
 
           if (isSuccess)
           {
-            _deliveryInfosCache = new List<DeliveryInfo>(response.results);
+            _deliveryInfosCache = new List<DeliveryInfo>(response.results ?? Enumerable.Empty<DeliveryInfo>());
           }
           else
           {
