@@ -20,22 +20,23 @@ namespace DallaNix
             {
                 return _interval;
             }
-            // Setting the interval restarts the timer, but StopTimer clears _callback first, so
-            // the restart passes a null callback and stops after the next tick.
+            // Setting the interval restarts the timer with the current callback.
             set
             {
+                var callback = _callback;
                 StopTimer();
-                StartTimer(value, _callback);
+                StartTimer(value, callback);
             }
         }
 
         /// <summary>
-        /// The same sequence applies here: StopTimer nulls _callback before it is passed back in.
+        /// Restarts the timer with the current interval and callback.
         /// </summary>
         public void Restart()
         {
+            var callback = _callback;
             StopTimer();
-            StartTimer(_interval, _callback);
+            StartTimer(_interval, callback);
         }
 
         public bool Enabled 
@@ -62,6 +63,7 @@ namespace DallaNix
             {
                 StopTimer();
             }
+            _callback = callback;
             
             _timer = new System.Timers.Timer(interval.TotalMilliseconds);
             _timer.Elapsed += OnTimerElapsed;
