@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 namespace DallaNix
 {
@@ -94,8 +95,8 @@ namespace DallaNix
 
         public URLBuilder WithPathSegment(double pathSegment)
         {
-            // Uses the current culture, so a decimal separator may be a comma.
-            return WithPathSegment(pathSegment.ToString());
+            // Uses the invariant culture, so the decimal separator is always a dot.
+            return WithPathSegment(pathSegment.ToString(CultureInfo.InvariantCulture));
         }
 
         public URLBuilder WithParameter(string key, string value)
@@ -113,8 +114,8 @@ namespace DallaNix
 
         public URLBuilder WithParameter(string key, double value)
         {
-            // Formatted with the current culture, like the double path segment.
-            return WithParameter(key, value.ToString());
+            // Formatted with the invariant culture, like the double path segment.
+            return WithParameter(key, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public URLBuilder WithParameter(string key, bool value)
