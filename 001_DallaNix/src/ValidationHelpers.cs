@@ -57,7 +57,7 @@ namespace DallaNix
         // Validate phone number including extension
         public static bool IsValidPhoneNumber(string phoneNumber, bool allowEmpty = true)
         {
-            // Empty, null or whitespace input returns false even when allowEmpty is true.
+            // Empty, null or whitespace input is valid only when allowEmpty is true.
             bool isValid = false;
 
             if (!string.IsNullOrWhiteSpace(phoneNumber))
@@ -75,6 +75,10 @@ namespace DallaNix
                 {
                     isValid = true;
                 }
+            }
+            else if (allowEmpty)
+            {
+                isValid = true;
             }
 
             return isValid;
