@@ -162,7 +162,13 @@ namespace DallaNix.Droid
                             {
                                 // The view becomes visible on the first active chat and is never
                                 // hidden again here.
-                                _webView.Alpha = 1f;
+                                BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>
+                                {
+                                    if (_webView != null)
+                                    {
+                                        _webView.Alpha = 1f;
+                                    }
+                                });
                             }
                             _service.OnChatStateChanged(chatStatusChangedMessage.Payload);
                             break;
@@ -238,7 +244,7 @@ namespace DallaNix.Droid
                     }
                 }
             }
-            _filePathsCallback.OnReceiveValue(results);
+            _filePathsCallback?.OnReceiveValue(results);
             _filePathsCallback = null;
         }
 
