@@ -102,8 +102,8 @@ namespace DallaNix.Droid {
             await HideWaitingIndicator();
 
             // Only the first message of the first error key is shown; an empty dictionary makes
-            // Value null here and the next FirstOrDefault call throws.
-            var errorMsg = errors.FirstOrDefault().Value.FirstOrDefault();
+            // Value null here, which leaves the message null.
+            var errorMsg = errors.FirstOrDefault().Value?.FirstOrDefault();
             ShowPopup(new PopupAlert(this, "Error", errorMsg, "OK"));
             // Re-enabled so the user can correct the form and retry, since the click handler
             // disabled it.
