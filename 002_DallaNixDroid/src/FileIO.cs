@@ -7,8 +7,8 @@ namespace DallaNix.Droid
     {
         public void SaveText(string filename, string text)
         {
-            // The save folder and the load folder are taken from different special folders.
-            var path = System.Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            // The save folder and the load folder are taken from the same special folder.
+            var path = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var filePath = Path.Combine(path, filename);
             File.WriteAllText(filePath, text);
         }
