@@ -193,8 +193,8 @@ namespace DallaNix.Droid
         private void CreateFoodItems(View root)
         {
             var linearLayout = root.FindViewById<LinearLayout>(Resource.Id.food_items_holder);
-            // Reads GroupedItems.Length before the null check below.
-            var itemCount = new List<OrderFoodItem>(_order.GroupedItems.Length);
+            // Capacity falls back to zero when GroupedItems is null.
+            var itemCount = new List<OrderFoodItem>(_order.GroupedItems?.Length ?? 0);
 
             if (_order.GroupedItems != null)
             {
@@ -212,7 +212,7 @@ namespace DallaNix.Droid
         {
             // With 3 dishes, 1 remains and the "view more" row shows; with 2 or fewer it is
             // hidden.
-            var numberOfRemainingDishes = _order.GroupedItems.Length - 2;
+            var numberOfRemainingDishes = (_order.GroupedItems?.Length ?? 0) - 2;
             var show = numberOfRemainingDishes > 0;
             var viewMore = root.FindViewById<ConstraintLayout>(Resource.Id.view_more_container);
 
