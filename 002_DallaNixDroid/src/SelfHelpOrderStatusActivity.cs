@@ -198,6 +198,10 @@ namespace DallaNix.Droid
         private async void OnEditPhoneNumberPopupDismissed(IPopup popup)
         {
             PopupEditPhoneNumber editPhoneNumberPopup = (PopupEditPhoneNumber)popup;
+            if (popup.Result != PopupResult.ConfirmTapped)
+            {
+                return;
+            }
 
             ShowWaitingIndicator();
             // The contact popup is shown again afterwards; on failure it falls back to the phone
