@@ -220,7 +220,7 @@ namespace DallaNix
 
         public async Task<string> ValidatePromoCode(string promoCode)
         {
-            string errors = null;
+            string errors = Resources.PossibleNetworkError;
             await SafeTask.Run(async () => {
                 errors = await BSClient.Instance.CartService.ValidatePromoCode(promoCode);
             }, "ValidatePromoCode").ConfigureAwait(true);
