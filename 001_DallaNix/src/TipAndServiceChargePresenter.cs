@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace DallaNix
@@ -154,13 +155,13 @@ namespace DallaNix
         public static string GetDisplayStringForTipChoice(string tipChoiceKey)
         {
             // Any key other than "0.0" must parse as a number, or this throws.
-            return tipChoiceKey == "0.0" ? "CASH" : StringHelper.FormatEx("{0:C}", double.Parse(tipChoiceKey));
+            return tipChoiceKey == "0.0" ? "CASH" : StringHelper.FormatEx("{0:C}", double.Parse(tipChoiceKey, CultureInfo.InvariantCulture));
         }
 
         public static string GetChoiceStringForTipAmount(double amount)
         {
             // Two decimals, so 2.5 becomes "2.50"; keys must use the same form to match.
-            return amount.ToString("f2");
+            return amount.ToString("f2", CultureInfo.InvariantCulture);
         }
 
         public static double GetAmountForTipChoice(string tipChoiceKey)
@@ -168,7 +169,7 @@ namespace DallaNix
             double tipAmount = 0.0;
             if (tipChoiceKey != "0.0")
             {
-                tipAmount = double.Parse(tipChoiceKey);
+                tipAmount = double.Parse(tipChoiceKey, CultureInfo.InvariantCulture);
             }
 
             return tipAmount;
@@ -212,7 +213,7 @@ namespace DallaNix
                 {
                     foreach (var choice in serviceChargeChoices)
                     {
-                        if (double.Parse(choice.Key) == double.Parse(serviceChargeType))
+                        if (double.Parse(choice.Key, CultureInfo.InvariantCulture) == double.Parse(serviceChargeType, CultureInfo.InvariantCulture))
                         {
                             chargeIndex = currentIndex;
                             break;

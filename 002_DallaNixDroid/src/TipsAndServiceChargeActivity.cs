@@ -171,9 +171,8 @@ namespace DallaNix.Droid
             }
 
             _view.ServiceChargeValueSelector.SelectedIndex = selectedIndex;
-            // Keys are parsed as numbers under the current culture, so a key written with a
-            // different decimal separator would parse wrongly or throw.
-            var selectedAmount = double.Parse(_serviceAmountOptions.ElementAt(selectedIndex).Key);
+            // Keys are parsed as numbers under the invariant culture, as the server writes them.
+            var selectedAmount = double.Parse(_serviceAmountOptions.ElementAt(selectedIndex).Key, CultureInfo.InvariantCulture);
             var selectedAmountString = Presenter.FormatCompactCurrency(selectedAmount);
             var serviceChargeTitle = _presenter.GetServiceChargeLabel() + ": " + selectedAmountString;
             _view.SetServiceAmountTitle(serviceChargeTitle);

@@ -1161,7 +1161,7 @@ namespace DallaNix.Services
 
                     // Otherwise, make sure the type is in sync with the charge. For instance, in Pickup
                     // we don't use a service charge so it should be 0 or null.
-                    _serviceChargeType = Double.Parse(serviceChargeAmount).ToString("0.00");
+                    _serviceChargeType = Double.Parse(serviceChargeAmount, CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture);
 
                     DebugEx.Assert(choices.serviceChargeType.Any(i => i.Key == _serviceChargeType));
                 }

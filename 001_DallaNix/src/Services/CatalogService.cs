@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Reactive;
@@ -200,11 +201,11 @@ namespace DallaNix.Services
 
                     this.CurrentRestaurant.DoesDelivery = menuRootobject.doesDelivery;
                     this.CurrentRestaurant.DoesPickup = menuRootobject.doesPickup;
-                    // double.Parse uses the current culture and throws FormatException on a
+                    // double.Parse uses the invariant culture and throws FormatException on a
                     // malformed or null coordinate string; that exception is not caught here, so
                     // only cancellation is swallowed and the token source is still disposed in
                     // finally.
-                    this.CurrentRestaurant.physicalAddress = new PhysicalAddress { Latitude = double.Parse(menuRootobject.physicalAddress.latitude), Longitude = double.Parse(menuRootobject.physicalAddress.longitude) };
+                    this.CurrentRestaurant.physicalAddress = new PhysicalAddress { Latitude = double.Parse(menuRootobject.physicalAddress.latitude, CultureInfo.InvariantCulture), Longitude = double.Parse(menuRootobject.physicalAddress.longitude, CultureInfo.InvariantCulture) };
                     
                     cancellationToken.ThrowIfCancellationRequested();
 
