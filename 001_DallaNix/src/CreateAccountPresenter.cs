@@ -77,9 +77,9 @@ namespace DallaNix
 					else
 					{
 						SessionStepLogger.Log(SessionStep.AccountCreationFailed);
-						// Logs only the first message of the first error entry; this expects
-						// Errors to be non-empty when Success is false.
-						MarketingLogger.CreateAccountFailed(msg.Errors.FirstOrDefault().Value.FirstOrDefault());
+						// Logs only the first message of the first error entry, or null when
+						// Errors is empty.
+						MarketingLogger.CreateAccountFailed(msg.Errors.FirstOrDefault().Value?.FirstOrDefault());
 						view.ShowCreateAccountFailure(msg.Errors);
 					}
 				}
