@@ -344,12 +344,56 @@ namespace DallaNix.Tests
         }
 
         [Fact]
+        public void TheDriverIsContactedFromSelfHelpWithAnotherNumberOrNone()
+        {
+            var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
+            lock (_phone.State)
+            {
+                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
+                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
+            }
+            OpenFromCurrent(from => SelfHelpOrderStatusActivity.CreateIntent(from, order));
+            string OrderPhone()
+            {
+                lock (_phone.State)
+                {
+                    return _phone.State.Orders.Single(o => o.Id == order.Id).Quote.CustomerPhone;
+                }
+            }
+            var phone = OrderPhone();
+
+            // Cancelling the number's correction leaves the order's number as it was.
+            Device.Tap("contact_driver_call_button");
+            Device.Tap("popup_not_me_button");
+            Device.Type("popup_phone_edit_text", "6175550199");
+            Device.Tap("popup_cancel_button");
+            Assert.Equal(phone, OrderPhone());
+            Assert.Contains("#popup_container [gone]", Device.Show());
+
+            Device.Tap("contact_driver_call_button");
+            Device.Tap("popup_not_me_button");
+            Device.Type("popup_phone_edit_text", "6175550199");
+            Device.Tap("popup_confirm_button");
+            Assert.Equal("6175550199", OrderPhone());
+            Assert.IsType<PopupContactDriver>(((BaseActivity)Device.CurrentActivity).CurrentPopup);
+        }
+
+        [Fact]
         public void AnAppLinkToAnUnknownOrderAsksTheUserToLogIn()
         {
             Device.OpenLink("dallanix://tracker/no-such-order");
 
             Assert.Equal("You may want to log in and try again.", Text("popup_message"));
             Assert.DoesNotContain(ActivityStack.Activities, a => a is OrderTrackerActivity);
+        }
+
+        [Fact]
+        public void AnAppLinkToAnUnknownRestaurantSaysItMayBeUnavailable()
+        {
+            Device.OpenLink("dallanix://restaurant/99999");
+
+            Assert.Equal("The restaurant may be unavailable. Please try again later.", Text("popup_message"));
+            Assert.Empty(Device.Crashes);
         }
 
         [Fact]
