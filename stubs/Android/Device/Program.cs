@@ -22,7 +22,7 @@ namespace Device
         {
             if (args.Length < 1 || !File.Exists(args[0]))
             {
-                Console.Error.WriteLine("usage: Device <path to the app assembly, e.g. 002_DallaNixDroid/bin/Debug/net10.0/DallaNix.Droid.dll>");
+                Console.Error.WriteLine("usage: Device <path to the app assembly, e.g. DallaNix.Droid/bin/Debug/net10.0/DallaNix.Droid.dll>");
                 return 2;
             }
 
