@@ -1,5 +1,5 @@
 // Stand-in for the Java.* namespaces of Mono.Android (Java.Lang, Java.Interop, Java.IO, Java.Text, Java.Util):
-// the members 002 calls, as plain .NET objects.
+// the members DallaNix.Droid calls, as plain .NET objects.
 using System;
 
 namespace Java.Lang

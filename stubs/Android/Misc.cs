@@ -1,4 +1,4 @@
-// Stand-in for the smaller parts of Mono.Android and Play services that 002 names: Android (Manifest),
+// Stand-in for the smaller parts of Mono.Android and Play services that DallaNix.Droid names: Android (Manifest),
 // Android.Net.Uri, Android.Provider, Android.Gms (location settings, maps LatLng) and Android.Webkit (a web view
 // that records what it is told to load and run).
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for Android.OS and Android.Runtime of Mono.Android: the main looper (one UI thread with a
 // SynchronizationContext, so posted work and await continuations come back to it), Handler, Bundle, Environment,
-// and the runtime attributes and enums 002 names.
+// and the runtime attributes and enums DallaNix.Droid names.
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -156,7 +156,7 @@ namespace DallaNix.Server
 			}).ToList()
 		};
 
-		/// <summary>The restaurant with its menus (E9), its info (E11) and its validity (E10): one answer for the one path.</summary>
+		/// <summary>The restaurant with its menus, its info and its validity: one answer for the one path.</summary>
 		public static object Location(ServerState s, Restaurant r)
 		{
 			var z = s.Zone(r.Zone);
@@ -184,7 +184,7 @@ namespace DallaNix.Server
 		static readonly double[] MinRatings = { 0, 3, 4, 4.5, 5 };
 		static readonly int[] MaxMinutes = { int.MaxValue, int.MaxValue, 45, 30 };
 
-		/// <summary>E7: restaurants that serve the point, filtered (a promo keeps those it is valid at), sorted and paged.</summary>
+		/// <summary>Restaurants that serve the point, filtered (a promo keeps those it is valid at), sorted and paged.</summary>
 		public static object Search(ServerState s, string query, Func<string, string> q)
 		{
 			double lat = Num(q("lat")), lng = Num(q("lng"));

@@ -94,7 +94,7 @@ namespace DallaNix.Server
 
 		static string Money(double v) => v.ToString("0.00", CultureInfo.InvariantCulture);
 
-		/// <summary>Prices a cart (E14, E15, E16). full = the logged-in forms with customer and payment; create = placing it.</summary>
+		/// <summary>Prices a cart. full = the logged-in forms with customer and payment; create = placing it.</summary>
 		public static Quote Price(ServerState s, Restaurant r, JsonElement body, Account account, bool full, bool create)
 		{
 			var q = new Quote { R = r, Z = s.Zone(r.Zone), OrderType = body.Int("orderType", 1) };
@@ -459,7 +459,7 @@ namespace DallaNix.Server
 			};
 		}
 
-		/// <summary>E16: places a priced cart that has no errors; the card is charged and the order is paid.</summary>
+		/// <summary>Places a priced cart that has no errors; the card is charged and the order is paid.</summary>
 		public static PlacedOrder Place(ServerState s, Quote q, Account account, JsonElement body)
 		{
 			var o = new PlacedOrder
@@ -500,7 +500,7 @@ namespace DallaNix.Server
 
 		public static object Listed(ServerState s, PlacedOrder o) => new { order = OrderJson(s, o.Quote, o.Account, o), tracker = Tracker(s, o) };
 
-		/// <summary>E30/E31 answer: the tip of a placed order and its choices.</summary>
+		/// <summary>The tip of a placed order and its choices.</summary>
 		public static object TipJson(PlacedOrder o, List<object> errors)
 		{
 			var q = o.Quote;
@@ -511,7 +511,7 @@ namespace DallaNix.Server
 			};
 		}
 
-		/// <summary>E31: changes the tip; lowering it once the food is on its way is refused with code 15.</summary>
+		/// <summary>Changes the tip; lowering it once the food is on its way is refused with code 15.</summary>
 		public static List<object> ChangeTip(ServerState s, PlacedOrder o, bool isCash, double amount)
 		{
 			var stage = Stage(s, o);
@@ -530,7 +530,7 @@ namespace DallaNix.Server
 			return [];
 		}
 
-		/// <summary>E27/E29: whether an address can take an order now; an error (code, message) or null.</summary>
+		/// <summary>Whether an address can take an order now; an error (code, message) or null.</summary>
 		public static object AddressError(ServerState s, PlacedOrder o, double lat, double lng)
 		{
 			var stage = Stage(s, o);
@@ -554,7 +554,7 @@ namespace DallaNix.Server
 			};
 		}
 
-		/// <summary>E32: cancels an order that the restaurant hasn't started; a late one cancelled for taking too long earns a credit.</summary>
+		/// <summary>Cancels an order that the restaurant hasn't started; a late one cancelled for taking too long earns a credit.</summary>
 		public static string Cancel(ServerState s, PlacedOrder o, int reason)
 		{
 			var stage = Stage(s, o);
@@ -582,7 +582,7 @@ namespace DallaNix.Server
 			customerSatisfactionCreditAmount = o.CancelCredit, customerSatisfactionCreditReason = o.CancelCredit > 0 ? "Sorry your order took too long." : null
 		};
 
-		/// <summary>E17: the items of a past order, each with the reasons it can't be ordered again.</summary>
+		/// <summary>The items of a past order, each with the reasons it can't be ordered again.</summary>
 		public static object Reorder(ServerState s, PlacedOrder o)
 		{
 			var open = s.Restaurant(o.Restaurant.Id) != null;

@@ -6,37 +6,37 @@
 // seed.json beside this file. Start it with `dotnet run --project stubs/Server`, or in process with
 // StandInServer.Start(url).
 //
-// Choices where the client's code doesn't fix the request (shared/gaps/001-server-and-jobs.md [I]);
+// Choices where the client's code doesn't fix the request;
 // BSService makes the same ones:
-//   Tokens (E1/E2)       POST form /oauth/v2/token: grant_type=password, username, password | grant_type=refresh_token, refresh_token;
+//   Tokens               POST form /oauth/v2/token: grant_type=password, username, password | grant_type=refresh_token, refresh_token;
 //                        Basic client credentials required; answer {access_token, refresh_token, expires_in, expires_at (unix s)}.
-//   Register (E3)        POST JSON /mobile/app/register {FullName, PrimaryEmail, Phone, Password}; errors under form.name/email/phone/password.
-//   Reset (E4)           POST JSON /mobile/app/forgot-password/ {email}; answer {message}.
-//   Profile (E5/E6)      GET /mobile/app/profile; update is POST JSON {name, phone} (PUT accepted too).
-//   Search (E7)          GET /mobile/app/search/{query?}?lat&lng&address&sort(1 best,2 newest,3 popular,4 distance)&orderType(1/2)
+//   Register             POST JSON /mobile/app/register {FullName, PrimaryEmail, Phone, Password}; errors under form.name/email/phone/password.
+//   Reset                POST JSON /mobile/app/forgot-password/ {email}; answer {message}.
+//   Profile              GET /mobile/app/profile; update is POST JSON {name, phone} (PUT accepted too).
+//   Search               GET /mobile/app/search/{query?}?lat&lng&address&sort(1 best,2 newest,3 popular,4 distance)&orderType(1/2)
 //                        &price(1,2,3 comma list)&deliveryFee(0-4)&rating(0-4)&dietary(flags)&deliveryTime(0-3)&cuisines(ids)
 //                        &first&max[&date=MM/dd/yyyy&time=HH:mm][&promo]. Delivery: restaurants whose delivery radius holds
 //                        the point; pickup: within 25 km. A promo keeps those it is valid at: none when it is unknown, expired or
 //                        not valid in the point's zone, only its restaurant when it has one.
-//   Restaurant (E9-E11)  GET /mobile/app/location/{id}[/{slug}]: one answer (menus + info); 404 when gone.
-//   Promo (E13)          GET /mobile/app/promos/{code}?lat&lng; errors.zone when the point's zone isn't the promo's.
-//   Cart (E14/E15/E16)   POST JSON /mobile/app/order/location/{id}?validate=1 (validation, anonymous or with access_token; 401 for an unknown token);
+//   Restaurant           GET /mobile/app/location/{id}[/{slug}]: one answer (menus + info); 404 when gone.
+//   Promo                GET /mobile/app/promos/{code}?lat&lng; errors.zone when the point's zone isn't the promo's.
+//   Cart                 POST JSON /mobile/app/order/location/{id}?validate=1 (validation, anonymous or with access_token; 401 for an unknown token);
 //                        without validate=1 it places the order (access_token required). 400 carries errors and the priced order.
-//   Reorder (E17)        GET /mobile/app/order/validatebyid/{orderId}.   Retry payment (E18) POST JSON /mobile/app/order/payment/{hash}.
-//   Orders (E20)         GET /mobile/app/orders?first&max&previous(0 upcoming, 1 finished), newest first.
-//   Phone, notes (E22/E23) POST JSON /mobile/app/order/phone/{hash}, /mobile/app/order/deliveryNotes/{hash}.
-//   Self-help (E26-E31)  GET /mobile/app/order/{id}/autoResolveOptions; POST /mobile/app/order/{id}/checkAddress (DeliveryAddress);
+//   Reorder              GET /mobile/app/order/validatebyid/{orderId}.   Retry payment POST JSON /mobile/app/order/payment/{hash}.
+//   Orders               GET /mobile/app/orders?first&max&previous(0 upcoming, 1 finished), newest first.
+//   Phone, notes         POST JSON /mobile/app/order/phone/{hash}, /mobile/app/order/deliveryNotes/{hash}.
+//   Self-help            GET /mobile/app/order/{id}/autoResolveOptions; POST /mobile/app/order/{id}/checkAddress (DeliveryAddress);
 //                        GET /mobile/app/order/{id}/addressSuggestions; POST /mobile/app/order/{id}/address {userAddressId};
 //                        GET and POST /mobile/app/order/{id}/tip ({isCashTip, tipAmount}).
-//   Cancel (E32)         DELETE /mobile/app/order/{hash}?reason=1..6.
-//   Addresses (E35-E38)  GET /mobile/app/user-addresses/; POST /mobile/app/user-address/; POST /mobile/app/user-address/{id}; DELETE same.
-//   Cards (E39-E41)      GET /mobile/app/user-credit-cards/; POST /mobile/app/user-credit-card; DELETE /mobile/app/user-credit-card/{id}.
-//   Zones (E42-E45)      GET /mobile/app/zone/availabilities?lat&lng; GET /mobile/app/zone/availabilities/{yyyy-MM-dd}?lat&lng&days;
+//   Cancel               DELETE /mobile/app/order/{hash}?reason=1..6.
+//   Addresses            GET /mobile/app/user-addresses/; POST /mobile/app/user-address/; POST /mobile/app/user-address/{id}; DELETE same.
+//   Cards                GET /mobile/app/user-credit-cards/; POST /mobile/app/user-credit-card; DELETE /mobile/app/user-credit-card/{id}.
+//   Zones                GET /mobile/app/zone/availabilities?lat&lng; GET /mobile/app/zone/availabilities/{yyyy-MM-dd}?lat&lng&days;
 //                        GET /mobile/app/zone/{zoneId}; GET /mobile/app/zone/warnings?lat&lng. Date keys MM/dd/yyyy, time keys HH:mm.
-//   Map config (E46)     GET /mapapi/token?id=google.
-//   Partner (E48-E50)    GET https://config.delivery-service.example/?client_id; POST form https://gateway.delivery-service.example/access-token;
+//   Map config           GET /mapapi/token?id=google.
+//   Partner              GET https://config.delivery-service.example/?client_id; POST form https://gateway.delivery-service.example/access-token;
 //                        GET https://api.delivery-service.example/restaurant-digests?lat&lng (Bearer) → {total, results}.
-//   Google (E51-E54)     the URLs of BSClientConstants; autocomplete also takes types=address, and location (with radius) as
+//   Google               the URLs of BSClientConstants; autocomplete also takes types=address, and location (with radius) as
 //                        a bias: nearest first, none dropped.
 //   Cards' tokens        the device's tokenising stand-in sends "tokencc_" + base64url("number|cvv|expMonth|expYear|zip").
 using System.Globalization;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace DallaNix.Tests
 {
-    /// <summary>Issue 3: account, catalog, menus, promo codes and maps, through BSService against the server stand-in.</summary>
+    /// <summary>Account, catalog, menus, promo codes and maps, through BSService against the server stand-in.</summary>
     [Collection(ServerCollection.Name)]
     public class AccountAndCatalogTests
     {

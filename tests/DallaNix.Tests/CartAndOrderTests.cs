@@ -4,7 +4,7 @@ using static DallaNix.Tests.AccountAndCatalogTests;
 
 namespace DallaNix.Tests
 {
-    /// <summary>Issue 4: cart, orders, self-help changes, addresses and cards, through BSService against the server stand-in.</summary>
+    /// <summary>Cart, orders, self-help changes, addresses and cards, through BSService against the server stand-in.</summary>
     [Collection(ServerCollection.Name)]
     public class CartAndOrderTests
     {

@@ -31,7 +31,7 @@ namespace DallaNix.Tests
         }
     }
 
-    /// <summary>Issue 5: the start, and creating an account and logging in by taps and typing on the device.</summary>
+    /// <summary>The start, and creating an account and logging in by taps and typing on the device.</summary>
     [Collection(DeviceCollection.Name)]
     public class DeviceStartTests
     {

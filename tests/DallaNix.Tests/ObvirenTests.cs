@@ -9,7 +9,7 @@ using Xunit;
 namespace DallaNix.Tests
 {
     /// <summary>
-    /// Issue 9: 005's hand-written forwarding of .NET errors to the Obviren SDK (attach/detach of the
+    /// ComObvirenLibrary's hand-written forwarding of .NET errors to the Obviren SDK (attach/detach of the
     /// handlers, the task switch) and its exception serialization. The SDK's side is read off the calls
     /// the binding made into Java (JniCalls.Recorded).
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DallaNix.Tests
 {
-    /// <summary>Issue 6: the other screens of the app, each doing its job on the device with the server stand-in.</summary>
+    /// <summary>The other screens of the app, each doing its job on the device with the server stand-in.</summary>
     [Collection(DeviceCollection.Name)]
     public class OtherScreensTests : IDisposable
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DallaNix.Tests
 {
-    /// <summary>Issue 7: the screens the start and the other screens open, driven on the device by taps and typing.</summary>
+    /// <summary>The screens the start and the other screens open, driven on the device by taps and typing.</summary>
     [Collection(DeviceCollection.Name)]
     public class StartJourneyTests : IDisposable
     {

@@ -1,4 +1,4 @@
-// Stand-in for the JNI layer of Mono.Android and Java.Interop that the binding libraries (003, 005, 006, 007) call.
+// Stand-in for the JNI layer of Mono.Android and Java.Interop that the binding libraries (IOBranch, ComObvirenLibrary, ComAlsaro, ComSiftApiRepresentations) call.
 // There is no Java VM here: a handle names a .NET value in one table (a string, an array, a collection, a stream or
 // a managed peer), and every Java method or constructor the bindings invoke is recorded in JniCalls.Recorded
 // (the Java class, the "name.signature" key, the target and the arguments as .NET values) and answers null, 0 or

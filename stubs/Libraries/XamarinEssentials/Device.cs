@@ -1,4 +1,4 @@
-// Stand-in for the Xamarin.Essentials device members 001 calls (the served package throws off a phone): device
+// Stand-in for the Xamarin.Essentials device members DallaNix calls (the served package throws off a phone): device
 // and app facts, display, connectivity, the map/dialer/SMS launchers and the exception types, fed by
 // Device.DeviceSettings. The launchers record the last request on the device (DeviceSettings.Last*).
 using System;
