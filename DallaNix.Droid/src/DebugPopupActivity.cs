@@ -66,30 +66,30 @@ namespace DallaNix.Droid
                     ShowPopup(alertNoDetails);
                     break;
                 case DebugPopup.PopupAlertOneButton:
-                    _presenter.GetPopupAlertOneButtonData(out var i1Header, out var i1Details, out var i1AfirmativeText);
+                    _presenter.GetPopupAlertOneButtonData(out var oneButtonHeader, out var oneButtonDetails, out var oneButtonAffirmativeText);
                     // A null negative text yields the single-button alert variant.
-                    var alertOneButton = new PopupAlert(this, i1Header, i1Details, i1AfirmativeText, null);
+                    var alertOneButton = new PopupAlert(this, oneButtonHeader, oneButtonDetails, oneButtonAffirmativeText, null);
                     ShowPopup(alertOneButton);
                     break;
                 case DebugPopup.PopupContactDriver:
-                    _presenter.GetPopupContactDriverData(out var c1ContactMethod, out var c1OrderNumber, out var c1Phone);
-                    var contactDriver = new PopupContactDriver(this, c1ContactMethod, c1OrderNumber, c1Phone);
+                    _presenter.GetPopupContactDriverData(out var contactDriverMethod, out var contactDriverName, out var contactDriverPhone);
+                    var contactDriver = new PopupContactDriver(this, contactDriverMethod, contactDriverName, contactDriverPhone);
                     ShowPopup(contactDriver);
                     break;
                 case DebugPopup.PopupCreditCardInfo:
-                    _presenter.GetPopupCreditCardInfoData(out var ccardTR);
-                    var creditCardInfo = new PopupCreditCardInfo(this, ccardTR);
+                    _presenter.GetPopupCreditCardInfoData(out var cardInfoType);
+                    var creditCardInfo = new PopupCreditCardInfo(this, cardInfoType);
                     ShowPopup(creditCardInfo);
                     break;
                 case DebugPopup.PopupCreditCardInfoWithServerDetails:
-                    _presenter.GetPopupCreditCardInfoServerDetailsData(out var ccardSD, out var ccardT);
-                    var creditCardInfoServer = new PopupCreditCardInfo(this, ccardSD, ccardT);
+                    _presenter.GetPopupCreditCardInfoServerDetailsData(out var serverDetailsInfoType, out var serverDetails);
+                    var creditCardInfoServer = new PopupCreditCardInfo(this, serverDetailsInfoType, serverDetails);
                     ShowPopup(creditCardInfoServer);
                     break;
                 case DebugPopup.PopupCustomAmount:
-                    _presenter.GetPopupCustomAmountData(out var cTip, out var cBest);
-                    var CustomAmount = new PopupCustomAmount(this, cTip, cBest);
-                    ShowPopup(CustomAmount);
+                    _presenter.GetPopupCustomAmountData(out var customAmountOrderTotal, out var customAmountDefault);
+                    var customAmount = new PopupCustomAmount(this, customAmountOrderTotal, customAmountDefault);
+                    ShowPopup(customAmount);
                     break;
                 case DebugPopup.PopupEditPhoneNumber:
                     _presenter.GetPopupEditPhoneNumberData(out var pnContactMethod, out var pnNumber);
@@ -109,8 +109,8 @@ namespace DallaNix.Droid
                     ShowPopup(menuPicker);
                     break;
                 case DebugPopup.PopupOrderCancellationReason:
-                    _presenter.GetPopupOrderCancellationReasonData(out var RestaurantOrder);
-                    var orderCancellationReason = new PopupOrderCancellationReason(this, this, RestaurantOrder );
+                    _presenter.GetPopupOrderCancellationReasonData(out var orderToCancel);
+                    var orderCancellationReason = new PopupOrderCancellationReason(this, this, orderToCancel );
                     ShowPopup(orderCancellationReason);
                     break;
                 case DebugPopup.PopupPromoCode:

@@ -202,8 +202,8 @@ namespace DallaNix.Droid
                 // "view more".
                 for (var i = 0; i < Math.Min(_order.GroupedItems.Length, 2); i++)
                 {
-                    var occ = new OrderFoodItem(Context, _order.GroupedItems[i].name, _order.GroupedItems[i].qty);
-                    linearLayout.AddView(occ);
+                    var foodItemView = new OrderFoodItem(Context, _order.GroupedItems[i].name, _order.GroupedItems[i].qty);
+                    linearLayout.AddView(foodItemView);
                 }
             }
         }

@@ -50,8 +50,8 @@ namespace DallaNix.Server
 
 	public class Quote
 	{
-		public Restaurant R;
-		public Zone Z;
+		public Restaurant Restaurant;
+		public Zone Zone;
 		public int OrderType;
 		public List<FoodLine> Food = new List<FoodLine>();
 		public double Subtotal, DeliveryFee, SmallOrderFee, Minimum, Tax, Fees, Tip, DefaultTip, ServiceCharge, PromoAmount, Credit;
@@ -66,8 +66,8 @@ namespace DallaNix.Server
 		public Card Card;
 		public bool SaveCard;
 		public string CustomerName, CustomerPhone;
-		public double Total => Orders.R2(Subtotal + DeliveryFee + Tax + Fees + (IsCashTip ? 0 : Tip) + ServiceCharge);
-		public double Balance => Orders.R2(Total - PromoAmount - Credit);
+		public double Total => Orders.RoundToCents(Subtotal + DeliveryFee + Tax + Fees + (IsCashTip ? 0 : Tip) + ServiceCharge);
+		public double Balance => Orders.RoundToCents(Total - PromoAmount - Credit);
 		public void Err(string key, string message) => (Errors.TryGetValue(key, out var l) ? l : Errors[key] = new List<string>()).Add(message);
 	}
 
@@ -90,14 +90,14 @@ namespace DallaNix.Server
 		public const string AddressOutOfRange = "The delivery address is out of range. Please enter a new address.";
 		static readonly string[] ReasonNames = { "", "Wrong address", "Accidentally ordered", "Changed my mind", "Took too long", "Forgot an item", "Other" };
 
-		public static double R2(double v) => Math.Round(v, 2, MidpointRounding.AwayFromZero);
+		public static double RoundToCents(double v) => Math.Round(v, 2, MidpointRounding.AwayFromZero);
 
 		static string Money(double v) => v.ToString("0.00", CultureInfo.InvariantCulture);
 
 		/// <summary>Prices a cart. full = the logged-in forms with customer and payment; create = placing it.</summary>
 		public static Quote Price(ServerState s, Restaurant r, JsonElement body, Account account, bool full, bool create)
 		{
-			var q = new Quote { R = r, Z = s.Zone(r.Zone), OrderType = body.Int("orderType", 1) };
+			var q = new Quote { Restaurant = r, Zone = s.Zone(r.Zone), OrderType = body.Int("orderType", 1) };
 			if (q.OrderType == 1 && !r.DoesDelivery)
 				q.Err("form.orderType", $"{r.Name} doesn't deliver.");
 			if (q.OrderType == 2 && !r.DoesPickup)
@@ -107,18 +107,18 @@ namespace DallaNix.Server
 
 			if (q.OrderType == 1)
 			{
-				q.DeliveryFee = q.Z.DeliveryFee;
-				q.Minimum = r.SelfDelivery ? r.OrderMinimum : q.Z.Minimum;
+				q.DeliveryFee = q.Zone.DeliveryFee;
+				q.Minimum = r.SelfDelivery ? r.OrderMinimum : q.Zone.Minimum;
 				bool below = q.Food.Count > 0 && q.Subtotal < q.Minimum;
 				// A restaurant that delivers itself refuses an order below its minimum (the client flags it
 				// while validating); elsewhere a small-order fee makes up the difference.
 				if (below && r.SelfDelivery && create)
 					q.Err("form.orderMinimum", string.Format(CultureInfo.GetCultureInfo("en-US"), "Your order does not meet the minimum subtotal for this restaurant. Please add {0:C} to continue.", q.Minimum - q.Subtotal));
 				if (below && !r.SelfDelivery)
-					q.SmallOrderFee = q.Z.SmallOrderFee;
+					q.SmallOrderFee = q.Zone.SmallOrderFee;
 			}
-			q.Tax = R2(q.Subtotal * q.Z.TaxRate);
-			q.Fees = R2(R2(q.Subtotal * q.Z.FeeRate) + q.SmallOrderFee);
+			q.Tax = RoundToCents(q.Subtotal * q.Zone.TaxRate);
+			q.Fees = RoundToCents(RoundToCents(q.Subtotal * q.Zone.FeeRate) + q.SmallOrderFee);
 			PriceTipAndServiceCharge(body, q);
 			PricePromo(s, body, q);
 			if (account != null && body.Bool("useCredit"))
@@ -150,9 +150,9 @@ namespace DallaNix.Server
 				if (chosen.Count > known.Count)
 					q.Err($"form.groupedItems[{i}].options", $"An option you chose for {item.Name} is no longer available.");
 				line.Options = known;
-				line.Unit = R2(item.Price + known.Sum(k => k.Item2.Price));
+				line.Unit = RoundToCents(item.Price + known.Sum(k => k.Item2.Price));
 				q.Food.Add(line);
-				q.Subtotal = R2(q.Subtotal + line.Unit * Math.Max(0, line.Qty));
+				q.Subtotal = RoundToCents(q.Subtotal + line.Unit * Math.Max(0, line.Qty));
 			}
 		}
 
@@ -195,24 +195,24 @@ namespace DallaNix.Server
 			if (q.OrderType != 1)
 				return;
 			q.TipChoices = new Dictionary<string, string>();
-			foreach (var p in q.Z.TipPercents)
-				q.TipChoices[Money(R2(q.Subtotal * p / 100))] = $"{p}% (${Money(R2(q.Subtotal * p / 100))})";
+			foreach (var p in q.Zone.TipPercents)
+				q.TipChoices[Money(RoundToCents(q.Subtotal * p / 100))] = $"{p}% (${Money(RoundToCents(q.Subtotal * p / 100))})";
 			q.TipChoices["0.0"] = "Cash";
-			q.DefaultTip = R2(q.Subtotal * q.Z.DefaultTipPercent / 100);
+			q.DefaultTip = RoundToCents(q.Subtotal * q.Zone.DefaultTipPercent / 100);
 			q.IsCashTip = body.Bool("isCashTip");
 			var tip = body.Dbl("driverTipAmount");
 			if (tip < 0)
 				q.Err("form.driverTipAmount", "The tip can't be negative.");
-			q.Tip = q.IsCashTip ? 0 : R2(Math.Max(0, tip ?? q.DefaultTip));
+			q.Tip = q.IsCashTip ? 0 : RoundToCents(Math.Max(0, tip ?? q.DefaultTip));
 
-			if (q.Z.ServiceCharge > 0)
+			if (q.Zone.ServiceCharge > 0)
 			{
-				q.ServiceChoices = new Dictionary<string, string> { [Money(q.Z.ServiceCharge)] = $"Service charge (${Money(q.Z.ServiceCharge)})", ["0.00"] = "No service charge" };
-				q.ServiceChargeKey = body.Str("serviceChargeType") is string key && key.Length > 0 ? key : Money(q.Z.ServiceCharge);
+				q.ServiceChoices = new Dictionary<string, string> { [Money(q.Zone.ServiceCharge)] = $"Service charge (${Money(q.Zone.ServiceCharge)})", ["0.00"] = "No service charge" };
+				q.ServiceChargeKey = body.Str("serviceChargeType") is string key && key.Length > 0 ? key : Money(q.Zone.ServiceCharge);
 				if (!q.ServiceChoices.ContainsKey(q.ServiceChargeKey))
 				{
 					q.Err("form.serviceChargeType", "Please choose a service charge.");
-					q.ServiceChargeKey = Money(q.Z.ServiceCharge);
+					q.ServiceChargeKey = Money(q.Zone.ServiceCharge);
 				}
 				q.ServiceCharge = double.Parse(q.ServiceChargeKey, CultureInfo.InvariantCulture);
 			}
@@ -242,29 +242,29 @@ namespace DallaNix.Server
 			if (string.IsNullOrWhiteSpace(code))
 				return;
 			var promo = FindPromo(s, code);
-			var error = PromoError(s, promo, q.Z, q.R, q.Subtotal);
+			var error = PromoError(s, promo, q.Zone, q.Restaurant, q.Subtotal);
 			if (error != null)
 			{
 				q.Err("form.couponCode", error);
 				return;
 			}
 			q.Promo = promo;
-			q.PromoAmount = Math.Min(promo.Amount > 0 ? promo.Amount : R2(q.Subtotal * promo.Percent / 100), q.Subtotal);
+			q.PromoAmount = Math.Min(promo.Amount > 0 ? promo.Amount : RoundToCents(q.Subtotal * promo.Percent / 100), q.Subtotal);
 		}
 
 		static void PriceTime(ServerState s, JsonElement body, Quote q)
 		{
-			var r = q.R;
+			var r = q.Restaurant;
 			var t = body.Get("timeExpected");
 			string dateKey = t.Str("date"), timeKey = t.Str("time");
 			double lat = q.Address?.Lat ?? 0, lng = q.Address?.Lng ?? 0;
 			q.MinutesPrep = r.MinutesPrep;
 			q.MinutesDelivery = q.OrderType == 1 ? Catalog.DeliveryMinutes(r, lat == 0 ? r.Lat : lat, lng == 0 ? r.Lng : lng) : 0;
-			q.MinutesDelayed = q.OrderType == 1 ? q.Z.DelayMinutes : 0;
-			var now = Catalog.LocalNow(s, q.Z.TimezoneOffset);
-			bool openNow = Catalog.RestaurantOpen(r, now) && (q.OrderType != 1 || Catalog.ZoneOpen(q.Z, now));
+			q.MinutesDelayed = q.OrderType == 1 ? q.Zone.DelayMinutes : 0;
+			var now = Catalog.LocalNow(s, q.Zone.TimezoneOffset);
+			bool openNow = Catalog.RestaurantOpen(r, now) && (q.OrderType != 1 || Catalog.ZoneOpen(q.Zone, now));
 			List<DateTimeOffset> SlotsOf(DateTime d) => Catalog.RestaurantSlots(s, r, d, q.OrderType, lat, lng);
-			q.DateChoices = Catalog.Dates(s, q.Z, SlotsOf);
+			q.DateChoices = Catalog.Dates(s, q.Zone, SlotsOf);
 			q.IsAsap = string.IsNullOrEmpty(dateKey) || timeKey == "asap";
 			var date = now.Date;
 			if (!q.IsAsap && !(Catalog.TryParseDateKey(dateKey, out date) && q.DateChoices.ContainsKey(date.ToString(Catalog.DateKey, CultureInfo.InvariantCulture))))
@@ -334,7 +334,7 @@ namespace DallaNix.Server
 
 		static List<object> Lines(Quote q)
 		{
-			var lines = q.Food.Select(l => (object)new { type = 1, name = l.Item.Name, price = R2(l.Unit * l.Qty), menuItem = new { name = l.Item.Name, sellPrice = l.Item.Price }, options = OptionsJson(l) }).ToList();
+			var lines = q.Food.Select(l => (object)new { type = 1, name = l.Item.Name, price = RoundToCents(l.Unit * l.Qty), menuItem = new { name = l.Item.Name, sellPrice = l.Item.Price }, options = OptionsJson(l) }).ToList();
 			void Add(int type, string name, double price) { if (price > 0) lines.Add(new { type, name, price, menuItem = (object)null, options = new object[0] }); }
 			Add(2, "Delivery fee", q.DeliveryFee);
 			Add(3, "Driver tip", q.IsCashTip ? 0 : q.Tip);
@@ -359,7 +359,7 @@ namespace DallaNix.Server
 		/// <summary>The order as the client reads it, for a priced cart (o == null) or a placed order.</summary>
 		public static Dictionary<string, object> OrderJson(ServerState s, Quote q, Account account, PlacedOrder o = null)
 		{
-			var r = q.R;
+			var r = q.Restaurant;
 			var json = new Dictionary<string, object>
 			{
 				["isSession"] = false, ["timeExpected"] = q.TimeExpected, ["timeToSendToLocation"] = q.TimeExpected.AddMinutes(-q.MinutesPrep - q.MinutesDelivery),
@@ -369,8 +369,8 @@ namespace DallaNix.Server
 				["minutesPrep"] = q.MinutesPrep, ["minutesDelivery"] = q.MinutesDelivery, ["minutesCompletion"] = q.MinutesPrep + q.MinutesDelivery, ["minutesDelayed"] = q.MinutesDelayed,
 				["estimateText"] = $"ETA {q.MinutesPrep + q.MinutesDelivery + q.MinutesDelayed} Min", ["isAsap"] = q.IsAsap, ["isAsapIntent"] = q.IsAsap,
 				["smallOrderFee"] = q.SmallOrderFee, ["minimum"] = q.Minimum, ["minDeliveryFee"] = q.DeliveryFee, ["isDeliveryMinimumWaived"] = false,
-				["deliveryTaxRate"] = "0", ["tipTaxRate"] = "0", ["menuTaxRate"] = q.Z.TaxRate.ToString(CultureInfo.InvariantCulture),
-				["zoneTaxRate"] = q.Z.TaxRate.ToString(CultureInfo.InvariantCulture), ["zoneTaxFee"] = "0", ["dispatchTipSplitPercent"] = 0,
+				["deliveryTaxRate"] = "0", ["tipTaxRate"] = "0", ["menuTaxRate"] = q.Zone.TaxRate.ToString(CultureInfo.InvariantCulture),
+				["zoneTaxRate"] = q.Zone.TaxRate.ToString(CultureInfo.InvariantCulture), ["zoneTaxFee"] = "0", ["dispatchTipSplitPercent"] = 0,
 				["otherTaxMessage"] = q.Fees > 0 ? "Other taxes & fees cover the small-order fee and the zone's operating fee; they go to the service, not the driver." : null,
 				["accountCredit"] = account?.Credit ?? 0, ["location"] = Location(s, r), ["deliveryAddress"] = AddressJson(q.Address),
 				["orderType"] = new { id = q.OrderType, name = q.OrderType == 2 ? "Pickup" : "Delivery" },
@@ -464,12 +464,12 @@ namespace DallaNix.Server
 		{
 			var o = new PlacedOrder
 			{
-				Id = s.NextId(), Hash = ServerState.NewSecret(10), Guid = body.Str("guid"), Account = account, Restaurant = q.R, Quote = q,
+				Id = s.NextId(), Hash = ServerState.NewSecret(10), Guid = body.Str("guid"), Account = account, Restaurant = q.Restaurant, Quote = q,
 				Notes = body.Str("notes"), AddressNotes = body.Str("addressNotes"), PlacedAt = s.Now, IsPaid = true,
 				CardName = q.Card == null ? null : $"{q.Card.Type} ending in {q.Card.LastFour}"
 			};
 			o.SendTime = q.IsAsap ? s.Now : q.TimeExpected.AddMinutes(-q.MinutesPrep - q.MinutesDelivery);
-			account.Credit = R2(account.Credit - q.Credit);
+			account.Credit = RoundToCents(account.Credit - q.Credit);
 			if (q.SaveCard && q.Card != null)
 				Cards.Add(s, account, q.Card);
 			if (q.Address != null && body.Int("useSavedAddress") != 1 && body.Bool("shouldSaveAddress"))
@@ -522,7 +522,7 @@ namespace DallaNix.Server
 				return [new { code = 10, message = "This order was canceled." }];
 			if (amount < 0)
 				return [new { code = 12, message = "The tip can't be negative." }];
-			double newTip = isCash ? 0 : R2(amount);
+			double newTip = isCash ? 0 : RoundToCents(amount);
 			if ((stage == 10 || stage == 12) && newTip < (q.IsCashTip ? 0 : q.Tip))
 				return [new { code = 15, message = "The tip can't be lowered once your order is on its way. Please contact support." }];
 			q.IsCashTip = isCash;
@@ -567,11 +567,11 @@ namespace DallaNix.Server
 			o.CanceledAt = s.Now;
 			o.CancelReason = reason;
 			o.IsPaid = false;
-			o.Account.Credit = R2(o.Account.Credit + o.Quote.Credit);
+			o.Account.Credit = RoundToCents(o.Account.Credit + o.Quote.Credit);
 			if (reason == 4 && s.Now > o.Quote.TimeExpected)
 			{
 				o.CancelCredit = 5.00;
-				o.Account.Credit = R2(o.Account.Credit + o.CancelCredit);
+				o.Account.Credit = RoundToCents(o.Account.Credit + o.CancelCredit);
 			}
 			return null;
 		}
