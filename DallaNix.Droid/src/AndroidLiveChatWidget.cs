@@ -216,7 +216,7 @@ namespace DallaNix.Droid
         public void OnActivityResult(int requestCode, Result resultCode, Intent intent)
         {
             Android.Net.Uri[] results = null;
-            if ((int)resultCode == -1 && requestCode == FILE_CAMERA_REQUEST)
+            if (resultCode == Result.Ok && requestCode == FILE_CAMERA_REQUEST)
             {
                 if (_filePathsCallback == null)
                 {

@@ -200,7 +200,7 @@ namespace DallaNix.Droid
             {
                 // At most two dishes are listed, e.g. 5 grouped items show 2 and leave 3 behind
                 // "view more".
-                for (var i = 0; i < Math.Min(_order.GroupedItems.Length, 2); i++)
+                for (var i = 0; i < Math.Min(_order.GroupedItems.Length, OrdersPresenter.DefaultFoodItemViewCount); i++)
                 {
                     var foodItemView = new OrderFoodItem(Context, _order.GroupedItems[i].name, _order.GroupedItems[i].qty);
                     linearLayout.AddView(foodItemView);
@@ -212,7 +212,7 @@ namespace DallaNix.Droid
         {
             // With 3 dishes, 1 remains and the "view more" row shows; with 2 or fewer it is
             // hidden.
-            var numberOfRemainingDishes = (_order.GroupedItems?.Length ?? 0) - 2;
+            var numberOfRemainingDishes = (_order.GroupedItems?.Length ?? 0) - OrdersPresenter.DefaultFoodItemViewCount;
             var show = numberOfRemainingDishes > 0;
             var viewMore = root.FindViewById<ConstraintLayout>(Resource.Id.view_more_container);
 

@@ -106,7 +106,7 @@ namespace DallaNix
             {
                 view.ShowSearchError(message.Error);
             }
-            else if (!message.Found && message.SearchString.Length >= 3)
+            else if (!message.Found && message.SearchString.Length >= BSClientConstants.AddressSearchStringMinLength)
             {
                 view.ShowSearchError(Strings.DeliveryLocation_SearchError);
             }

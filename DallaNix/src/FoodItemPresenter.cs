@@ -146,7 +146,7 @@ namespace DallaNix
                 DebugEx.Assert(view.FoodMenuItem.RootOptions != null, "This should be in hierarchy mode");
 
                 // The id of the special instructions option is -68.
-                FoodOption instructionsOption = view.FoodMenuItem.RootOptions.FirstOrDefault(o => o.id == -68);
+                FoodOption instructionsOption = view.FoodMenuItem.RootOptions.FirstOrDefault(o => o.id == BSClientConstants.OptionInstructions);
 
                 if (instructionsOption != null)
                 {
@@ -176,7 +176,7 @@ namespace DallaNix
             if (_viewRef.TryGetTarget(out view))
             {
                 // Quantity is capped at 25; taps beyond that do nothing.
-                if (view.FoodMenuItem.Quantity < 25)
+                if (view.FoodMenuItem.Quantity < BSClientConstants.FoodItemMaxQuantity)
                 {
                     view.FoodMenuItem.Quantity++;
                     view.UpdateFoodItemQuantity();
@@ -220,9 +220,8 @@ namespace DallaNix
         public bool IsFoodItemAvailable(FoodMenuItem item, bool isRestaurantAvailableToday)
         {
             DebugEx.Assert(item.HasFullData);
-            // Open only if its menu is open now and the item is enabled. The cast is needed
-            // because IsMenuOpen sits on IDateTimeHandler.
-            bool isAvailable = ((IDateTimeHandler)BSClient.Instance.CatalogService).IsMenuOpen(
+            // Open only if its menu is open now and the item is enabled.
+            bool isAvailable = BSClient.Instance.CatalogService.IsMenuOpen(
                 item.MenuAvailabilities, item.MenuTimeZoneOffset, isRestaurantAvailableToday)
                 && item.isEnabled;
             return isAvailable;

@@ -14,6 +14,6 @@ namespace DallaNix
         /// The timeout defaults to 500, so callers must pass a larger value when they need a longer
         /// wait.
         /// </summary>
-        Task<Location> GetPositionAsync(int timeout = 500);
+        Task<Location> GetPositionAsync(int timeout = BSClientConstants.GeolocatorTimeoutInMilliseconds);
     }
 }

@@ -277,7 +277,7 @@ namespace DallaNix
 
             // Remote suggestions are requested only from 3 characters on. Shorter strings return
             // saved-address matches only.
-            if (searchString.Length >= 3)
+            if (searchString.Length >= BSClientConstants.AddressSearchStringMinLength)
             {
                 var result = await BSClient.Instance.MapService.GetAddressSuggestions(searchString, sessionToken, searchCenter, searchRadius, restrictToAddress);
                 IsGoogle = result.IsGoogle;
@@ -403,7 +403,7 @@ namespace DallaNix
             Xamarin.Essentials.Location coord2 = deliveryInfo2.Coordinates;
             // Same address only if the points are within 0.01 km (10 m) and the address lines
             // match, ignoring case.
-            return (LocationExtensions.CalculateDistance(coord1, coord2, DistanceUnits.Kilometers) <= 0.01) &&
+            return (LocationExtensions.CalculateDistance(coord1, coord2, DistanceUnits.Kilometers) <= BSClientConstants.AddressIdenticalThresholdInKilometers) &&
                    (String.Compare(deliveryInfo1.FormattedAddressLines1and2, deliveryInfo2.FormattedAddressLines1and2, true) == 0);
         }
 
@@ -423,7 +423,7 @@ namespace DallaNix
         {
             // Far apart means more than 0.3 km; for example 0.31 km counts as far and exactly 0.3
             // km does not.
-            return !AreWithinThreshold(address1, address2, 0.3);
+            return !AreWithinThreshold(address1, address2, BSClientConstants.FarApartThresholdInKilometers);
         }
 
         public static bool AreProximate(BSAddress address1, BSAddress address2)
@@ -437,7 +437,7 @@ namespace DallaNix
         {
             // Proximate means within 0.1 km (100 m) inclusive, so 0.1–0.3 km is neither proximate
             // nor far apart.
-            return AreWithinThreshold(address1, address2, 0.1);
+            return AreWithinThreshold(address1, address2, BSClientConstants.AddressProximityThresholdInKilometers);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace DallaNix
 			PagedResult<Order> result = null;
 			// Pages are fixed at 10 records, and the same size is passed to every PagedResult
 			// built below.
-			var response = await BSClient.Instance.BSService.GetOrdersAsync(nextRecord, 10, isPrevious).ConfigureAwait(false);
+			var response = await BSClient.Instance.BSService.GetOrdersAsync(nextRecord, BSClientConstants.DefaultGetOrdersPageSize, isPrevious).ConfigureAwait(false);
 			if (response.IsSuccess && response.results != null)
 			{
 				var orders = new List<Order>();
@@ -44,11 +44,11 @@ namespace DallaNix
 				// The offset advances by the count actually returned, e.g. starting at 20 with 7
 				// results gives 27 for the next request.
 				nextRecord += response.results.Count();
-				result = new PagedResult<Order>(orders, response.IsSuccess, nextRecord, 10);
+				result = new PagedResult<Order>(orders, response.IsSuccess, nextRecord, BSClientConstants.DefaultGetOrdersPageSize);
 			}
 			else
 			{
-				result = new PagedResult<Order>(null, false, nextRecord, 10,
+				result = new PagedResult<Order>(null, false, nextRecord, BSClientConstants.DefaultGetOrdersPageSize,
 					response.errors?.Any() != true ? new List<string>(1) { Resources.UnknownErrorMessage } : response.errors.SelectMany(i => i.Value));
 			}
 			return result;

@@ -77,7 +77,7 @@ namespace DallaNix
                         // Any exception becomes a failed result carrying a generic message; the
                         // paging position is left unchanged, so a later call retries the same
                         // page.
-                        result = new PagedResult<Order>(null, false, recordNumber, 10, new[] { Resources.UnknownErrorMessage });
+                        result = new PagedResult<Order>(null, false, recordNumber, BSClientConstants.DefaultGetOrdersPageSize, new[] { Resources.UnknownErrorMessage });
                     }
 
                     BSClient.Instance.DeviceService.BeginInvokeOnMainThread(() =>

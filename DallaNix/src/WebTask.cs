@@ -18,7 +18,7 @@ namespace DallaNix
         {
             Exception lastException = null;
             int retryCount = 0;
-            int retryLimit = autoRetry ? 3 : 1;
+            int retryLimit = autoRetry ? BSClientConstants.MaxNetworkRetries : 1;
             bool completedSuccessfully = false;
 
             // Statistics are static, are updated without locking, and share one Stopwatch, so

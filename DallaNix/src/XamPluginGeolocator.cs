@@ -11,7 +11,7 @@ namespace DallaNix
 		/// <summary>
 		/// timeout is in milliseconds and limits how long the location request may take.
 		/// </summary>
-		public async Task<Location> GetPositionAsync(int timeout = 500)
+		public async Task<Location> GetPositionAsync(int timeout = BSClientConstants.GeolocatorTimeoutInMilliseconds)
 		{
 			DebugEx.AssertIsMainThread();
 

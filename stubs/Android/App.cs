@@ -14,7 +14,8 @@ namespace Android.App
 {
     public enum Result
     {
-        Canceled = 0
+        Canceled = 0,
+        Ok = -1
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -511,7 +511,7 @@ namespace DallaNix.Services
                     if (option == null)
                         continue;
 
-                    if (option.id == -68)
+                    if (option.id == BSClientConstants.OptionInstructions)
                     {
                         // Handles the "Add Special Instructions" food option.
                         foodInstructions = option.EntryText;

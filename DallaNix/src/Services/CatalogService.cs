@@ -592,7 +592,7 @@ namespace DallaNix.Services
 
 				case DateTimeSource.Zone:
 					var zoneAvailableTimesRootObject = await BSClient.Instance.BSService.GetZoneAvailableTimes(
-						this.DeliveryInfoCandidate.Coordinates, date, 3);
+						this.DeliveryInfoCandidate.Coordinates, date, BSClientConstants.AvailableTimesPrefetchDays);
 
 					if (zoneAvailableTimesRootObject != null && zoneAvailableTimesRootObject.IsSuccess)
 					{

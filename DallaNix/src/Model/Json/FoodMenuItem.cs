@@ -33,7 +33,7 @@ namespace DallaNix.Model.Json
             set
             {
                 // Clamped to 0..25; for example 30 becomes 25 and -3 becomes 0.
-                var quantity = Math.Min(25, Math.Max(0, value));
+                var quantity = Math.Min(BSClientConstants.FoodItemMaxQuantity, Math.Max(0, value));
 
                 if (this._quantity != quantity)
                     this._quantity = quantity;
@@ -348,7 +348,7 @@ namespace DallaNix.Model.Json
 
             if (options != null)
                 foreach (var option in options)
-                    if (option?.id == -68)
+                    if (option?.id == BSClientConstants.OptionInstructions)
                         // Take into account if the special instructions have been populated with any text
                         return !string.IsNullOrEmpty(option.EntryText);
 
@@ -369,7 +369,7 @@ namespace DallaNix.Model.Json
             {
                 case Structure.Flat:
                     foreach (var option in this.options)
-                        if (option.id == -68)
+                        if (option.id == BSClientConstants.OptionInstructions)
                         {
                             // At most one special instructions option is expected.
                             DebugEx.Assert(specialInstructionsOption == null);
@@ -383,7 +383,7 @@ namespace DallaNix.Model.Json
                     break;
                 case Structure.Nested:
                     foreach (var option in this.RootOptions)
-                        if (option.id == -68)
+                        if (option.id == BSClientConstants.OptionInstructions)
                         {
                             DebugEx.Assert(specialInstructionsOption == null);
                             specialInstructionsOption = option;

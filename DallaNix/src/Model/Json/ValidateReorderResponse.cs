@@ -79,7 +79,7 @@ namespace DallaNix.Model.Json
 
 			// Empty instructions become null, so the text option holds no entry.
 			string finalInstructions = string.IsNullOrEmpty(SpecialInstructions) ? null : SpecialInstructions;
-			var specialInstructionsPlaceholder = new FoodOption{id = -68, name = "Special Instructions", type = new FoodOptionType { name = "text" }, EntryText = finalInstructions, values = new[] {new FoodOptionValue {price = 0, name = finalInstructions}} };
+			var specialInstructionsPlaceholder = new FoodOption{id = BSClientConstants.OptionInstructions, name = "Special Instructions", type = new FoodOptionType { name = "text" }, EntryText = finalInstructions, values = new[] {new FoodOptionValue {price = 0, name = finalInstructions}} };
 
 			// Always added as the last option, even when there are no instructions.
 			options.Add(specialInstructionsPlaceholder);
