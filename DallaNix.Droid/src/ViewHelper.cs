@@ -56,9 +56,7 @@ namespace DallaNix.Droid
             // Adds a 48 dip navigation bar to the reported height, e.g. 1920 + 132 px at density
             // 2.75 over 1080 px width gives about 1.90.
             int height = Resources.System.DisplayMetrics.HeightPixels + DipsToPixels(c_navigationBarHeight);
-            float aspectRatio = (float)height / (float)Resources.System.DisplayMetrics.WidthPixels;
-
-            return aspectRatio;
+            return (float)height / (float)Resources.System.DisplayMetrics.WidthPixels;
         }
 
 		public static Color GetColor(Context context, int colorId)
@@ -129,16 +127,14 @@ namespace DallaNix.Droid
 
         public static ViewGroup.LayoutParams GetMatchParentParams()
         {
-            ViewGroup.LayoutParams layoutParams = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent,
-                                                                             ViewGroup.LayoutParams.MatchParent);
-            return layoutParams;
+            return new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent,
+                                              ViewGroup.LayoutParams.MatchParent);
         }
 
         public static ViewGroup.LayoutParams GetWrapContentParams()
         {
-            ViewGroup.LayoutParams layoutParams = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent,
-                                                                             ViewGroup.LayoutParams.WrapContent);
-            return layoutParams;
+            return new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent,
+                                              ViewGroup.LayoutParams.WrapContent);
         }
 
         public static Color RandomColor

@@ -44,8 +44,7 @@ namespace DallaNix
         {
             // Uses the same session token as the searches so the detail request belongs to that
             // session.
-            var deliveryInfo = await suggestion.GetDeliveryInfo(_sessionToken);
-            return deliveryInfo;
+            return await suggestion.GetDeliveryInfo(_sessionToken);
         }
     }
 }

@@ -136,8 +136,7 @@ namespace DallaNix
         {
             DebugEx.Assert(order != null);
 
-            var result = await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
-            return result;
+            return await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
         }
 
         public void ReportSelfHelpInitiated()

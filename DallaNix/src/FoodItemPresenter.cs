@@ -221,10 +221,9 @@ namespace DallaNix
         {
             DebugEx.Assert(item.HasFullData);
             // Open only if its menu is open now and the item is enabled.
-            bool isAvailable = BSClient.Instance.CatalogService.IsMenuOpen(
+            return BSClient.Instance.CatalogService.IsMenuOpen(
                 item.MenuAvailabilities, item.MenuTimeZoneOffset, isRestaurantAvailableToday)
                 && item.isEnabled;
-            return isAvailable;
         }
 
         public void GetAddFoodMismatchPopupText(

@@ -307,8 +307,7 @@ namespace DallaNix
 
         public async Task<AppLocationAvailability> TrySetLocationCandidate(DeliveryInfo locationInfo)
         {
-            AppLocationAvailability result = await BSClient.Instance.CatalogService.TrySetDeliveryInfoCandidate(locationInfo).ConfigureAwait(false);
-            return result;
+            return await BSClient.Instance.CatalogService.TrySetDeliveryInfoCandidate(locationInfo).ConfigureAwait(false);
         }
 
         public async Task<AppLocationAvailability> TrySetMostRecentlyUsedAddress()
@@ -318,8 +317,7 @@ namespace DallaNix
             // None.
             if (addresses != null && addresses.Any())
             {
-                AppLocationAvailability res = await TrySetLocationCandidate(addresses.First()).ConfigureAwait(false);
-                return res;
+                return await TrySetLocationCandidate(addresses.First()).ConfigureAwait(false);
             }
             return AppLocationAvailability.None;
         }

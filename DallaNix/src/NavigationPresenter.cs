@@ -19,8 +19,7 @@ namespace DallaNix
 
         public static async Task<NavigationState> DetermineNavigationStateAsync(NavigationContext context)
         {
-            var ret = await DetermineNavigationStateAsyncCore(context);
-            return ret;
+            return await DetermineNavigationStateAsyncCore(context);
         }
 
         public async Task DetermineNavigationState(NavigationContext context)
@@ -59,8 +58,6 @@ namespace DallaNix
 
         static async Task<NavigationState> DetermineNavigationStateAsyncCore(NavigationContext context)
         {
-            var ret = context.CurrentState;
-
             // A stored token is validated first, so the navigation service sees the true sign-in
             // state before choosing the next screen.
             if (!BSClient.Instance.AuthService.IsAuthenticated &&
@@ -69,11 +66,9 @@ namespace DallaNix
                 await BSClient.Instance.AuthService.ValidateStoredTokenAsync().ConfigureAwait(true);
             }
 
-            // The starting state from the context is replaced by whatever the navigation service
-            // returns.
-            ret = await BSClient.Instance.NavigationService.GetNextAsync(context).ConfigureAwait(true);
-
-            return ret;
+            // Whatever the navigation service returns is the next state, not the context's
+            // starting state.
+            return await BSClient.Instance.NavigationService.GetNextAsync(context).ConfigureAwait(true);
         }
     }
 }

@@ -9,14 +9,12 @@ namespace DallaNix
 	{
 		public async Task<PagedResult<Order>> GetUpcomingOrdersAsync(int nextRecord)
 		{
-			var result = await GetOrdersAsync(nextRecord, false).ConfigureAwait(false);
-			return result;
+			return await GetOrdersAsync(nextRecord, false).ConfigureAwait(false);
 		}
 
 		public async Task<PagedResult<Order>> GetPreviousOrdersAsync(int nextRecord)
 		{
-			var result = await GetOrdersAsync(nextRecord, true).ConfigureAwait(false);
-			return result;
+			return await GetOrdersAsync(nextRecord, true).ConfigureAwait(false);
 		}
 
 		private async Task<PagedResult<Order>> GetOrdersAsync(int nextRecord, bool isPrevious)

@@ -624,8 +624,7 @@ namespace DallaNix
                 promoCode = promoCode.Split(new string[] { " ", "\"" }, StringSplitOptions.RemoveEmptyEntries).Last().Trim();
             }
 
-            var credit = paymentItems.Sum(p => p.type == "gift_card" ? p.amount : 0);
-            return credit;
+            return paymentItems.Sum(p => p.type == "gift_card" ? p.amount : 0);
         }
 
         private static double CalculateTaxesAndFees(IEnumerable<Item> orderItems, out IEnumerable<Item> taxesAndFeesItems)

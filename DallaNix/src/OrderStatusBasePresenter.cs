@@ -156,11 +156,9 @@ namespace DallaNix
 		{
 			// Contacting the driver needs a phone device and a named driver, as well as the
 			// order's own permission.
-			var contactEligible = BSClient.Instance.DeviceService.IsPhone
+			return BSClient.Instance.DeviceService.IsPhone
 				&& !string.IsNullOrEmpty(order.Tracker.Driver.Name)
 				&& order.CanContactDriver();
-
-			return contactEligible;
 		}
 
 		protected void RefreshOrder()

@@ -114,8 +114,7 @@ namespace DallaNix
 		public async Task<BaseErrorClass> CancelOrderAsync(Order order, OrderCancellationReason reason)
 		{
 			DebugEx.Assert(order != null);
-			var error = await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
-			return error;
+			return await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
 		}
 
 		public void ReportSelfHelpInitiated()

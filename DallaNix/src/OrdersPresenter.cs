@@ -205,8 +205,7 @@ namespace DallaNix
 		public async Task<BaseErrorClass> CancelOrderAsync(Order order, OrderCancellationReason reason)
 		{
 			DebugEx.Assert(order != null);
-			var error = await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
-			return error;
+			return await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
 		}
 
 		public void ReportSelfHelpInitiated()
@@ -216,8 +215,7 @@ namespace DallaNix
 
 		public async Task<bool> CheckRestaurantValidity(OrderRestaurant restaurant)
 		{
-			var hasRestaurant = await BSClient.Instance.BSService.IsRestaurantValid(restaurant.Id, restaurant.Slug);
-			return hasRestaurant;
+			return await BSClient.Instance.BSService.IsRestaurantValid(restaurant.Id, restaurant.Slug);
 		}
 
 		internal override IList<WeakSubscription> GetSubscriptions()

@@ -590,9 +590,7 @@ namespace DallaNix
         /// </summary>
         public static float CalculateScrollItemToTopAmount(float containerExtent, float contentExtent, float itemOffset)
         {
-            float result = 0;
-            result = Math.Max(0, Math.Min(itemOffset, contentExtent - containerExtent));
-            return result;
+            return Math.Max(0, Math.Min(itemOffset, contentExtent - containerExtent));
         }
 
         /// <summary>

@@ -85,15 +85,13 @@ namespace DallaNix
         {
             // The ids are passed as given and are not in display order: "Most Popular" is 3 and
             // "Newest" is 2.
-            var sortOptions = new[]
+            return new[]
             {
                 new SearchSortOption(1, "Recommended",  BSTestId.SearchOptionsView_Recommended),
                 new SearchSortOption(3, "Most Popular", BSTestId.SearchOptionsView_Popular),
                 new SearchSortOption(2, "Newest",       BSTestId.SearchOptionsView_Newest),
                 new SearchSortOption(4, "Distance",     BSTestId.SearchOptionsView_Distance)
             };
-
-            return sortOptions;
         }
 
         public virtual bool SetSortOrder(SortOrder sortOrder)
@@ -236,32 +234,26 @@ namespace DallaNix
 
             public bool Equals(ref SearchEnvironment other)
             {
-                bool equals = NonFilterEquals(ref other) &&
-                              SelectedFilters.Equals(other.SelectedFilters);
-
-                return equals;
+                return NonFilterEquals(ref other) &&
+                       SelectedFilters.Equals(other.SelectedFilters);
             }
 
             public bool NonFilterEquals(ref SearchEnvironment other)
             {
                 // Exact double comparison is used, so any movement in the coordinates counts as a
                 // change.
-                bool equals = Latitude == other.Latitude &&
-                              Longitude == other.Longitude &&
-                              ExpectedDateTime == other.ExpectedDateTime;
-
-                return equals;
+                return Latitude == other.Latitude &&
+                       Longitude == other.Longitude &&
+                       ExpectedDateTime == other.ExpectedDateTime;
             }
         }
 
         internal override IList<WeakSubscription> GetSubscriptions()
         {
-            var subscriptions = new List<WeakSubscription>
+            return new List<WeakSubscription>
             {
                 BSMessage<RestaurantFoundMessage>.Subscribe(this, OnRestaurantFoundMessage),
             };
-
-            return subscriptions;
         }
 
         // Properties.
@@ -416,9 +408,7 @@ namespace DallaNix
             var info = GetDeliveryInfo();
             // Longitude is passed into the latitude argument and latitude into the longitude one;
             // both snapshots are built here, so comparisons stay consistent.
-            var env  = new SearchEnvironment(info.Coordinates.Longitude, info.Coordinates.Latitude, GetExpectedDateTime(), _selectedFilters);
-
-            return env;
+            return new SearchEnvironment(info.Coordinates.Longitude, info.Coordinates.Latitude, GetExpectedDateTime(), _selectedFilters);
         }
 
         // Nested Classes.

@@ -35,11 +35,9 @@ namespace DallaNix
             IObservable<EventPattern<T>> searchTextChangedObservable = Observable.FromEventPattern(addEventHandler, removeEventHandler);
 
             // subscribe to the observable to sample every N milliseconds.
-            IDisposable textSearchChangedSampledSub = searchTextChangedObservable
+            return searchTextChangedObservable
                 .Sample(TimeSpan.FromMilliseconds(c_sampleIntervalInMilliseconds))
                 .Subscribe(callback);
-
-            return textSearchChangedSampledSub;
         }
 
         // use for searches that should not be sampled by should have a throttled effect -- not word for word search
@@ -51,11 +49,9 @@ namespace DallaNix
             IObservable<EventPattern<T>> searchTextChangedObservable = Observable.FromEventPattern(addEventHandler, removeEventHandler);
 
             // subscribe to the observable to throttle observable to throttle every 500
-            IDisposable textSearchChangedSampledSub = searchTextChangedObservable
+            return searchTextChangedObservable
                 .Throttle(TimeSpan.FromMilliseconds(c_throttleDurationInMilliseconds))
                 .Subscribe(callback);
-
-            return textSearchChangedSampledSub;
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace DallaNix
 
         public bool HasFiltersSet()
         {
-            bool hasFilters =
+            return
                 (OrderType != OrderType.Delivery) ||
                 (SortOrder != SortOrder.BestMatch) ||
                 (Prices != FilterOptionPrices.None) ||
@@ -35,8 +35,6 @@ namespace DallaNix
                 (DietaryOptions != FilterOptionDietaryOptions.None) ||
                 (DeliveryTime != FilterOptionDeliveryTime.None) ||
                 ((CuisineCategoryIds != null) && (CuisineCategoryIds.Length > 0));
-
-            return hasFilters;
         }
 
         public void Clear()

@@ -34,11 +34,10 @@ namespace DallaNix
         /// </summary>
         internal override IList<WeakSubscription> GetSubscriptions()
         {
-            var subscriptions = new List<WeakSubscription>
+            return new List<WeakSubscription>
             {
                 BSMessage<OrderDataLoadedMessage>.Subscribe(this, OrderDataLoadedMessageReceived),
             };
-            return subscriptions;
         }
 
         #region ISelfHelpOrderPresenter
@@ -52,8 +51,7 @@ namespace DallaNix
         public async Task<BaseErrorClass> CancelOrderAsync(Order order, OrderCancellationReason reason)
         {
             DebugEx.Assert(order != null);
-            var orderCancelResponse = await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
-            return orderCancelResponse;
+            return await BSClient.Instance.BSService.CancelOrderAsync(order, reason);
         }
 
         /// <summary>

@@ -551,9 +551,7 @@ namespace DallaNix.Services
 				await this.GetAvailableTimesForDate(DateTimeSource.Zone, date);
 			}
 
-			var availableTimes = await this.GetAvailableTimesForDate(source, date);
-
-			return availableTimes;
+			return await this.GetAvailableTimesForDate(source, date);
 		}
 
 		private async Task<Dictionary<string, DateTime>> GetAvailableTimesForDate(DateTimeSource source, DateTime date)
@@ -859,8 +857,7 @@ namespace DallaNix.Services
 				groupedItems = new JsonGroupedItem[0]
 			};
 
-		    var response = await BSClient.Instance.BSService.ValidateOrder(this.CurrentRestaurantId, addToCartObject);
-			return response;
+			return await BSClient.Instance.BSService.ValidateOrder(this.CurrentRestaurantId, addToCartObject);
 		}
 
 		/// <summary>

@@ -183,8 +183,7 @@ namespace DallaNix.Services
           // A successful PUT returns the Location header, or an empty string when the server sends
           // none. Failures also return an empty string, so callers cannot tell them apart from a
           // missing header.
-          var ret = response.Headers.Location != null ? response.Headers.Location.ToString() : string.Empty;
-          return ret;
+          return response.Headers.Location != null ? response.Headers.Location.ToString() : string.Empty;
         }
         var message = $"PutServerStringAsync {taskId} failed with {response.StatusCode}, {response.ReasonPhrase}";
         DebugTrace.TaggedError("[NS]", new NetworkException(message).ToString());
