@@ -327,14 +327,14 @@ namespace DallaNix
 				// This exclusion list must cover every type that the Calculate methods total, or
 				// those amounts are shown twice.
 				var final = orderItems.Where(i =>
-					i.type != 1 &&
-					i.type != 2 &&
-					i.type != 3 &&
-					i.type != 10 &&
-					i.type != 12 &&
-					i.type != 13 &&
-					i.type != 4 &&
-					i.type != 8);
+					(OrderItemType)i.type != OrderItemType.FoodItem &&
+					(OrderItemType)i.type != OrderItemType.DeliveryCharge &&
+					(OrderItemType)i.type != OrderItemType.DriverTip &&
+					(OrderItemType)i.type != OrderItemType.StaffTip &&
+					(OrderItemType)i.type != OrderItemType.ServiceCharge &&
+					(OrderItemType)i.type != OrderItemType.DispatchServiceCharge &&
+					(OrderItemType)i.type != OrderItemType.SalesTax &&
+					(OrderItemType)i.type != OrderItemType.OtherTax);
 
 				filteredOrderItems = final.ToList();
 			}
@@ -650,7 +650,7 @@ namespace DallaNix
 		private static double? CalculateDeliveryCharge(IEnumerable<Item> orderItems)
 		{
 			double? deliveryCharge = null;
-			var deliveryCharges = orderItems.Where(i => i.type == 2);
+			var deliveryCharges = orderItems.Where(i => (OrderItemType)i.type == OrderItemType.DeliveryCharge);
 			if (deliveryCharges.Any() == true)
 			{
 				// Several delivery lines are added together. For example, 2.99 and 1.00 give 3.99.
@@ -669,7 +669,7 @@ namespace DallaNix
 					// Delivery always reports a tip, 0 when there are no tip lines. Pickup reports
 					// null, which means no tip row.
 					tip = 0.0;
-					foreach (var i in orderItems.Where(i => i.type == 3 || i.type == 10))
+					foreach (var i in orderItems.Where(i => (OrderItemType)i.type == OrderItemType.DriverTip || (OrderItemType)i.type == OrderItemType.StaffTip))
 					{
 						tip += (i?.price ?? 0.0f);
 					}
@@ -688,7 +688,7 @@ namespace DallaNix
 		{
 			double taxesAndFees = 0.0;
 			var taxItems = new List<Item>();
-			foreach (var i in orderItems.Where(i => (i.type == 8) || (i.type == 4)))
+			foreach (var i in orderItems.Where(i => ((OrderItemType)i.type == OrderItemType.OtherTax) || ((OrderItemType)i.type == OrderItemType.SalesTax)))
 			{
 				if (i != null)
 				{
@@ -709,11 +709,11 @@ namespace DallaNix
 				case OrderType.Delivery:
 					// SingleOrDefault throws if there is more than one type-12 or type-13 line.
 					// Type 13 is added only when a type-12 line exists.
-					var separateChargeSus = orderItems.SingleOrDefault(i => i.type == 12);
+					var separateChargeSus = orderItems.SingleOrDefault(i => (OrderItemType)i.type == OrderItemType.ServiceCharge);
 					if (separateChargeSus != null)
 					{
 						var serviceChargeSysuLabor =
-							orderItems.SingleOrDefault(i => i.type == 13);
+							orderItems.SingleOrDefault(i => (OrderItemType)i.type == OrderItemType.DispatchServiceCharge);
 
 						var first = separateChargeSus?.price ?? 0.0f;
 						var second = serviceChargeSysuLabor?.price ?? 0.0f;

@@ -622,7 +622,7 @@ namespace DallaNix
             switch (orderType)
             {
                 case OrderType.Delivery:
-                    return orderItems.Sum(i => i.type == 3 || i.type == 10 ? i.price : 0);
+                    return orderItems.Sum(i => (OrderItemType)i.type == OrderItemType.DriverTip || (OrderItemType)i.type == OrderItemType.StaffTip ? i.price : 0);
 
                 case OrderType.Pickup:
                     return null;

@@ -110,15 +110,15 @@ namespace DallaNix.Model.Json
         /// null items array give 0.
         /// </summary>
         [JsonIgnore]
-        public double SalesTax => items?.FirstOrDefault(i => i.type == 4)?.price ?? 0;
+        public double SalesTax => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.SalesTax)?.price ?? 0;
         /// <summary>
         /// The small order fee is subtracted here, so the type 8 line is treated as including it.
         /// E.g. a type 8 price of 3.00 with a 1.00 fee shows 2.00 as other tax.
         /// </summary>
         [JsonIgnore]
-        public double OtherTax => (items?.FirstOrDefault(i => i.type == 8)?.price ?? 0) - smallOrderFee;
+        public double OtherTax => (items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.OtherTax)?.price ?? 0) - smallOrderFee;
         [JsonIgnore]
-        public double DeliveryCharge => items?.FirstOrDefault(i => i.type == 2)?.price ?? 0;
+        public double DeliveryCharge => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DeliveryCharge)?.price ?? 0;
 
         [JsonIgnore]
         public bool HasSalesTax => SalesTax > 0;
@@ -130,13 +130,13 @@ namespace DallaNix.Model.Json
         public bool HasDeliveryCharge => DeliveryCharge > 0;
 
         [JsonIgnore]
-        public double DriverTip => items?.FirstOrDefault(i => i.type == 3)?.price ?? 0;
+        public double DriverTip => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DriverTip)?.price ?? 0;
         [JsonIgnore]
-        public double StaffTip => items?.FirstOrDefault(i => i.type == 10)?.price ?? 0;
+        public double StaffTip => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.StaffTip)?.price ?? 0;
         [JsonIgnore]
         public double TotalTip => DriverTip + StaffTip;
         [JsonIgnore]
-        public double ServiceCharge => items?.FirstOrDefault(i => i.type == 12)?.price ?? 0;
+        public double ServiceCharge => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.ServiceCharge)?.price ?? 0;
 
         /// <summary>
         /// Sums every user_credit payment, including non-positive ones; a null payments array gives

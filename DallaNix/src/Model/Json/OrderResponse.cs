@@ -79,25 +79,25 @@ namespace DallaNix.Model.Json
 		[JsonIgnore]
 		public double SalesTax
 		{
-			get { return items?.FirstOrDefault(i => i.type == 4)?.price ?? 0.0; }
+			get { return items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.SalesTax)?.price ?? 0.0; }
 		}
 
 		[JsonIgnore]
 		public double DriverTip
 		{
-			get { return items?.FirstOrDefault(i => i.type == 3)?.price ?? 0.0; }
+			get { return items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DriverTip)?.price ?? 0.0; }
 		}
 
 		[JsonIgnore]
 		public double DispatchTip
 		{
-			get { return items?.FirstOrDefault(i => i.type == 10)?.price ?? 0.0; }
+			get { return items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.StaffTip)?.price ?? 0.0; }
 		}
 
 		[JsonIgnore]
 		public double OtherTax
 		{
-			get { return items?.FirstOrDefault(i => i.type == 8)?.price ?? 0.0; }
+			get { return items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.OtherTax)?.price ?? 0.0; }
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace DallaNix.Model.Json
 		[JsonIgnore]
 		public double DeliveryCharge
 		{
-			get { return items?.FirstOrDefault(i => i.type == 2)?.price ?? 0.0; }
+			get { return items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DeliveryCharge)?.price ?? 0.0; }
 		}
 
 		/// <summary>

@@ -76,21 +76,21 @@ namespace DallaNix.Model.Json
 		public OrderType OrderType => (OrderType)orderType.id;
 
 		[JsonIgnore]
-		public double SalesTax => items?.FirstOrDefault(i => i.type == 4)?.price ?? default(double);
+		public double SalesTax => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.SalesTax)?.price ?? default(double);
 
 		[JsonIgnore]
-		public double DriverTip => items?.FirstOrDefault(i => i.type == 3)?.price ?? default(double);
+		public double DriverTip => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DriverTip)?.price ?? default(double);
 
 		[JsonIgnore]
-		public double DispatchTip => items?.FirstOrDefault(i => i.type == 10)?.price ?? default(double);
+		public double DispatchTip => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.StaffTip)?.price ?? default(double);
 
 		[JsonIgnore]
-		public double OtherTax => items?.FirstOrDefault(i => i.type == 8)?.price ?? default(double);
+		public double OtherTax => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.OtherTax)?.price ?? default(double);
 
 		[JsonIgnore]
 		public string SmallFeeMessage => StringHelper.FormatEx("The larger your order, the smaller this fee. Add {0:C} of food to get this for free.", minimum - subtotal);
 
 		[JsonIgnore]
-		public double DeliveryCharge => items?.FirstOrDefault(i => i.type == 2)?.price ?? default(double);
+		public double DeliveryCharge => items?.FirstOrDefault(i => (OrderItemType)i.type == OrderItemType.DeliveryCharge)?.price ?? default(double);
     }
 }
