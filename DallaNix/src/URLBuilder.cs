@@ -190,8 +190,8 @@ namespace DallaNix
         private URLBuilder(DallaNixAPI api)
         {
             _dallanixApi = api;
-            // Every call to the app's own API carries the version parameter v=6.
-            _params = new Dictionary<string, string>{ { "v", "6" } };
+            // Every call to the app's own API carries the version parameter, v=6.
+            _params = new Dictionary<string, string>{ { "v", BSClientConstants.DallaNixAPIVersion.ToString(CultureInfo.InvariantCulture) } };
             _pathSegments = new List<string>();
         }
 
