@@ -58,7 +58,6 @@ namespace DallaNix
         public ITimer StartTimer(TimeSpan interval, Func<bool> callback)
         {
             _interval = interval;
-            _callback = callback;
             if (_timer != null)
             {
                 StopTimer();
