@@ -58,6 +58,16 @@ namespace DallaNix.Tests
             Device.WaitIdle();
         }
 
+        /// <summary>Sets the server's clock to when a driver is on the way: four minutes after the food is ready.</summary>
+        void DriverOnTheWay(Order order)
+        {
+            lock (_phone.State)
+            {
+                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
+                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
+            }
+        }
+
         void SearchAndPick(string text, string suggestion)
         {
             Device.Type("address_search_input", text);
@@ -320,12 +330,8 @@ namespace DallaNix.Tests
         public void ATrackerLinkOpensTheOrdersTracker()
         {
             var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
-            lock (_phone.State)
-            {
-                // The link is opened once a driver is on the way: four minutes after the food is ready.
-                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
-                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
-            }
+            // The link is opened once a driver is on the way.
+            DriverOnTheWay(order);
 
             Device.OpenLink("https://www.shop.example/tracker/" + order.Hash);
 
@@ -347,11 +353,7 @@ namespace DallaNix.Tests
         public void TheDriverIsContactedFromSelfHelpWithAnotherNumberOrNone()
         {
             var order = _phone.PlaceAnOrder().GetAwaiter().GetResult();
-            lock (_phone.State)
-            {
-                var placed = _phone.State.Orders.Single(o => o.Id == order.Id);
-                _phone.State.ClockOffset = placed.SendTime.AddMinutes(placed.Quote.MinutesPrep + 4) - DateTimeOffset.UtcNow;
-            }
+            DriverOnTheWay(order);
             OpenFromCurrent(from => SelfHelpOrderStatusActivity.CreateIntent(from, order));
             string OrderPhone()
             {
