@@ -80,7 +80,7 @@ namespace DallaNix.Droid
             {
                 _pendingLocationResult.SelectedLocation = _updatedDeliveryInfo;
             }
-            else if (_pendingLocationResult?.ResultType == DeliveryLocationResultType.Cancelled)
+            else if (_pendingLocationResult?.ResultType == DeliveryLocationResultType.Cancelled && _pendingLocationResult.SelectedLocation != null)
             {
                 _pendingLocationResult.SelectedLocation.Notes = _updatedDeliveryInfo.Notes;
             }
