@@ -90,7 +90,7 @@ namespace DallaNix.Services
                                                     [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                                     CancellationToken cancellationToken = default)
     {
-      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, token, callerName, cancellationToken);
       return serverResponse?.ResponseString;
     }
 
@@ -130,7 +130,7 @@ namespace DallaNix.Services
     {
       cancellationToken.ThrowIfCancellationRequested();
 
-      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, token, callerName, cancellationToken);
       cancellationToken.ThrowIfCancellationRequested();
       string stringData = (serverResponse == null) ? "{}" : serverResponse.ResponseString;
       _mostRecentServerObjectStringLength = stringData.Length;
@@ -153,7 +153,7 @@ namespace DallaNix.Services
                                                               [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                                               CancellationToken cancellationToken = default)
     {
-      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, callerName, cancellationToken);
+      HttpResponseInfo serverResponse = await PostGetServerResponseAsync(uri, jsonData, token, callerName, cancellationToken);
       return serverResponse != null && serverResponse.IsSuccess;
     }
 
@@ -174,7 +174,10 @@ namespace DallaNix.Services
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
         // The request is waited on synchronously inside the busy wrapper, so the stopwatch covers
         // the whole round trip.
-        HttpResponseMessage response = _httpClient.PutAsync(uri, new StringContent(jsonData, Encoding.UTF8, "application/json"), cancellationToken).GetAwaiter().GetResult();
+        var request = new HttpRequestMessage(HttpMethod.Put, uri) { Content = new StringContent(jsonData, Encoding.UTF8, "application/json") };
+        if (token != null)
+          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         DebugTrace.TaggedTrace("[NS]", $",PUT,{taskId},[{uri}],,{stopwatch.ElapsedMilliseconds}");
         cancellationToken.ThrowIfCancellationRequested();
@@ -226,7 +229,10 @@ namespace DallaNix.Services
       {
         cancellationToken.ThrowIfCancellationRequested();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
-        HttpResponseMessage response = _httpClient.DeleteAsync(uri, cancellationToken).GetAwaiter().GetResult();
+        var request = new HttpRequestMessage(HttpMethod.Delete, uri);
+        if (token != null)
+          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         // The body is read even on failure so that it can be included in the error trace.
         string stringData = await response.Content.ReadAsStringAsync();
@@ -321,6 +327,7 @@ namespace DallaNix.Services
 
     private async Task<HttpResponseInfo> PostGetServerResponseAsync(string uri,
                                                                     string jsonData,
+                                                                    string token,
                                                                     [System.Runtime.CompilerServices.CallerMemberName] string callerName = "",
                                                                     CancellationToken cancellationToken = default)
     {
@@ -334,7 +341,10 @@ namespace DallaNix.Services
         HttpResponseMessage response;
         try
         {
-          response = _httpClient.PostAsync(uri, new StringContent(jsonData, Encoding.UTF8, "application/json"), cancellationToken).ConfigureAwait(false).GetAwaiter().GetResult();
+          var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = new StringContent(jsonData, Encoding.UTF8, "application/json") };
+          if (token != null)
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+          response = _httpClient.SendAsync(request, cancellationToken).ConfigureAwait(false).GetAwaiter().GetResult();
         }
         catch (Exception)
         {
