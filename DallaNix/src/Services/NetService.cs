@@ -174,10 +174,7 @@ namespace DallaNix.Services
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
         // The request is waited on synchronously inside the busy wrapper, so the stopwatch covers
         // the whole round trip.
-        var request = new HttpRequestMessage(HttpMethod.Put, uri) { Content = new StringContent(jsonData, Encoding.UTF8, "application/json") };
-        if (token != null)
-          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
+        HttpResponseMessage response = _httpClient.SendAsync(NewRequest(HttpMethod.Put, uri, token, new StringContent(jsonData, Encoding.UTF8, "application/json")), cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         DebugTrace.TaggedTrace("[NS]", $",PUT,{taskId},[{uri}],,{stopwatch.ElapsedMilliseconds}");
         cancellationToken.ThrowIfCancellationRequested();
@@ -229,10 +226,7 @@ namespace DallaNix.Services
       {
         cancellationToken.ThrowIfCancellationRequested();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
-        var request = new HttpRequestMessage(HttpMethod.Delete, uri);
-        if (token != null)
-          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
+        HttpResponseMessage response = _httpClient.SendAsync(NewRequest(HttpMethod.Delete, uri, token), cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         // The body is read even on failure so that it can be included in the error trace.
         string stringData = await response.Content.ReadAsStringAsync();
@@ -264,10 +258,7 @@ namespace DallaNix.Services
       {
         cancellationToken.ThrowIfCancellationRequested();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, 0);
-        var request = new HttpRequestMessage(HttpMethod.Get, uri);
-        if (token != null)
-          request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-        HttpResponseMessage response = _httpClient.SendAsync(request, cancellationToken).GetAwaiter().GetResult();
+        HttpResponseMessage response = _httpClient.SendAsync(NewRequest(HttpMethod.Get, uri, token), cancellationToken).GetAwaiter().GetResult();
         BSClient.Instance.DeviceService.PerfNetIo(uri, taskId, (int)response.StatusCode);
         cancellationToken.ThrowIfCancellationRequested();
         string stringData = await response.Content.ReadAsStringAsync();
@@ -280,6 +271,17 @@ namespace DallaNix.Services
         taskId,
         true,
         callerName);
+    }
+
+    /// <summary>
+    /// A token given by the caller goes on the request itself, ahead of the client's default header.
+    /// </summary>
+    private static HttpRequestMessage NewRequest(HttpMethod method, string uri, string token, HttpContent content = null)
+    {
+      var request = new HttpRequestMessage(method, uri) { Content = content };
+      if (token != null)
+        request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+      return request;
     }
 
     private async Task<HttpResponseInfo> PostStringGetServerResponseAsync(string uri,
@@ -341,10 +343,7 @@ namespace DallaNix.Services
         HttpResponseMessage response;
         try
         {
-          var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = new StringContent(jsonData, Encoding.UTF8, "application/json") };
-          if (token != null)
-            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-          response = _httpClient.SendAsync(request, cancellationToken).ConfigureAwait(false).GetAwaiter().GetResult();
+          response = _httpClient.SendAsync(NewRequest(HttpMethod.Post, uri, token, new StringContent(jsonData, Encoding.UTF8, "application/json")), cancellationToken).ConfigureAwait(false).GetAwaiter().GetResult();
         }
         catch (Exception)
         {
